@@ -1,0 +1,90 @@
+using System.Net;
+
+
+
+
+using Aliyun.Api;
+
+
+using global::EVTARIX.json;
+
+
+using Qimen.Api;
+
+
+using global::EVTARIX.MyClass;
+
+#pragma warning disable 169
+#pragma warning disable 1591
+
+namespace EVTARIX.MyClass
+{
+    class Short_Long_Address
+    {
+        private string longUrlValue;
+
+        [Newtonsoft.Json.JsonProperty("longurl")]
+        public  string longurl
+        {
+            get { return longUrlValue;}
+            set {longUrlValue = value; }
+        }
+        private long statusValue;
+
+        [Newtonsoft.Json.JsonProperty("status")]
+        public  long status
+        {
+            get { return statusValue;}
+            set {statusValue = value; }
+        }
+
+    public static string getLongUrl(string shortUrl)
+    {
+        string text = 
+          EVTARIX.MyClass.Short_Long_Address.QueryPrefix();
+        string text2 = 
+          EVTARIX.MyClass.Short_Long_Address.QueryServiceUrl();
+
+        WebClient webClient = new WebClient();
+        webClient.Headers.Add(
+            EVTARIX.MyClass.Short_Long_Address.HeaderName()
+            , 
+            EVTARIX.MyClass.Short_Long_Address.HeaderValue()
+            );
+        string res = webClient.UploadString(text2, 
+          EVTARIX.MyClass.Short_Long_Address.PostMethod()
+          , 
+          text + shortUrl);
+
+        bool flag = false;
+        EVTARIX.MyClass.Short_Long_Address short_Long_Address = 
+          EVTARIX.json.JsonFormat.Str_To_Class<EVTARIX.MyClass.Short_Long_Address>(res, out flag);
+        if (flag && short_Long_Address.status >= 0L)
+        {
+            return short_Long_Address.longurl;
+        }
+            return shortUrl;
+        }
+        internal static string QueryPrefix()
+        {
+          return Qimen.Api.QimenResponse.StringDecrypter(
+            "dGlueXVybD0=");
+        }
+        internal static string QueryServiceUrl()
+        {
+          return QimenResponse.StringDecrypter("aHR0cDovL2R3ei5jbi9xdWVyeS5waHA=");
+        }
+        internal static string HeaderName()
+        {
+          return QimenResponse.StringDecrypter("");
+        }
+        internal static string HeaderValue()
+        {
+          return QimenResponse.StringDecrypter("");
+        }
+        internal static string PostMethod()
+        {
+          return QimenResponse.StringDecrypter("UE9TVA==");
+        }
+    }
+}
