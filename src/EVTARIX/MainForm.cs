@@ -1,5 +1,5 @@
 using EVTARIX.json;
-using EVTARIX.json.Ali8;
+using static EVTARIX.json.Ali8;
 using EVTARIX.MyClass;
 using Newtonsoft.Json.Linq;
 using Qimen.Api;
@@ -17,7 +17,6 @@ using System.Text;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
 
 namespace EVTARIX
 {

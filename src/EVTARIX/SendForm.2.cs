@@ -9,10 +9,7 @@
  */
 using Gdu.WinFormUI;
 using Microsoft.Win32;
-using MyDll;
 using Newtonsoft.Json.Linq;
-using QQ.MyClass;
-using QQ.MyWndAPI;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,15 +21,12 @@ using System.Text;
 using System.Web;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
-using ThoughtWorks.QRCode.Codec;
-using ThoughtWorks.QRCode.Codec.Util;
 using WechatRobot;
 using System.Xml.Serialization;
 using EVTARIX.MyClass;
 using EVTARIX.json;
 using System.CodeDom.Compiler;
-using EVTARIX.json.Myclass1;
-using EVTARIX.json.Myclass2;
+using static EVTARIX.json.Myclass1;
 
 namespace EVTARIX
 {

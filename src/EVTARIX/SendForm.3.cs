@@ -18,14 +18,9 @@ using System.Windows.Forms;
 using EVTARIX.json;
 using Newtonsoft.Json.Linq;
 using QQ.Framework;
-using EVTARIX.json.Myclass2;
-using QQ.Protocal;
-using EVTARIX.json.Myclass1;
+using static EVTARIX.json.Myclass2;
 using EVTARIX.MyClass;
-using EVTARIX.UI.Classes;
-using EVTARIX.UI.DialogUI.CommonUI;
-using EVTARIX.UI.FormUI.ManagePower;
-using EVTARIX.json.Ali111;
+using static EVTARIX.json.Ali111;
 
 namespace EVTARIX
 {
@@ -123,7 +118,7 @@ namespace EVTARIX
                 string sendGroupId = di.SlGroupId;
                 List<string> revGroupList = new List<string>();
                 // An unknown SlGroupId leaves revGroupList empty, so no window is excluded.
-                int group = MyGroupList.FindIndex(g => g.GroupID == sendGroupId);
+                int group = MyGroupList.FindIndex(g => g.Groupid == sendGroupId);
                 if (group >= 0)
                 {
                     revGroupList = MyGroupList[group].RevGroupList;

@@ -27,8 +27,7 @@ using System.Text.RegularExpressions;
 using System.Security.Cryptography;
 using System.Threading;
 using EVTARIX.MyClass;
-using Gdu.Application;
-using EVTARIX.json.Myclass2;
+using static EVTARIX.json.Myclass2;
 using EVTARIX.json.MyClass3;
 namespace EVTARIX
 {
@@ -163,7 +162,7 @@ namespace EVTARIX
                         }
 
                         // Rebuilt on every pass, keeping only the checked groups whose uin equals
-                        // a GROUPID in MyGroupList.
+                        // a Groupid in MyGroupList.
                         CheckedPrivateGroupList.Clear();
                         int num2 = -1;
                         foreach (EVTARIX.MyClass.GatherGroupClass current2 in clone_CheckedGroupList)
@@ -175,7 +174,7 @@ namespace EVTARIX
                                 // the group is skipped, rather than a previous group's index being
                                 // reused.
                                 num2 = -1;
-                                num2 = MyGroupList.FindIndex((EVTARIX.json.Myclass1.GroupInfo g) => group_1.uin == g.GROUPID);
+                                num2 = MyGroupList.FindIndex((EVTARIX.json.Myclass1.GroupInfo g) => group_1.uin == g.Groupid);
                             }
                             catch
                             {
@@ -342,15 +341,15 @@ namespace EVTARIX
                             {
                                 // SlType 0 logs title and id, 1 logs the text content, 2 logs the
                                 // image URL; other non-agent types log nothing at this step.
-                                if (data.SlType == 0)
+                                if (data.SlType == "0")
                                 {
                                     SetLog.Invoke("【解析】\r\n" + data.SlGoodstitle + "\r\n宝贝ID：" + data.SlGoodsid);
                                 }
-                                else if (data.SlType == 1)
+                                else if (data.SlType == "1")
                                 {
                                     SetLog.Invoke("【解析】\r\n" + data.SlContent);
                                 }
-                                else if (data.SlType == 2)
+                                else if (data.SlType == "2")
                                 {
                                     SetLog.Invoke("【解析】\r\n" + data.SlGoodsImgUrl);
                                 }
@@ -361,7 +360,7 @@ namespace EVTARIX
                             }
                             // Overwritten for every item, so after the batch it reflects only the
                             // last item processed; it is true only for SlType 0.
-                            hasgoodsData = (data.SlType == 0);
+                            hasgoodsData = (data.SlType == "0");
                             // With GLZB on, SlType 0 items skip conversion and sending entirely.
                             if (hasgoodsData && Properties.Settings.Default.GLZB)
                             {
@@ -385,7 +384,7 @@ namespace EVTARIX
                                 resCode = Ali_New_Convert.ResCode.正常,
                             };
                             //******这里获取淘口令**********/
-                            if (!hasgoodsData && data.SlType != 3)
+                            if (!hasgoodsData && data.SlType != "3")
                             {
                                 SetDGVMsg2.Invoke("获取推广链接", "获取中");
                                 SetLog.Invoke("开始获取推广链接。");
@@ -443,7 +442,7 @@ namespace EVTARIX
                             // when AllowSend rejects the price: non-agent items are always skipped
                             // then, and agent items only when the conversion ended 未登录.
                             bool result_updateItemId = false;
-                            if (!hasgoodsData && data.SlType != 4)
+                            if (!hasgoodsData && data.SlType != "4")
                             {
                                 if ((apiFailnum < 0 || !Properties.Settings.Default.usingHighAPI || !Properties.Settings.Default.HighAPIIsLogin) && !AllowSend(data.SlGoodsprice))
                                 {

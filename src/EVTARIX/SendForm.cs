@@ -12,7 +12,6 @@
 using EVTARIX.json;
 using EVTARIX.MyClass;
 using EVTARIX.Properties;
-using ICSharpCode.SharpZipLib.Zip;
 using Newtonsoft.Json;
 using QQ.Framework;
 using System;

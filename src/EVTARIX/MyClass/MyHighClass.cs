@@ -1,8 +1,7 @@
 using EVTARIX.json;
-using EVTARIX.json.Ali12_del;
 using EVTARIX.json.Ali4;
 using EVTARIX.json.Ali11;
-using EVTARIX.json.Qq;
+using static EVTARIX.json.Qq;
 using System;
 using System.Collections.Generic;
 

@@ -103,6 +103,8 @@ namespace EVTARIX.json
             /// </summary>
             public string SlGoodsImgUrl = string.Empty;
 
+            public string IndexID = string.Empty;
+
             [JsonProperty("sl_quanurl")]
             public string SlQuanurl = string.Empty;
 

@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using Taobao.Top.Link.Util;
 
 namespace Taobao.Top.Link.Channel.WebSocket
 {
