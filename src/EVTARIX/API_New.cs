@@ -185,7 +185,7 @@ namespace EVTARIX
 			Pass = md5(md5(md5(Key, 32) + Qimen.Api.QimenResponse.StringDecrypter("bmJt"), 32) + DateTime.Now.ToString(Qimen.Api.QimenResponse.StringDecrypter("eXl5eU1NZGQ=")), 32);
 		}
 
-		private string md5(string str, int code)
+		internal static string md5(string str, int code)
 		{
 			if (code == 16)
 			{

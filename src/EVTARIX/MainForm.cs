@@ -1507,7 +1507,7 @@ namespace EVTARIX
 
             if (logViewFrm != null)
             {
-                string v = LogView.Rows[e.RowIndex].Cells[0].Value.ToString();
+                string v = Convert.ToString(LogView.Rows[e.RowIndex].Cells[0].Value);
                 logViewFrm.RowsAdded.Invoke(v);
             }
         }

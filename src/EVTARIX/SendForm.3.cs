@@ -195,6 +195,7 @@ namespace EVTARIX
 
             // For each group: reset its message list, attach its promotion settings, then fill
             // SendListData in the order images, converted content, trailer.
+            List<object> sourceImages = sendImageInfo == null ? null : new List<object>(sendImageInfo.SendListData);
             for (int i = 0; i < revGroupFormList.Count; i++)
             {
                 revGroupFormList[i].SendListData.Clear();
@@ -266,6 +267,7 @@ namespace EVTARIX
                                 // keeps its own stamped images.
                                 if (Properties.Settings.Default.ImgAddQRCode)
                                 {
+                                    sendImageInfo.SendListData = new List<object>(sourceImages);
                                     string fold = revGroupFormList[i].AdzonePid.Replace("mm_", string.Empty);
                                     for (int j = 0; j < sendImageInfo.SendListData.Count; j++)
                                     {
@@ -313,9 +315,8 @@ namespace EVTARIX
                                     }
                                 }
 
-                                // Adds the image paths as they now stand. The replacements above
-                                // are made in sendImageInfo itself, which every following group
-                                // also reads.
+                                // Adds the image paths as they now stand; each group's stamping
+                                // starts again from the original paths.
                                 revGroupFormList[i].SendListData.AddRange(sendImageInfo.SendListData);
                             }
 
@@ -516,13 +517,6 @@ namespace EVTARIX
             qqClient.KeepAlive += QQPlus_KeepAlive;
             qqClient.LostConnection += QQPlus_LostConnection;
             qqClient.ReceiveClusterIM += QQPlus_ReceiveClusterIM;
-
-            qqClient.Licence += QQPlus_Licence;
-            qqClient.LoginStatusChanged += QQPlus_LoginStatusChanged;
-            qqClient.LoginSuccessed += QQPlus_LoginSuccessed;
-            qqClient.KeepAlive += QQPlus_KeepAlive;
-            qqClient.LostConnection += QQPlus_LostConnection;
-            qqClient.ReceiveClusterIM += QQPlus_ReceiveClusterIM;
         }
 
         private void SetQQStatus__(string str)
@@ -543,7 +537,7 @@ namespace EVTARIX
         /// header 25 give Maximum (20 - 8 + 2) * 25 = 350, a capacity of 225 / 25 = 9 rows and a
         /// thumb of 100 * 9 / 20 = 45 percent.
         /// </summary>
-        private void SetScroll(Gdu.WinFormUI.GMVScrollBar scrollBar, DataGridView gView, Panel parent)
+        internal static void SetScroll(Gdu.WinFormUI.GMVScrollBar scrollBar, DataGridView gView, Panel parent)
         {
             int rowCount = gView.RowCount; //总行数
             int displayedRowCount = gView.DisplayedRowCount(false); //显示的行数
@@ -633,6 +627,7 @@ namespace EVTARIX
                             {
                                 SystemApi.SendMessage(MyQQGroupFormInfo.GroupFormHwnd, SystemApi.WM_CLOSE, 0, 0);
                             }
+                            GroupFormList.Remove(MyQQGroupFormInfo);
                         }
 
                         dataGridView2.Rows.RemoveAt(i);
@@ -742,6 +737,7 @@ namespace EVTARIX
                             {
                                 SystemApi.SendMessage(MyQQGroupFormInfo.GroupFormHwnd, SystemApi.WM_CLOSE, 0, 0);
                             }
+                            GroupFormList.Remove(MyQQGroupFormInfo);
                         }
 
                         // Same index step-back after a removal as in SetSendGroupMsg__.

@@ -314,11 +314,9 @@ namespace EVTARIX
                         }
 
                         // With SendSetCheck5 off, the sent record is cleared before every batch.
-                        // With it on, it is cleared once the Minutes part of the elapsed TimeSpan
-                        // reaches SendSetValue5. Minutes is the 0–59 component, so 75 minutes
-                        // elapsed reads as 15.
+                        // With it on, it is cleared once SendSetValue5 minutes have elapsed.
                         if (!EVTARIX.Properties.Settings.Default.SendSetCheck5 ||
-                            (DateTime.Now - StartTimeOfSent).Minutes >= EVTARIX.Properties.Settings.Default.SendSetValue5)
+                            (DateTime.Now - StartTimeOfSent).TotalMinutes >= EVTARIX.Properties.Settings.Default.SendSetValue5)
                         {
                             StartTimeOfSent = System.DateTime.Now;
                             SentRecordList.Clear();
@@ -695,7 +693,7 @@ namespace EVTARIX
             // were placed in the URL, so the signature matches the query.
             alipromotespm = biChongZhen + "\"}title=开通淘宝·天猫女里传服饰秒杀且车&widget_js_filename=widget.js&widget_js_version=0.0.2&m=md5" + tt + "" + alijsondata;
 
-            alipromotespm = md5(alipromotespm, 32);
+            alipromotespm = API_New.md5(alipromotespm, 32);
             adminurl2 = adminurl2.Replace("admin-md5", alipromotespm);
             http2.SetDefault();
             result = http2.HttpRequest(adminurl2, cookie);
@@ -721,7 +719,7 @@ namespace EVTARIX
 
                 alipromotespm = biChongZhen + "\"}title=开通淘宝·天猫女里传服饰秒杀且车&widget_js_filename=widget.js&widget_js_version=0.0.2&m=md5" + tt + "" + alijsondata;
 
-                alipromotespm = md5(alipromotespm, 32);
+                alipromotespm = API_New.md5(alipromotespm, 32);
                 adminurl3 = adminurl3.Replace("admin-md5", alipromotespm);
                 http2.SetDefault();
                 result = http2.HttpRequest(adminurl3, cookie);
@@ -903,6 +901,7 @@ namespace EVTARIX
                 if (stringBuilder == null || !(GroupFormList[num].GroupNic == stringBuilder.ToString()) || !flag5)
                 {
                     SystemApi.SendMessage(GroupFormList[num].GroupFormHwnd, SystemApi.WM_CLOSE, 0, 0);
+                    GroupFormList.RemoveAt(num--);
                 }
             }
             // EnumWindowsProc is run over the top-level windows, with the handle FindWindow
@@ -1010,7 +1009,7 @@ namespace EVTARIX
         /// Whole seconds since 1970 from raw ticks, without time-zone conversion. Example:
         /// 1970-01-01 00:01:00 gives 60.
         /// </summary>
-        private static long UNIX_TIMESTAMP(DateTime dateTime)
+        internal static long UNIX_TIMESTAMP(DateTime dateTime)
         {
             DateTime d = DateTime.Parse("1970-01-01 00:00:00");
             var startResult = (dateTime.Ticks - d.Ticks) / 10000000;

@@ -413,26 +413,26 @@ namespace EVTARIX
                     System.Text.RegularExpressions.Match match2 = System.Text.RegularExpressions.Regex.Match(item, @"(\&|\?)activity_id=[A-Za-z0-9]+");
                     if (match.Success)
                     {
-                        itemid = match.Groups[0].Value.Replace("&id=", string.Empty);
+                        itemid = match.Groups[0].Value.Replace("&id=", string.Empty).Replace("?id=", string.Empty);
                     }
                     else
                     {
                         match = System.Text.RegularExpressions.Regex.Match(item, @"(\&|\?)itemid=\d+");
                         if (match.Success)
                         {
-                            itemid = match.Groups[0].Value.Replace("&itemid=", string.Empty);
+                            itemid = match.Groups[0].Value.Replace("&itemid=", string.Empty).Replace("?itemid=", string.Empty);
                         }
                     }
                     if (match2.Success)
                     {
-                        str6 = match2.Groups[0].Value.Replace("&activity_id=", string.Empty);
+                        str6 = match2.Groups[0].Value.Replace("&activity_id=", string.Empty).Replace("?activity_id=", string.Empty);
                     }
                     else
                     {
                         match2 = System.Text.RegularExpressions.Regex.Match(item, @"(\&|\?)activityid=[A-Za-z0-9]+");
                         if (match2.Success)
                         {
-                            str6 = match2.Groups[0].Value.Replace("&activityid=", string.Empty);
+                            str6 = match2.Groups[0].Value.Replace("&activityid=", string.Empty).Replace("?activityid=", string.Empty);
                         }
                     }
                     // Both ids are required. Without them the normalized input is returned and no
@@ -852,17 +852,14 @@ namespace EVTARIX
         /// </summary>
         private void getInfoOfGoods_coupon(string sl_quanurl, string goodsId, ref string goods_price, ref string sl_quannum, ref string sl_quanprice)
         {
-            // For these two coupon hosts the text after the first backslash is kept and prefixed
-            // with https:\. A URL without a backslash keeps its full text behind the prefix.
+            // For these two coupon hosts the scheme is replaced by https://.
             if (sl_quanurl.ToLower().Contains("uland.taobao.com/"))
             {
-                sl_quanurl = sl_quanurl.Substring(sl_quanurl.IndexOf(@"\") + 1);
-                sl_quanurl = @"https:\" + sl_quanurl;
+                sl_quanurl = "https://" + System.Text.RegularExpressions.Regex.Replace(sl_quanurl, "^[a-zA-Z]+://", string.Empty);
             }
             else if (sl_quanurl.ToLower().Contains("taoquan.taobao.com/"))
             {
-                sl_quanurl = sl_quanurl.Substring(sl_quanurl.IndexOf(@"\") + 1);
-                sl_quanurl = @"https:\" + sl_quanurl;
+                sl_quanurl = "https://" + System.Text.RegularExpressions.Regex.Replace(sl_quanurl, "^[a-zA-Z]+://", string.Empty);
             }
             MyHttpRequest request = new MyHttpRequest();
             request.SetDefault();
@@ -882,7 +879,7 @@ namespace EVTARIX
             System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(sl_quanprice, @"\d+");
             if (match.Success)
             {
-                sl_quanprice = match.Groups[1].Value;
+                sl_quanprice = match.Groups[0].Value;
             }
             else
             {
@@ -922,10 +919,10 @@ namespace EVTARIX
             // values are used only when the jsonError flag comes back true.
             if (httpHtml.Contains("g_page_config = ") && httpHtml.Contains(",g_srp_loadCss"))
             {
-                httpHtml = httpHtml.Substring(httpHtml.IndexOf("g_page_config = ") + 1);
+                httpHtml = httpHtml.Substring(httpHtml.IndexOf("g_page_config = ") + "g_page_config = ".Length);
                 if (httpHtml.Contains("};"))
                 {
-                    httpHtml = httpHtml.Substring(0, httpHtml.LastIndexOf("};"));
+                    httpHtml = httpHtml.Substring(0, httpHtml.LastIndexOf("};") + 1);
                 }
             }
             bool jsonError = false;
@@ -953,8 +950,8 @@ namespace EVTARIX
         /// </summary>
         private void getSendSplitContent(ref string goods_FilePath, ref string webHtml)
         {
-            string pattern = "<br[\r\n a-zA-Z=;:-&#]{0,100}class=[\\\" ]{0,3}fir-spliter[\\\" ]{0,3}[\r\n a-zA-Z=;:-&#]{0,100}/?></?p?[a-z]?>";
-            string[] strArray = new string[] { @"<p[\r\n a-zA-Z=:#&;(\\\/)]{0,100}>(推荐理由ㅤ：|推荐理由：)[\r\n a-zA-Z=;:-&#]{0,100}</?[pdivh \/\(\) a-zA-Z]{0,10}?[a-zA-Z]{0,2}>", "<[pdivh]{1}|[pdivh]?[ a-zA-Z=&#;\\\']{1,100}><b>" };
+            string pattern = "<br[\r\n a-zA-Z=;:\\-&#]{0,100}class=[\\\" ]{0,3}fir-spliter[\\\" ]{0,3}[\r\n a-zA-Z=;:\\-&#]{0,100}/?></?p?[a-z]?>";
+            string[] strArray = new string[] { @"<p[\r\n a-zA-Z=:#&;(\\\/)]{0,100}>(推荐理由ㅤ：|推荐理由：)[\r\n a-zA-Z=;:\-&#]{0,100}</?[pdivh \/\(\) a-zA-Z]{0,10}?[a-zA-Z]{0,2}>", "<[pdivh]{1}|[pdivh]?[ a-zA-Z=&#;\\\']{1,100}><b>" };
             System.Text.RegularExpressions.Match match;
             foreach (System.Text.RegularExpressions.Match match2 in System.Text.RegularExpressions.Regex.Matches(webHtml, pattern))
             {

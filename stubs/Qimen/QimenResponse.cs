@@ -1,3 +1,5 @@
+// Stands in for Qimen.Api.QimenResponse of the TOP SDK; StringDecrypter is the obfuscator's hook hung on it
+// and returns its argument unchanged (it decodes nothing).
 namespace Qimen.Api
 {
     public class QimenResponse

@@ -1,0 +1,10 @@
+namespace EVTARIX.MyClass
+{
+    public enum FirstProduceSendData
+    {
+        NoAuth,
+        SelGroupList,
+        ExcludeGroupList,
+        NoSendDesc
+    }
+}

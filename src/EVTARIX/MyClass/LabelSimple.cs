@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace EVTARIX.MyClass
+{
+    public class LabelSimple : Label
+    {
+    }
+}

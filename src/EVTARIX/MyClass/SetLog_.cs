@@ -1,0 +1,4 @@
+namespace EVTARIX.MyClass
+{
+    public delegate void SetLog_(string str);
+}
