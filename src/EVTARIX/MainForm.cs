@@ -1497,7 +1497,8 @@ namespace EVTARIX
             SetScroll(this.gmvScrollBar1, LogView, panel1);
             if (logViewFrm != null)
             {
-                logViewFrm.RowRemove.Invoke(e.RowIndex);
+                for (int i = 0; i < e.RowCount; i++)
+                    logViewFrm.RowRemove.Invoke(e.RowIndex);
             }
         }
 

@@ -57,7 +57,7 @@ namespace Top.Api.Parser
             if (!b || xs == null)
             {
                 XmlAttributes xmlAttributes = new XmlAttributes();
-                xmlAttributes.XmlRoot = new XmlRootAttribute("@"+type.Name.Replace(".",""));
+                xmlAttributes.XmlRoot = new XmlRootAttribute("response");
                 //INITIALIZE A NEW XMLATTRIBUTEOVERRIDES.
                 XmlAttributeOverrides xmlOverrides = new XmlAttributeOverrides();
                 //ADDING THE XMLATTRIBUTES (WHICH CONTAIN THE XMLROOT ATTRIBUTE) WITH THE OVERRIDE PROPERTY.
