@@ -44,7 +44,8 @@ def agent_shopping(q, form):
 
 
 def agent_shopping_id(q, form):
-    return "maxId【返单】%d" % max([int(o["id"]) for o in DATA.get("agentorders", [])], default=0)
+    # The order id the relay starts after (orders up to it count as already relayed).
+    return "maxId【返单】%d" % int(DATA.get("agentmaxid", 0))
 
 
 def goods_info(q, form):

@@ -106,12 +106,12 @@ namespace EVTARIX
                 Msg += item.GroupNickname + "】找到群昵称：【" + item.GroupNic + "】；";
             }
 
-            // Agent-shopping sends only drop windows whose nickname equals
-            // FirstProduceSendData.NoAuth. Other sends drop every window whose nickname is listed
-            // in the RevGroupList of the send group named by di.SlGroupId.
+            // Agent-shopping sends go only to the groups of the order's PID (di.RevGroupList) and
+            // drop windows whose nickname equals FirstProduceSendData.NoAuth. Other sends drop every
+            // window whose nickname is listed in the RevGroupList of the send group named by di.SlGroupId.
             if (di.IsAgentShopping)
             {
-                revGroupFormList.RemoveAll(info => info.GroupNickname == FirstProduceSendData.NoAuth.ToString());
+                revGroupFormList.RemoveAll(info => info.GroupNickname == FirstProduceSendData.NoAuth.ToString() || !di.RevGroupList.Contains(info.GroupNickname));
             }
             else
             {

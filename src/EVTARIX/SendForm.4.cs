@@ -337,19 +337,19 @@ namespace EVTARIX
                             //开始处理
                             if (!data.IsAgentShopping)
                             {
-                                // SlType 0 logs title and id, 1 logs the text content, 2 logs the
-                                // image URL; other non-agent types log nothing at this step.
+                                // SlType 0 logs title and id, 1 logs the image URL, 2 logs the
+                                // text content; other non-agent types log nothing at this step.
                                 if (data.SlType == "0")
                                 {
                                     SetLog.Invoke("【解析】\r\n" + data.SlGoodstitle + "\r\n宝贝ID：" + data.SlGoodsid);
                                 }
                                 else if (data.SlType == "1")
                                 {
-                                    SetLog.Invoke("【解析】\r\n" + data.SlContent);
+                                    SetLog.Invoke("【解析】\r\n" + data.SlGoodsImgUrl);
                                 }
                                 else if (data.SlType == "2")
                                 {
-                                    SetLog.Invoke("【解析】\r\n" + data.SlGoodsImgUrl);
+                                    SetLog.Invoke("【解析】\r\n" + data.SlContent);
                                 }
                             }
                             else

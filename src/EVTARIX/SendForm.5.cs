@@ -139,7 +139,6 @@ namespace EVTARIX
                 string name = string.IsNullOrEmpty(group.Markname) ? group.Name : group.Markname;
                 dataGridView1.Rows.Add(false, name, group.Uin, string.Empty, group.Uin, group.IsLocal, group.IsVideo);
             }
-            getVideoGroupList();
             SetScroll(gmvScrollBar1, dataGridView1, panel1);
             SetScroll(gmvScrollBar2, dataGridView2, panel2);
             timer1.Start();

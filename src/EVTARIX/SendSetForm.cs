@@ -739,7 +739,7 @@ namespace EVTARIX
                     for (int i = 0; i < ggView.Rows.Count; i++)
                     {
                         string cellValue = (string)ggView.Rows[i].Cells[2].Value;
-                        if (AliAdzone_DataTable.Select(string.Format("AdzoneName = '{0}'", cellValue == null ? null : cellValue.Replace("'", "''"))).Length < 1)
+                        if (AliAdzone_DataTable.Select(string.Format("AdzonePid = '{0}'", cellValue == null ? null : cellValue.Replace("'", "''"))).Length < 1)
                         {
                             ggView.Rows[i].Cells[1].Style.ForeColor = ggView.Rows[i].Cells[2].Style.ForeColor = Color.Red;
                         }
@@ -794,10 +794,7 @@ namespace EVTARIX
                 }
 
             }
-            if (list.Count > 0)
-            {
-                GroupAdzone.WriteGroupAdzoneList(list);
-            }
+            GroupAdzone.WriteGroupAdzoneList(list);
         }
         #endregion
 

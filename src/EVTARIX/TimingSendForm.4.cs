@@ -193,10 +193,10 @@ namespace EVTARIX
             {
                 return;
             }
-            List<string> names = SendForm.SendGroupNicNameFormList();
-            lock (names)
+            List<string> live = SendForm.SendGroupNicNameFormList(), names;
+            lock (live)
             {
-                names = new List<string>(names);
+                names = new List<string>(live);
             }
             List<MyWeChatGroupFormInfo> forms = new List<MyWeChatGroupFormInfo>(SendForm.GetGroupFormList());
             for (int i = dataGridView1.Rows.Count - 1; i >= 0; i--)

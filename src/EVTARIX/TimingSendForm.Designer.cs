@@ -357,8 +357,8 @@ namespace EVTARIX
             this.colResult,
             this.colEdit,
             this.colDelete,
-            this.colActivate,
             this.colCancel,
+            this.colActivate,
             this.colContent});
             this.dataGridView2.GridColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.dataGridView2.Location = new System.Drawing.Point(10, 10);

@@ -366,7 +366,7 @@ namespace EVTARIX
         {
             errMeg = string.Empty;
             int index = 0;
-            if (!url.ToLower().StartsWith("http://"))
+            if (!url.ToLower().StartsWith("http"))
             {
                 url = "http://" + url;
             }
@@ -700,7 +700,7 @@ namespace EVTARIX
                 totalSeconds = (int) (PlanDataList[i].SendTime - DateTime.Now).TotalSeconds;
                 PlanDataList[i].PlanName = PlanDataList[i].PlanName.Replace("〖定时〗", string.Empty).Replace("\r\n", string.Empty);
                 this.dataGridView2.Rows.Add(new object[] { 
-                    i + 1, ((PlanDataList[i].Repeat ? "🔄" : "  ")) + PlanDataList[i].PlanName, "预览", PlanDataList[i].SendTime.ToString("yyyy/MM/dd HH:mm:ss"), PlanDataList[i].Completed ? 0 : ((totalSeconds < 0) ? 0 : totalSeconds), PlanDataList[i].Completed ? "成功" : "0/0", "编辑", "删除", "手动激活", "手动取消", PlanDataList[i].SendContent
+                    i + 1, ((PlanDataList[i].Repeat ? "🔄" : "  ")) + PlanDataList[i].PlanName, "预览", PlanDataList[i].SendTime.ToString("yyyy/MM/dd HH:mm:ss"), PlanDataList[i].Completed ? 0 : ((totalSeconds < 0) ? 0 : totalSeconds), PlanDataList[i].Completed ? "成功" : "0/0", "编辑", "删除", "手动取消", "手动激活", PlanDataList[i].SendContent
                  });
             }
             this.SetDefault();
