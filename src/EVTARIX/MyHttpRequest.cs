@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Web;
 using System.Text.RegularExpressions;
 
 namespace EVTARIX
@@ -140,10 +141,6 @@ namespace EVTARIX
             {
                 request.Referer = referer;
             }
-            foreach (MyParameInfo parame in ParameInfoList)
-            {
-                request.Headers[parame.Name] = parame.Value;
-            }
             request.CookieContainer = new CookieContainer();
             if (cookie != null)
             {
@@ -168,7 +165,7 @@ namespace EVTARIX
             {
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded; charset=UTF-8";
-                byte[] data = PostData ?? new byte[0];
+                byte[] data = PostData ?? Encoding.UTF8.GetBytes(string.Join("&", ParameInfoList.ConvertAll(p => HttpUtility.UrlEncode(p.Name) + "=" + HttpUtility.UrlEncode(p.Value))));
                 request.ContentLength = data.Length;
                 using (Stream stream = request.GetRequestStream())
                 {

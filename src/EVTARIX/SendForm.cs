@@ -58,11 +58,11 @@ namespace EVTARIX
 			}
 			this.ThreadOpen = new Thread(this.ThreadOpenFun);
 			this.ThreadOpen.IsBackground = true;
-			this.ThreadOpen.Start();
 			this.button3.Forbidded = true;
 			this.button5.Text = EVTARIX.Language.strings.stopxz;
 			TimingSendForm.SetDragButtonText(this.button5.Text);
 			this.button1.Forbidded = true;
+			this.ThreadOpen.Start();
 		}
 
 		/// <summary>
