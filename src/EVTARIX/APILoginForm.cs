@@ -7,7 +7,7 @@ using EVTARIX.Properties;
 
 namespace EVTARIX
 {
-    public class APILoginForm : Form
+    public class APILoginForm : DialogForm
     {
         private System.ComponentModel.IContainer components = null;
         private Panel titlePanel;
@@ -21,8 +21,7 @@ namespace EVTARIX
         public APILoginForm()
         {
             InitializeComponent();
-            InitTitlePanel(this.titlePanel);
-            DisPlayCloseBtn(this.lblClose);
+            InitTitle(this.titlePanel, this.lblClose);
             this.lblInfo.Text = Settings.Default.HighAPIIsLogin ? "高级接口已登录" : string.Empty;
         }
 
@@ -49,55 +48,6 @@ namespace EVTARIX
             {
                 this.lblInfo.Text = "登录失败，请检查授权码";
             }
-        }
-
-        private void InitTitlePanel(Panel p)
-        {
-            p.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
-            foreach (Control c in p.Controls)
-            {
-                if (c == this.lblClose)
-                {
-                    c.Click += delegate { this.Close(); };
-                }
-                else
-                {
-                    c.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
-                }
-            }
-        }
-
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
-        {
-            if (this.WindowState == FormWindowState.Normal)
-            {
-                WinAPI.ReleaseCapture();
-                WinAPI.SendMessage(this.Handle, 0x112, 0xF012, 0);
-            }
-        }
-
-        private void DisPlayCloseBtn(Label close)
-        {
-            bool mousein = false;
-            double dj = 0;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 20;
-            t.Tick += delegate
-            {
-                if (mousein)
-                {
-                    if (dj < 1) dj += 0.2;
-                    if (dj >= 1) t.Stop();
-                }
-                else
-                {
-                    if (dj > 0) dj -= 0.2;
-                    if (dj <= 0) t.Stop();
-                }
-                if (dj >= 0 && dj <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
-            };
-            close.MouseEnter += delegate { mousein = true; if (!t.Enabled) t.Start(); };
-            close.MouseLeave += delegate { mousein = false; if (!t.Enabled) t.Start(); };
         }
 
         protected override void Dispose(bool disposing)

@@ -7,7 +7,7 @@ using EVTARIX.MyClass;
 
 namespace EVTARIX
 {
-    public class GroupAdzoneSetForm : Form
+    public class GroupAdzoneSetForm : DialogForm
     {
         private System.ComponentModel.IContainer components = null;
         private Panel titlePanel;
@@ -25,8 +25,7 @@ namespace EVTARIX
         public GroupAdzoneSetForm()
         {
             InitializeComponent();
-            InitTitlePanel(this.titlePanel);
-            DisPlayCloseBtn(this.lblClose);
+            InitTitle(this.titlePanel, this.lblClose);
             ReadGroups();
             this.Shown += delegate { ReadAdzones(); };
         }
@@ -105,55 +104,6 @@ namespace EVTARIX
             GroupAdzone.WriteGroupAdzoneList(list);
             ReadGroups();
             this.lblInfo.Text = "已设置" + groupNames.Count + "个群";
-        }
-
-        private void InitTitlePanel(Panel p)
-        {
-            p.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
-            foreach (Control c in p.Controls)
-            {
-                if (c == this.lblClose)
-                {
-                    c.Click += delegate { this.Close(); };
-                }
-                else
-                {
-                    c.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
-                }
-            }
-        }
-
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
-        {
-            if (this.WindowState == FormWindowState.Normal)
-            {
-                WinAPI.ReleaseCapture();
-                WinAPI.SendMessage(this.Handle, 0x112, 0xF012, 0);
-            }
-        }
-
-        private void DisPlayCloseBtn(Label close)
-        {
-            bool mousein = false;
-            double dj = 0;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 20;
-            t.Tick += delegate
-            {
-                if (mousein)
-                {
-                    if (dj < 1) dj += 0.2;
-                    if (dj >= 1) t.Stop();
-                }
-                else
-                {
-                    if (dj > 0) dj -= 0.2;
-                    if (dj <= 0) t.Stop();
-                }
-                if (dj >= 0 && dj <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
-            };
-            close.MouseEnter += delegate { mousein = true; if (!t.Enabled) t.Start(); };
-            close.MouseLeave += delegate { mousein = false; if (!t.Enabled) t.Start(); };
         }
 
         protected override void Dispose(bool disposing)

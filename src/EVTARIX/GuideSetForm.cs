@@ -10,7 +10,7 @@ using EVTARIX.MyClass;
 
 namespace EVTARIX
 {
-    public class GuideSetForm : Form
+    public class GuideSetForm : DialogForm
     {
         private System.ComponentModel.IContainer components = null;
         private Panel titlePanel;
@@ -39,8 +39,7 @@ namespace EVTARIX
         public GuideSetForm(DataTable adzones, List<Ali_Guide.GuidePage> guides, string adzonePid)
         {
             InitializeComponent();
-            InitTitlePanel(this.titlePanel);
-            DisPlayCloseBtn(this.lblClose);
+            InitTitle(this.titlePanel, this.lblClose);
             this.lblInfo.Text = string.Empty;
             if (adzones != null)
             {
@@ -184,55 +183,6 @@ namespace EVTARIX
             this.adzoneName = name;
             this.DialogResult = DialogResult.OK;
             this.Close();
-        }
-
-        private void InitTitlePanel(Panel p)
-        {
-            p.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
-            foreach (Control c in p.Controls)
-            {
-                if (c == this.lblClose)
-                {
-                    c.Click += delegate { this.Close(); };
-                }
-                else
-                {
-                    c.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
-                }
-            }
-        }
-
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
-        {
-            if (this.WindowState == FormWindowState.Normal)
-            {
-                WinAPI.ReleaseCapture();
-                WinAPI.SendMessage(this.Handle, 0x112, 0xF012, 0);
-            }
-        }
-
-        private void DisPlayCloseBtn(Label close)
-        {
-            bool mousein = false;
-            double dj = 0;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
-            t.Interval = 20;
-            t.Tick += delegate
-            {
-                if (mousein)
-                {
-                    if (dj < 1) dj += 0.2;
-                    if (dj >= 1) t.Stop();
-                }
-                else
-                {
-                    if (dj > 0) dj -= 0.2;
-                    if (dj <= 0) t.Stop();
-                }
-                if (dj >= 0 && dj <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
-            };
-            close.MouseEnter += delegate { mousein = true; if (!t.Enabled) t.Start(); };
-            close.MouseLeave += delegate { mousein = false; if (!t.Enabled) t.Start(); };
         }
 
         protected override void Dispose(bool disposing)
