@@ -24,7 +24,7 @@ if ! cmp -s "$dir/cert.pem" /usr/local/share/ca-certificates/evtarix-affiliate.c
   update-ca-certificates >/dev/null 2>&1
   cert-sync /etc/ssl/certs/ca-certificates.crt >/dev/null 2>&1 || true
 fi
-if [ -f "$dir/server.pid" ] && kill -0 "$(cat "$dir/server.pid")" 2>/dev/null; then
+if [ -f "$dir/server.pid" ] && grep -qs affiliate_server "/proc/$(cat "$dir/server.pid")/cmdline"; then
   exit 0
 fi
 python3 "$here/affiliate_server.py" "$data" "$dir/cert.pem" "$dir/key.pem" >"$dir/server.log" 2>&1 &
