@@ -31,7 +31,7 @@ namespace EVTARIX
             this.groupNo = groupNo;
             this.isSrcGroup = isSrcGroup;
             this.qqNumber = qqNumber;
-            this.setPath = Application.StartupPath + "\\开单模块\\" + qqNumber + ".ini";
+            this.setPath = string.IsNullOrEmpty(qqNumber) ? Application.StartupPath + "\\设置\\DefaultUinList.txt" : Application.StartupPath + "\\开单模块\\" + qqNumber + ".ini";
             this.groupSetList = ReadGroupSet();
             if (isSrcGroup)
             {
@@ -83,7 +83,7 @@ namespace EVTARIX
         {
             List<GatherGroupFileClass> list = new List<GatherGroupFileClass>();
             string path = File.Exists(this.setPath) ? this.setPath : Application.StartupPath + "\\设置\\DefaultUinList.txt";
-            if (!string.IsNullOrEmpty(this.qqNumber) && File.Exists(path))
+            if (File.Exists(path))
             {
                 string sep1 = Settings.Default.SendGroupID[0].ToString();
                 string sep2 = Settings.Default.SendGroupID[1].ToString();
@@ -106,11 +106,6 @@ namespace EVTARIX
 
         private void lblOK_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(this.qqNumber))
-            {
-                MessageBox.Show("请先登录QQ后再设置接收群", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
             for (int i = 0; i < this.itemValues.Count; i++)
             {
                 bool isChecked = this.clbGroups.GetItemChecked(i);
@@ -136,7 +131,7 @@ namespace EVTARIX
                     lines.Add(set.uin + Settings.Default.SendGroupID[0] + string.Join(Settings.Default.SendGroupID[1].ToString(), set.RevGroupList.ToArray()));
                 }
             }
-            Directory.CreateDirectory(Application.StartupPath + "\\开单模块");
+            Directory.CreateDirectory(Path.GetDirectoryName(this.setPath));
             File.WriteAllLines(this.setPath, lines.ToArray());
             this.Close();
         }

@@ -118,7 +118,7 @@ namespace EVTARIX
                 string sendGroupId = di.SlGroupId;
                 List<string> revGroupList = new List<string>();
                 // An unknown SlGroupId leaves revGroupList empty, so no window is excluded.
-                int group = MyGroupList.FindIndex(g => g.Groupid == sendGroupId);
+                int group = MyGroupList.FindIndex(g => g.Uin == sendGroupId);
                 if (group >= 0)
                 {
                     revGroupList = MyGroupList[group].RevGroupList;

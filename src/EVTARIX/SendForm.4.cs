@@ -426,6 +426,10 @@ namespace EVTARIX
                                         num_1--;
                                         MainForm.Login.Invoke();
                                     }
+                                    if (aliconvert.resCode == Ali_New_Convert.ResCode.商家被拉黑 || aliconvert.resCode == Ali_New_Convert.ResCode.优惠券失效)
+                                    {
+                                        continue;
+                                    }
                                 }
                                 else if (Properties.Settings.Default.usingHighAPI && Properties.Settings.Default.HighAPIIsLogin)
                                 {
@@ -833,6 +837,10 @@ namespace EVTARIX
                             num--;
                             MainForm.Login.Invoke();
                         }
+                        if (aliconvert.resCode == Ali_New_Convert.ResCode.商家被拉黑 || aliconvert.resCode == Ali_New_Convert.ResCode.优惠券失效)
+                        {
+                            continue;
+                        }
                         // Only agent items whose final result is not 未登录 are sent, tagged Type 2;
                         // no wait runs here before SendFun.
                         if (data.IsAgentShopping && aliconvert.resCode != Ali_New_Convert.ResCode.未登录)
@@ -988,6 +996,8 @@ namespace EVTARIX
                 bool isSrcGroup = strs[1].ToUpper().Equals("SRC");
 
                 new GroupToGroupSetForm(groupNo, isSrcGroup, qqNumber).ShowDialog();
+                MyGroupList.ForEach(g => g.RevGroupList.Clear());
+                GetGroupSetOfServer();
             }
         }
         private void tsmiWatch_Click(object sender, EventArgs e)

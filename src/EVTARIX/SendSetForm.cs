@@ -313,6 +313,11 @@ namespace EVTARIX
         {
             MyConfigClass.Read(this, setPath, new List<string>() { "cmbAdzone" });
             ReadUnionSet();
+            // The custom document and its keywords, as linkWA_LinkClicked saved them.
+            if (File.Exists(Application.StartupPath + "\\DefineDocument.ini"))
+                Settings.Default.DefineDocument = File.ReadAllText(Application.StartupPath + "\\DefineDocument.ini", Encoding.UTF8);
+            if (File.Exists(Application.StartupPath + "\\DocKeyWords.ini"))
+                Settings.Default.DocKeyWords = File.ReadAllText(Application.StartupPath + "\\DocKeyWords.ini", Encoding.UTF8);
         }
         #region 设置事件
         private void SetEvent()

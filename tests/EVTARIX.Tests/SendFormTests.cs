@@ -23,6 +23,8 @@ namespace EVTARIX.Tests
         internal readonly string ChatDir = Path.Combine(Path.GetTempPath(), "evtarix-chat-" + Guid.NewGuid().ToString("N"));
         internal readonly SendForm Page;
         private static readonly string SavedSendWindows = Path.Combine(Application.StartupPath, "设置", "SendGroupNicName.txt");
+        private static readonly string ReceiveGroups = Path.Combine(Application.StartupPath, "设置", "DefaultUinList.txt");
+        private static readonly string GroupAdzones = Path.Combine(Application.StartupPath, "GroupAdzoneList.ini");
 
         public SendFormTests()
         {
@@ -54,6 +56,9 @@ namespace EVTARIX.Tests
             KeywordsSetForm.Keywords.Clear();
             Directory.Delete(ChatDir, true);
             File.Delete(SavedSendWindows);
+            File.Delete(ReceiveGroups);
+            File.Delete(GroupAdzones);
+            MainForm.DefaultAdzone = null;
         }
 
         private static MyWeChatGroupFormInfo Adzone(string group, string pid)
@@ -87,15 +92,19 @@ namespace EVTARIX.Tests
             return Priv.Get<List<MyWeChatGroupFormInfo>>(Page, "GroupFormList");
         }
 
-        // Runs act while a timer closes the modal dialog it opens; gives that dialog.
-        internal static Form WithModal(Action act)
+        // Runs act while a timer hands the modal dialog it opens to onDialog, then closes it
+        // and any box that dialog opens; gives that dialog.
+        internal static Form WithModal(Action act, Action<Form> onDialog = null)
         {
             Form seen = null;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                seen = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (seen != null) { timer.Stop(); seen.Close(); }
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (modal == null || modal == seen) return;
+                if (seen != null) { modal.Close(); return; }
+                seen = modal;
+                modal.BeginInvoke(new Action(() => { onDialog?.Invoke(modal); modal.Close(); }));
             };
             timer.Start();
             act();
@@ -148,6 +157,17 @@ namespace EVTARIX.Tests
         }
 
         [Fact]
+        public void ACollectedGroupWithoutASettingGetsTheDefaultAdzoneKeptInTheFile()
+        {
+            Priv.Set(Page, "groupAdzoneList", new List<MyWeChatGroupFormInfo> { Adzone("好物分享群", PidA) });
+            MainForm.DefaultAdzone = new Ali_Guide.GuidePage { GuideId = "1001", GuideName = "微信导购A", AdzonePid = PidB, AdzoneName = "默认" };
+            SetSendWindows("好物分享群", "优惠券群");
+            Assert.Equal(new[] { PidA, PidB }, Collect().Select(g => g.AdzonePid));
+            Assert.Equal(new[] { "好物分享群", "优惠券群" }, SendForm.groupAdzoneFormList().Select(g => g.GroupNickname));
+            Assert.Contains("优惠券群!,默认!," + PidB + "!,1001!,微信导购A", File.ReadAllLines(GroupAdzones));
+        }
+
+        [Fact]
         public void RefreshShowsFoundWindowsAndDropsTheUnwantedOne()
         {
             SetSendWindows("好物分享群", "优惠券群");
@@ -194,14 +214,8 @@ namespace EVTARIX.Tests
             Properties.Settings.Default.sendsleep = 100;
             Properties.Settings.Default.CheckKeywords = true;
             KeywordsSetForm.Keywords.Add("广告");
-            var status = new List<string>();
-            MainForm.SetMessage = s => { lock (status) status.Add(s); };
             Ready();
-            foreach (DataGridViewRow row in Priv.Get<DataGridView>(Page, "dataGridView1").Rows) row.Cells[0].Value = true;
-            Priv.Call(Page, "button3_Click", null, EventArgs.Empty);
-            Assert.True(Until(() => { lock (status) return status.Contains("数据发送完成"); }, 60));
-            Priv.Call(Page, "button3_Click", null, EventArgs.Empty);
-            Assert.True(Priv.Get<Thread>(Page, "ThreadWork").Join(10000));
+            SendTicked(row => true);
             Assert.Equal("发送", Priv.Get<Control>(Page, "button3").Text);
             foreach (var (group, pid) in new[] { ("好物分享群", PidA), ("优惠券群", PidB) })
             {
@@ -213,6 +227,36 @@ namespace EVTARIX.Tests
             Assert.Contains("商家【线店】已被拉黑，不发送", Logged());
             Assert.Contains("包含屏蔽关键词【广告】，跳过", Logged());
             Assert.Contains("共收到2条", Priv.Get<DataGridView>(Page, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[3].Value));
+        }
+
+        // Sends the offers of the source-group rows that tick picks until the worker reports the
+        // round done, then stops it with the second press.
+        private void SendTicked(Func<DataGridViewRow, bool> tick)
+        {
+            var status = new List<string>();
+            MainForm.SetMessage = s => { lock (status) status.Add(s); };
+            foreach (DataGridViewRow row in Priv.Get<DataGridView>(Page, "dataGridView1").Rows) row.Cells[0].Value = tick(row);
+            Priv.Call(Page, "button3_Click", null, EventArgs.Empty);
+            Assert.True(Until(() => { lock (status) return status.Contains("数据发送完成"); }, 60));
+            Priv.Call(Page, "button3_Click", null, EventArgs.Empty);
+            Assert.True(Priv.Get<Thread>(Page, "ThreadWork").Join(10000));
+        }
+
+        // The first conversion finds the account logged out; the one after the re-login finds
+        // the shop blacklisted.
+        [Fact]
+        public void AShopFoundBlacklistedAfterAReLoginIsNotPosted()
+        {
+            Properties.Settings.Default.AgentShopping = false;
+            Properties.Settings.Default.SyncSpeed = 500;
+            Properties.Settings.Default.sendsleep = 100;
+            Ready();
+            MainForm.AliCookie.CookieList.Clear();
+            MainForm.Login = () => AffiliateTests.LogIn("secret123", out _);
+            SendTicked(row => "10002".Equals(row.Cells[2].Value));
+            Assert.Contains("联盟账号未登录", Logged());
+            Assert.Contains("商家【线店】已被拉黑，不发送", Logged());
+            Assert.DoesNotContain("数据线", Record("好物分享群") + Record("优惠券群"));
         }
 
         [Fact]
@@ -230,13 +274,30 @@ namespace EVTARIX.Tests
             Assert.Equal("", Record("优惠券群"));
         }
 
+        // With no QQ account the choice goes to the file the send reads; the send of the source
+        // group's offers then leaves the chosen window out, and the other source group's not.
         [Fact]
-        public void ContextMenuOpensTheReceiveGroupsOfTheSourceGroup()
+        public void ReceiveGroupsChosenForASourceGroupAreSavedShownAgainAndMetByItsSends()
         {
+            Ready();
             Priv.Get<ToolStripItem>(Page, "tsmiSetRevGroup").Tag = "10001,SRC";
-            Form dialog = WithModal(() => Priv.Call(Page, "tsmiSetRevGroup_Click", null, EventArgs.Empty));
+            Action open = () => Priv.Call(Page, "tsmiSetRevGroup_Click", null, EventArgs.Empty);
+            Form dialog = WithModal(open, d =>
+            {
+                Priv.Get<CheckedListBox>(d, "clbGroups").SetItemChecked(1, true);
+                Priv.Call(d, "lblOK_Click", null, EventArgs.Empty);
+            });
             Assert.Equal("群【10001】的商品发送到以下群：", Priv.Get<Control>(dialog, "label1").Text);
             Assert.Equal(new[] { "好物分享群", "优惠券群" }, Priv.Get<CheckedListBox>(dialog, "clbGroups").Items.Cast<string>());
+            Assert.Equal(new[] { "优惠券群" }, SendForm.MyGroupList.Find(g => g.Uin == "10001").RevGroupList);
+            Assert.Equal(new[] { "优惠券群" }, Priv.Get<CheckedListBox>(WithModal(open), "clbGroups").CheckedItems.Cast<string>());
+            foreach (string source in new[] { "10001", "10002" })
+            {
+                var offer = new Myclass2.DataInfo { SlGoodsid = "600000000001", SlGoodsurl = Ali_New_Convert.ItemUrl("600000000001"), SlGoodstitle = "保温杯", SlType = SlRobot.slTypeValue.product, SlGroupId = source };
+                Priv.Call(Page, "SendFun", new MyInfoClass.SendInfoClass { AliConvert = new Ali_New_Convert(), Di = offer });
+            }
+            Assert.Equal(2, Record("好物分享群").Split(new[] { Link(PidA).TaoToken }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(1, Record("优惠券群").Split(new[] { Link(PidB).TaoToken }, StringSplitOptions.None).Length - 1);
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace EVTARIX.Tests
     // steps are called) and the dialogs it opens, their modal openings left out.
     public class SettingsTests : IDisposable
     {
-        private static readonly string[] Files = { "设置.dx", "UnionAccount.ini", "GuideList.ini", "GroupAdzoneList.ini", "Keywords.ini" };
+        private static readonly string[] Files = { "设置.dx", "UnionAccount.ini", "GuideList.ini", "GroupAdzoneList.ini", "Keywords.ini", "DefineDocument.ini", "DocKeyWords.ini" };
 
         private static string At(string name) => Path.Combine(Application.StartupPath, name);
 
@@ -52,6 +52,12 @@ namespace EVTARIX.Tests
                 C<RadioButton>(page, "radioSpeed3").Checked = true;
                 C<TextBox>(page, "txtAccount").Text = "demo";
                 C<TextBox>(page, "txtPwd").Text = "demo123";
+                SendFormTests.WithModal(() => Priv.Call(page, "linkWA_LinkClicked", null, null), d =>
+                {
+                    Priv.Get<TextBox>(d, "txtZDY").Text = "{goods_title}";
+                    Priv.Get<TextBox>(d, "txtDocKeyWords").Text = "包邮";
+                    Priv.Call(d, "lblOK_Click", null, EventArgs.Empty);
+                });
                 Priv.Call(page, "SendSetForm_FormClosing", null, null);
                 return 0;
             });
@@ -65,9 +71,10 @@ namespace EVTARIX.Tests
                 var s = Settings.Default;
                 return new[] { defaults, s.sendsleep + "," + s.SendSetValue1 + "," + s.SendSetCheck2 + "," + s.FilterBlackShop,
                     s.sleeptime + "," + s.selectsleep + "," + s.allsleep + "," + s.SyncSpeed,
-                    C<RadioButton>(page, "radioSpeed3").Checked + "," + MainForm.AliUserName + "," + MainForm.AliPassWord };
+                    C<RadioButton>(page, "radioSpeed3").Checked + "," + MainForm.AliUserName + "," + MainForm.AliPassWord,
+                    Priv.Get<TextBox>(new ZDYForm(), "txtZDY").Text + "," + s.DocKeyWords };
             });
-            Assert.Equal(new[] { "8000,True,20000", "12000,7,True,False", "500,500,100,10000", "True,demo,demo123" }, r);
+            Assert.Equal(new[] { "8000,True,20000", "12000,7,True,False", "500,500,100,10000", "True,demo,demo123", "{goods_title},包邮" }, r);
         }
 
         [Fact]

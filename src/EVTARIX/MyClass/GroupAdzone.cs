@@ -57,12 +57,20 @@ namespace EVTARIX.MyClass
         }
 
         /// <summary>
-        /// The setting of the group named groupNic, or an empty entry when the group has none.
+        /// The setting of the group named groupNic. A group that has none gets one, with the
+        /// default ad zone or none yet, and the list is saved.
         /// </summary>
         public MyWeChatGroupFormInfo getAdzoneInfoFromGroupNic(string groupNic, List<MyWeChatGroupFormInfo> list)
         {
             MyWeChatGroupFormInfo info = list.Find(s => s.GroupNickname == groupNic && s.UsageType == SlRobot.usageTypeValue.getIndex);
-            return info ?? new MyWeChatGroupFormInfo();
+            if (info == null)
+            {
+                Ali_Guide.GuidePage page = MainForm.DefaultAdzone ?? new Ali_Guide.GuidePage();
+                SetAdzoneOfGroup(groupNic, page.GuideId, page.GuideName, page.AdzonePid, page.AdzoneName, list);
+                WriteGroupAdzoneList(list);
+                info = list.Find(s => s.GroupNickname == groupNic);
+            }
+            return info;
         }
 
         public void SetAdzoneOfGroup(string groupName, string guideId, string guideName, string adzonePid, string adzoneName, List<MyWeChatGroupFormInfo> list)
