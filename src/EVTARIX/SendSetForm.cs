@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using EVTARIX.MyClass;
@@ -126,7 +127,7 @@ namespace EVTARIX
 
                         if (lastAdzoneName.Equals(adzoneName))
                         {
-                            selectIndex = i;
+                            selectIndex = box.Items.Count - 1;
                             selectAdzonePid = adzonePid;
                         }
                     }
@@ -426,18 +427,18 @@ namespace EVTARIX
                     try
                     {
 
-                        box.Items.Add(temp[0]);
                         MyClass.Ali_Guide.GuidePage page = new MyClass.Ali_Guide.GuidePage();
                         page.AdzoneName = temp[0];
                         page.GuideId = temp[1];
                         page.AdzonePid = temp[2];
                         page.GuideName = temp.Length > 4 ? temp[4] : temp[0];
 
+                        box.Items.Add(temp[0]);
                         adzoneList.Add(page);
 
                         if (temp.Length > 3 && temp[3].Equals("1"))
                         {
-                            selectIndex = index;
+                            selectIndex = box.Items.Count - 1;
 
                             selectAdzonePid = temp[2];
                         }
@@ -590,7 +591,15 @@ namespace EVTARIX
                     }
                     if (array.Length > 1)
                     {
-                        txtPwd.Text = array[1];
+                        try
+                        {
+                            // Kept encrypted for the current Windows user (see WriteUnionSet); a password
+                            // that does not decrypt is left for the user to type again.
+                            txtPwd.Text = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(array[1]), null, DataProtectionScope.CurrentUser));
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
 
@@ -602,7 +611,7 @@ namespace EVTARIX
         {
             StreamWriter sw = new StreamWriter(unionAccountPath);
 
-            string strLine = txtAccount.Text + "<and>" + txtPwd.Text;
+            string strLine = txtAccount.Text + "<and>" + Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(txtPwd.Text), null, DataProtectionScope.CurrentUser));
 
             sw.WriteLine(strLine);
             sw.Close();

@@ -842,7 +842,7 @@ namespace EVTARIX
 
         private void WriteConfigFile()
         {
-            if (this.ggView.Rows.Count > 0)
+            if (this.ggView.Rows.Count > 0 || File.Exists(this.configFilePath))
             {
                 FileStream fileStream = new FileStream(this.configFilePath, FileMode.Create);
                 StreamWriter streamWriter = new StreamWriter(fileStream);

@@ -61,7 +61,9 @@ namespace EVTARIX.Tests
                 Priv.Call(page, "SendSetForm_FormClosing", null, null);
                 return 0;
             });
-            Assert.Equal("demo<and>demo123", File.ReadAllText(At("UnionAccount.ini")).Trim());
+            string account = File.ReadAllText(At("UnionAccount.ini")).Trim();
+            Assert.StartsWith("demo<and>", account);
+            Assert.DoesNotContain("demo123", account);
 
             string[] r = MainWindow.Run(w =>
             {
@@ -231,6 +233,20 @@ namespace EVTARIX.Tests
             Priv.Call(form, "lblOK_Click", null, EventArgs.Empty);
             Assert.Equal("登录失败，请检查授权码", Priv.Get<Control>(form, "lblInfo").Text);
             Assert.False(Settings.Default.HighAPIIsLogin);
+        }
+
+        [Fact]
+        public void ButtonLabelGetsItsOwnColourBackWhenUnforbidden()
+        {
+            var withLook = new LabelEx { ForbidImage = new Bitmap(1, 1), ForeColor = Color.Red };
+            withLook.Forbidded = true;
+            withLook.Forbidded = true;
+            Assert.Equal(Color.Silver, withLook.ForeColor);
+            withLook.Forbidded = false;
+            var withoutLook = new LabelEx { ForeColor = Color.Red };
+            withoutLook.Forbidded = true;
+            withoutLook.Forbidded = false;
+            Assert.Equal((Color.Red, Color.Red), (withLook.ForeColor, withoutLook.ForeColor));
         }
     }
 }

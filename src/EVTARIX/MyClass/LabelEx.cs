@@ -62,12 +62,12 @@ namespace EVTARIX.MyClass
             get { return this.forbidded; }
             set
             {
-                this.forbidded = value;
                 if (value)
                 {
                     if (this.ForbidImage != null)
                     {
-                        this.DefaultForeColor = this.ForeColor;
+                        if (!this.forbidded)
+                            this.DefaultForeColor = this.ForeColor;
                         this.Image = this.ForbidImage;
                         this.ForeColor = Color.Silver;
                     }
@@ -76,8 +76,10 @@ namespace EVTARIX.MyClass
                 {
                     if (this.MouseLeaveImage != null)
                         this.Image = this.MouseLeaveImage;
-                    this.ForeColor = this.DefaultForeColor;
+                    if (this.forbidded && this.ForbidImage != null)
+                        this.ForeColor = this.DefaultForeColor;
                 }
+                this.forbidded = value;
             }
         }
 

@@ -20,7 +20,10 @@ namespace EVTARIX.MyUI
                     // Uses the full width and height, so only square images become circles; for
                     // example, 200×100 gives an ellipse 200 wide and 100 tall.
                     gp.AddEllipse(0, 0, i.Width, i.Height);
-                    gh.FillPath(new TextureBrush(i), gp);
+                    using (TextureBrush brush = new TextureBrush(i))
+                    {
+                        gh.FillPath(brush, gp);
+                    }
                 }
             }
             return bmp;
