@@ -171,7 +171,7 @@ namespace EVTARIX
         private void SendSetForm_FormClosing(object sender, FormClosingEventArgs e)
         {
 
-            MyConfigClass.Save(this, setPath, new List<string>() { "cmbAdzone", "lblLoginInfo" });
+            MyConfigClass.Save(this, setPath, new List<string>() { "cmbAdzone", "lblLoginInfo", "txtPwd" });
             WriteUnionSet();
             WriteAdzoneList(cmbAdzone);
         }

@@ -63,7 +63,7 @@ namespace EVTARIX.Tests
             });
             string account = File.ReadAllText(At("UnionAccount.ini")).Trim();
             Assert.StartsWith("demo<and>", account);
-            Assert.DoesNotContain("demo123", account);
+            Assert.DoesNotContain("demo123", account + File.ReadAllText(At("设置.dx")));
 
             string[] r = MainWindow.Run(w =>
             {
