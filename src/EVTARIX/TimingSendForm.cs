@@ -221,9 +221,9 @@ namespace EVTARIX
                     {
                         this.goods_imgUrl = this.goods_imgUrl.Replace("tyImg://", string.Empty);
                         goods_price = System.IO.Path.GetDirectoryName(this.goods_imgUrl) + @"\Plan_" + this.adzonePid.Replace("&adzonePid=", string.Empty) + @"\" + System.IO.Path.GetFileName(this.goods_imgUrl);
-                        if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(this.goods_imgUrl)))
+                        if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(goods_price)))
                         {
-                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(this.goods_imgUrl));
+                            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(goods_price));
                         }
                         if (!System.IO.File.Exists(goods_price))
                         {
@@ -240,7 +240,7 @@ namespace EVTARIX
                     }
                     if (System.IO.File.Exists(this.goods_imgUrl.Replace("tyImg://", string.Empty)))
                     {
-                        string directoryName = System.IO.Path.GetDirectoryName(this.goods_imgUrl.Replace("file:///", string.Empty));
+                        string directoryName = System.IO.Path.GetDirectoryName(this.goods_imgUrl.Replace("tyImg://", string.Empty));
                         string fileName = System.IO.Path.GetFileName(this.goods_imgUrl.Replace("tyImg://", string.Empty));
                         // Directories containing the fixed folder fragment are mapped to the other
                         // fragment and given a trailing backslash, the same mapping
@@ -298,9 +298,9 @@ namespace EVTARIX
                                 if (Properties.Settings.Default.ImgAddQRCode)
                                 {
                                     goods_price = directoryName + @"\Plan_" + this.adzonePid.Replace("&adzonePid=", string.Empty) + @"\" + str14;
-                                    if (!System.IO.Directory.Exists(directoryName))
+                                    if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(goods_price)))
                                     {
-                                        System.IO.Directory.CreateDirectory(directoryName);
+                                        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(goods_price));
                                     }
                                     if (!System.IO.File.Exists(goods_price))
                                     {
@@ -889,7 +889,7 @@ namespace EVTARIX
             string str2 = string.Empty;
             if (match.Success)
             {
-                str2 = match.Groups[1].Value + "天";
+                str2 = match.Groups[0].Value + "天";
             }
             else
             {

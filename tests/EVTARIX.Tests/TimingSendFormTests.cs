@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using EVTARIX.MyClass;
@@ -117,6 +120,34 @@ namespace EVTARIX.Tests
             Assert.Contains("链接：https://item.taobao.com/item.htm?id=123&activity_id=abc优惠券地址错误", log);
             Assert.Contains(log, l => l.StartsWith("分析出错：") && l.Contains("MD5"));
             Assert.Equal("old", Get<TextBox>("txtContent").Text);
+        }
+
+        [Fact]
+        public void CouponPageGivesItsCountAndAmount()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            new Thread(() =>
+            {
+                using (var c = server.AcceptTcpClient())
+                {
+                    c.GetStream().Read(new byte[4096], 0, 4096);
+                    byte[] reply = Encoding.UTF8.GetBytes("HTTP/1.0 200 OK\r\n\r\nvar quanCount=50;{\"price\":\"20.00\"}");
+                    c.GetStream().Write(reply, 0, reply.Length);
+                }
+            }).Start();
+            var a = new object[] { "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/c", "1", "", "", "" };
+            Priv.Call(page, "getInfoOfGoods_coupon", a);
+            server.Stop();
+            Assert.Equal(new object[] { "50", "20" }, new[] { a[3], a[4] });
+        }
+
+        [Fact]
+        public void SplitContentKeepsTheRecommendationLabelWithoutItsTags()
+        {
+            var a = new object[] { "", "<p>推荐理由：</p>好物" };
+            Priv.Call(page, "getSendSplitContent", a);
+            Assert.Equal("推荐理由：好物", a[1]);
         }
 
         [Fact]
