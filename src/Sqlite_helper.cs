@@ -220,6 +220,7 @@ using Qimen.Api;namespace EVTARIX.MyClass
                 }
                 catch
                 {
+                    i_L = -1;
                 }
                 finally
                 {
@@ -236,6 +237,8 @@ using Qimen.Api;namespace EVTARIX.MyClass
         /// <returns></returns>
         public int Sql_insert(List<String> Cmd)
         {
+            int i_L = 0;
+            Boolean B_2 = true;
             lock (lockvalue)
             {
                 int N_3 = 10;
@@ -250,17 +253,18 @@ using Qimen.Api;namespace EVTARIX.MyClass
                     CD_L.CommandText = str;
                     try
                     {
-                        CD_L.ExecuteNonQuery();
+                        i_L += CD_L.ExecuteNonQuery();
                     }
                     catch (Exception E_2)
                     {
                         String str_error = E_2.Message;
+                        B_2 = false;
                     }
                 }
                 CD_L.Dispose();
                 ConnClose();
             }
-            return 0;
+            return B_2 ? i_L : -1;
         }
         #endregion
 

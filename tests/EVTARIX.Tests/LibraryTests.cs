@@ -178,9 +178,12 @@ namespace EVTARIX.Tests
         public void SqliteHelperLoadsSqliteAndStopsAtTheLostFileName()
         {
             // The database file name is lost (Sqlite_helper.cs:16), so the path is the program's
-            // folder: the query returns nothing, and opening fails in SQLite itself, not on loading it.
+            // folder: the query returns nothing, statements report failure (-1, not 0 rows), and
+            // opening fails in SQLite itself, not on loading it.
             var helper = new Sqlite_helper();
             Assert.Empty(helper.Sql_Column("select 1"));
+            Assert.Equal(-1, helper.Sql_Execute("delete from t"));
+            Assert.Equal(-1, helper.Sql_insert(new List<string> { "insert into t values (1)" }));
             var conn = Priv.Get<SQLiteConnection>(helper, "conn");
             Assert.Contains("unable to open database file", Assert.Throws<SQLiteException>(() => conn.Open()).Message);
         }
@@ -209,6 +212,8 @@ namespace EVTARIX.Tests
         {
             Assert.Equal(string.Empty, TBK_API.getSharePassword("k", "s", 1, "a1", "mm_1_2_3", "9", "1", "t", "l"));
             Assert.Throws<UriFormatException>(() => TBK_API.UploadDataReport("mm_1_2_3", "", "g", 4000, "9", "o", "u", "t", "d"));
+            // With no further keys listed, a failed goods lookup is not retried.
+            Assert.Null(TBK_API.getGoodsDetail(new[] { "9" }));
         }
 
         [Fact]

@@ -37,7 +37,7 @@ namespace EVTARIX.MyClass
             _HttpRequest.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
             _HttpRequest.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
             var html = _HttpRequest.HttpRequest(url, AliCookie);
-            highinfo = JsonFormat.Str_To_Class<HighInfo>(html, out parseOk);
+            highinfo = JsonFormat.Str_To_Class<HighInfo>(html, out parseOk) ?? new HighInfo();
             if (highinfo == null || highinfo.Code != Qimen.Api.QimenResponse.StringDecrypter("MTAwMQ=="))
             {
                 isOk = false;
@@ -284,7 +284,7 @@ namespace EVTARIX.MyClass
                     pvid = qqhdata.Info.Pvid.ToString();
                     foreach (PageList dPageList in qqhdata.Data.PageList)
                     {
-                        if ((((dPageList.EventRate * (100 - dPageList.Tk3rdRate)) / 100) * 100) > bestRate)
+                        if ((((dPageList.EventRate * (100 - dPageList.Tk3rdRate)) / 100) * 100) > Math.Max(bestRate, hasQqhd ? commissionRate * 100 : 0))
                         {
                             hasQqhd = true;
                             bestPageList = dPageList;
@@ -292,7 +292,7 @@ namespace EVTARIX.MyClass
                             rateText = ((dPageList.EventRate * (100 - dPageList.Tk3rdRate)) / 100).ToString(Qimen.Api.QimenResponse.StringDecrypter("MC4wMA==")) + Qimen.Api.QimenResponse.StringDecrypter("JQ==");
                             SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+((dPageList.EventRate * (100 - dPageList.Tk3rdRate)) / 100).ToString(Qimen.Api.QimenResponse.StringDecrypter("MC4wMA=="))+Qimen.Api.QimenResponse.StringDecrypter("JQ=="));
                         }
-                        else if ((((dPageList.EventRate * (100 - dPageList.Tk3rdRate)) / 100) * 100) > matchRate)
+                        else if ((((dPageList.EventRate * (100 - dPageList.Tk3rdRate)) / 100) * 100) > Math.Max(matchRate, hasQqhd ? commissionRate * 100 : 0))
                         {
                             hasQqhd = true;
                             bestPageList = dPageList;
@@ -302,7 +302,6 @@ namespace EVTARIX.MyClass
                         }
                         else
                         {
-                            commissionRate = ((dPageList.EventRate * (100 - dPageList.Tk3rdRate)) / 100);
                             SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+((dPageList.EventRate * (100 - dPageList.Tk3rdRate)) / 100).ToString(Qimen.Api.QimenResponse.StringDecrypter("MC4wMA=="))+Qimen.Api.QimenResponse.StringDecrypter("JQ=="));
                         }
                     }

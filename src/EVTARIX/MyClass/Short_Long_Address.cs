@@ -45,16 +45,19 @@ namespace EVTARIX.MyClass
         string text2 = 
           EVTARIX.MyClass.Short_Long_Address.QueryServiceUrl();
 
-        WebClient webClient = new WebClient();
-        webClient.Headers.Add(
-            EVTARIX.MyClass.Short_Long_Address.HeaderName()
-            , 
-            EVTARIX.MyClass.Short_Long_Address.HeaderValue()
-            );
-        string res = webClient.UploadString(text2, 
-          EVTARIX.MyClass.Short_Long_Address.PostMethod()
-          , 
-          text + shortUrl);
+        string res;
+        using (WebClient webClient = new WebClient())
+        {
+            webClient.Headers.Add(
+                EVTARIX.MyClass.Short_Long_Address.HeaderName()
+                , 
+                EVTARIX.MyClass.Short_Long_Address.HeaderValue()
+                );
+            res = webClient.UploadString(text2, 
+              EVTARIX.MyClass.Short_Long_Address.PostMethod()
+              , 
+              text + shortUrl);
+        }
 
         bool flag = false;
         EVTARIX.MyClass.Short_Long_Address short_Long_Address = 

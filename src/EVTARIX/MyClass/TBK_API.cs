@@ -75,6 +75,10 @@ namespace EVTARIX.MyClass
                 }
                 else
                 {
+                    if (AppKeyList.Count == 0)
+                    {
+                        break;
+                    }
                     int idx = new Random().Next(AppKeyList.Count);
                     appkey = AppKeyList[idx].Appkey;
                     appSecret = AppKeyList[idx].AppSecret;
@@ -138,6 +142,10 @@ namespace EVTARIX.MyClass
                 }
                 else
                 {
+                    if (AppKeyList.Count == 0)
+                    {
+                        break;
+                    }
                     int idx = new Random().Next(AppKeyList.Count);
                     appkey = AppKeyList[idx].Appkey;
                     appSecret = AppKeyList[idx].AppSecret;
