@@ -560,6 +560,7 @@ namespace EVTARIX
                             else
                             {
                                 data = data.Replace(imgMatch.Value, string.Empty);
+                                agfn.Dispose();
                             }
 
                         }
@@ -728,13 +729,13 @@ namespace EVTARIX
                 http2.SetDefault();
                 result = http2.HttpRequest(adminurl3, cookie);
             }
-            // Takes the text after promotePosition": up to the first comma. Example:
-            // "promotePosition":123,"x":1 gives 123, stored in adminstr as &activityid=123 and
-            // appended to the local data.
+            // Takes the text after promotePosition": up to the first comma or closing brace.
+            // Example: "promotePosition":123,"x":1 gives 123, stored in adminstr as
+            // &activityid=123 and appended to data, which is kept in ContentStr.
             if (result.Contains("promotePosition"))
             {
                 result = result.Substring(result.IndexOf("promotePosition") + "promotePosition\":".Length);
-                result = result.Substring(0, result.IndexOf(","));
+                result = result.Substring(0, result.IndexOfAny(new[] { ',', '}' }));
                 adminstr = "&activityid=" + result;
                 data += adminstr;
             }
@@ -743,6 +744,7 @@ namespace EVTARIX
                 SetLog.Invoke("推广位promo链接获取失败");
             }
 
+            ContentStr = data;
             SetLog.Invoke("入口管理完成");
         }
         private void ThreadFunForZP()
@@ -1016,17 +1018,17 @@ namespace EVTARIX
             }
         }
         /// <summary>
-        /// Whole seconds since 1970 from raw ticks, without time-zone conversion. Example:
-        /// 1970-01-01 00:01:00 gives 60.
+        /// Whole seconds since 1970 UTC, the time being converted to UTC first. Example:
+        /// 1970-01-01 00:01:00 UTC gives 60.
         /// </summary>
         internal static long UNIX_TIMESTAMP(DateTime dateTime)
         {
             DateTime d = DateTime.Parse("1970-01-01 00:00:00");
-            var startResult = (dateTime.Ticks - d.Ticks) / 10000000;
+            var startResult = (dateTime.ToUniversalTime().Ticks - d.Ticks) / 10000000;
             return startResult;
         }
         /// <summary>
-        /// Inverse of the seconds overload, but it starts from the 1970 epoch converted to local
+        /// Inverse of the seconds overload: it starts from the 1970 epoch converted to local
         /// time and adds the seconds. Example: 60 gives that local epoch plus one minute.
         /// </summary>
         private static DateTime UNIX_TIMESTAMP(long dateTime)
@@ -1042,7 +1044,7 @@ namespace EVTARIX
         private static long UNIX_TIMESTAMP_l(DateTime dateTime)
         {
             DateTime d = DateTime.Parse("1970-01-01 00:00:00");
-            var startResult = (dateTime.Ticks - d.Ticks) / 10000;
+            var startResult = (dateTime.ToUniversalTime().Ticks - d.Ticks) / 10000;
             return startResult;
         }
         /// <summary>
@@ -1075,6 +1077,11 @@ namespace EVTARIX
             catch
             {
                 MessageBox.Show("eror");
+            }
+            finally
+            {
+                reader.Close();
+                client.Dispose();
             }
             return bucketName;
         }

@@ -822,16 +822,15 @@ namespace EVTARIX
 
 		/// <summary>
 		/// Downloads an image into the "qq图片" folder under the startup path and returns the file
-		/// name it was written as. It returns string.Empty when the download yields no bytes. A
-		/// name is generated only for paths containing "uin=", from a new GUID followed by the
-		/// path's last segment.
+		/// name it was written as. It returns string.Empty when the download yields no bytes. The
+		/// name is the path's last segment, with a new GUID in front for paths containing "uin=".
 		/// </summary>
 		public static string GetQQImage(string Path)
 		{
-			var empty = string.Empty;
+			var empty = Path.Substring(Path.LastIndexOf("/") + 1);
 			if (Path.Contains("uin="))
 			{
-				empty = Guid.NewGuid().ToString("N") + Path.Substring(Path.LastIndexOf("/"));
+				empty = Guid.NewGuid().ToString("N") + empty;
 			}
 			var imgData = new MyHttpRequest().HttpFileRequest(Path, null);
 			if (imgData != null && imgData.Length > 0)
@@ -844,7 +843,7 @@ namespace EVTARIX
 
 		/// <summary>
 		/// Downloads an image and decodes it into an Image, or returns null when no bytes come
-		/// back.
+		/// back. The image's stream stays open, as GDI+ reads from it for the image's lifetime.
 		/// </summary>
 		public static Image GetQQImage2(string Path)
 		{
@@ -854,7 +853,6 @@ namespace EVTARIX
 			{
 				MemoryStream mStream = new MemoryStream(imgData);
 				result = Image.FromStream(mStream);
-				mStream.Close();
 				return result;
 			}
 			return null;

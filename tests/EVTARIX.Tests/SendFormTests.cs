@@ -300,6 +300,32 @@ namespace EVTARIX.Tests
             Assert.Equal(1, Record("优惠券群").Split(new[] { Link(PidB).TaoToken }, StringSplitOptions.None).Length - 1);
         }
 
+        // A chat-client event reaches its handler once.
+        [Fact]
+        public void AChatClientEventIsHandledOnce()
+        {
+            object client = Priv.Get<object>(Page, "qqClient");
+            Priv.Get<EventHandler>(client, "ReceiveClusterIM")(client, EventArgs.Empty);
+            Assert.Single(Logged(), "QQ事件：ReceiveClusterIM");
+        }
+
+        // A chat image is saved in the qq图片 folder under its address's last segment, with a GUID
+        // in front when the address holds "uin=".
+        [Fact]
+        public void ADownloadedChatImageIsSavedUnderItsName()
+        {
+            string dir = Path.Combine(Application.StartupPath, "qq图片");
+            Directory.CreateDirectory(dir);
+            foreach (string url in new[] { "http://127.0.0.1:8701/?uin=1/a.png", "http://127.0.0.1:8701/?f=/b.png" })
+            {
+                string name = SendForm.GetQQImage(url);
+                Assert.Equal(url.Contains("uin=") ? 37 : 5, name.Length);
+                Assert.EndsWith(url.Substring(url.LastIndexOf('/') + 1), name);
+                Assert.Contains("licence refused", File.ReadAllText(Path.Combine(dir, name)));
+                File.Delete(Path.Combine(dir, name));
+            }
+        }
+
         [Fact]
         public void LastCollectionTimeIsShownOnlyForAGroupThatHasOne()
         {
