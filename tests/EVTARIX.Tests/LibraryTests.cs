@@ -177,7 +177,7 @@ namespace EVTARIX.Tests
         [Fact]
         public void SqliteHelperLoadsSqliteAndStopsAtTheLostFileName()
         {
-            // The database file name is lost (Sqlite_helper.cs:16), so the path is the program's
+            // The database file name is lost (Sqlite_helper.cs:18), so the path is the program's
             // folder: the query returns nothing, statements report failure (-1, not 0 rows), and
             // opening fails in SQLite itself, not on loading it.
             var helper = new Sqlite_helper();

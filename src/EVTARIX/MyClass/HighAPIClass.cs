@@ -4,17 +4,19 @@ using System.Text;
 using EVTARIX.json;
 using EVTARIX.Properties;
 
-using Qimen.Api;namespace EVTARIX.MyClass
+using Qimen.Api;
+
+namespace EVTARIX.MyClass
 {
     public class HighAPIClass
     {
         public static JsonAPIHighClass.JsonAPIHighInfo GetHigh(String goodsid, String activityid, String pid, String token)
         {
             JsonAPIHighClass.JsonAPIHighInfo result = new JsonAPIHighClass.JsonAPIHighInfo();
-            MyHttpRequest Http_L = new MyHttpRequest();
+            MyHttpRequest request = new MyHttpRequest();
             String swsrchannelid = String.Empty;
             String adzoneid = String.Empty;
-            Boolean b = false;
+            Boolean parsed = false;
             try
             {
                 swsrchannelid = pid.Split(new Char[] { '_' })[3];
@@ -26,10 +28,10 @@ using Qimen.Api;namespace EVTARIX.MyClass
 
             String postdata = PostDataPart1() + goodsid + PostDataPart2() + swsrchannelid + PostDataPart3() + adzoneid + PostDataPart4() + token;
 
-            Http_L.SetDefault();
-            Http_L.Method = QimenResponse.StringDecrypter("UE9TVA==");
-            Http_L.PostData = Encoding.UTF8.GetBytes(postdata);
-            result = JsonFormat.Str_To_Class<JsonAPIHighClass.JsonAPIHighInfo>(Http_L.HttpRequest(HighApiUrl(), null), out b);
+            request.SetDefault();
+            request.Method = QimenResponse.StringDecrypter("UE9TVA==");
+            request.PostData = Encoding.UTF8.GetBytes(postdata);
+            result = JsonFormat.Str_To_Class<JsonAPIHighClass.JsonAPIHighInfo>(request.HttpRequest(HighApiUrl(), null), out parsed);
             return result;
         }
         internal static string PostDataPart1() => QimenResponse.StringDecrypter("");

@@ -8,7 +8,9 @@ using System.Threading;
 
 using EVTARIX.Properties;
 
-using Qimen.Api;namespace EVTARIX.MyClass
+using Qimen.Api;
+
+namespace EVTARIX.MyClass
 {
     public class Sqlite_helper
     {
@@ -38,7 +40,7 @@ using Qimen.Api;namespace EVTARIX.MyClass
         /// <returns></returns>
         bool ConnOpen()
         {
-            int N_3 = 30;
+            int tries = 30;
             if (conn == null)
             {
                 SQLiteConnectionStringBuilder sqb = new SQLiteConnectionStringBuilder();
@@ -50,40 +52,24 @@ using Qimen.Api;namespace EVTARIX.MyClass
             for (; conn.State == (ConnectionState.Connecting | ConnectionState.Executing | ConnectionState.Fetching);)
             {
                 Thread.Sleep(100);
-                N_3--;
-                if (N_3 <= 0)
+                tries--;
+                if (tries <= 0)
                 {
                     break;
                 }
             }
             if (conn.State == ConnectionState.Open)
             {
-                Boolean B_2;
-                B_2 = true;
-
-                #region ();
-                return B_2;
-                #endregion ();
-
+                return true;
             }
             try
             {
                 conn.Open();
-
-                #region ();
-                Boolean B_2;
-                B_2 = true;
-                return B_2;
-                #endregion ();
+                return true;
             }
-            catch (Exception E_2)
+            catch (Exception)
             {
-
-                #region ();
-                Boolean B_2;
-                B_2 = false;
-                return B_2;
-                #endregion ();
+                return false;
             }
         }
         #endregion
@@ -96,7 +82,6 @@ using Qimen.Api;namespace EVTARIX.MyClass
         {
             if (ConnOpen())
             {
-                Exception E_2;
                 String str_error;
                 try
                 {
@@ -106,8 +91,7 @@ using Qimen.Api;namespace EVTARIX.MyClass
                 }
                 catch (Exception e)
                 {
-                    E_2 = e;
-                    str_error = E_2.Message;
+                    str_error = e.Message;
                 }
                 try
                 {
@@ -117,8 +101,7 @@ using Qimen.Api;namespace EVTARIX.MyClass
                 }
                 catch (Exception e)
                 {
-                    E_2 = e;
-                    str_error = E_2.Message;
+                    str_error = e.Message;
                 }
             }
         }
@@ -132,24 +115,24 @@ using Qimen.Api;namespace EVTARIX.MyClass
         /// <returns></returns>
         public List<String> Sql_Column(String Sqlstr)
         {
-            List<String> sl_L = new List<String>();
+            List<String> values = new List<String>();
             lock (lockvalue)
             {
-                int N_3 = 10;
-                while (!ConnOpen() && N_3 > 0)
+                int tries = 10;
+                while (!ConnOpen() && tries > 0)
                 {
                     Thread.Sleep(100);
-                    N_3--;
+                    tries--;
                 }
-                DataTable dt_L = new DataTable();
+                DataTable table = new DataTable();
                 SQLiteCommand cmd = new SQLiteCommand(Sqlstr, conn);
-                SQLiteDataAdapter a_Db_r = new SQLiteDataAdapter(cmd);
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd);
                 try
                 {
-                    a_Db_r.Fill(dt_L);
-                    for (int i = 0; i < dt_L.Rows.Count; i++)
+                    adapter.Fill(table);
+                    for (int i = 0; i < table.Rows.Count; i++)
                     {
-                        sl_L.Add(dt_L.Rows[i][0].ToString());
+                        values.Add(table.Rows[i][0].ToString());
                     }
                 }
                 catch (Exception)
@@ -157,40 +140,40 @@ using Qimen.Api;namespace EVTARIX.MyClass
                 }
                 finally
                 {
-                    a_Db_r.Dispose();
+                    adapter.Dispose();
                     cmd.Dispose();
                     ConnClose();
                 }
-                return sl_L;
+                return values;
             }
         }
         public DataTable Sql_DataTable(String Sqlstr)
         {
             lock (lockvalue)
             {
-                DataTable dt_L = new DataTable();
-                int N_3 = 10;
-                while (!ConnOpen() && N_3 > 0)
+                DataTable table = new DataTable();
+                int tries = 10;
+                while (!ConnOpen() && tries > 0)
                 {
                     Thread.Sleep(100);
-                    N_3--;
+                    tries--;
                 }
                 SQLiteCommand cmd = new SQLiteCommand(Sqlstr, conn);
-                SQLiteDataAdapter a_Db_r = new SQLiteDataAdapter(cmd);
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd);
                 try
                 {
-                    a_Db_r.Fill(dt_L);
+                    adapter.Fill(table);
                 }
                 catch (Exception)
                 {
                 }
                 finally
                 {
-                    a_Db_r.Dispose();
+                    adapter.Dispose();
                     cmd.Dispose();
                     ConnClose();
                 }
-                return dt_L;
+                return table;
             }
             
         }
@@ -206,88 +189,88 @@ using Qimen.Api;namespace EVTARIX.MyClass
         {
             lock (lockvalue)
             {
-                int i_L = 0;
-                int N_3 = 10;
-                while (!ConnOpen() && N_3 > 0)
+                int count = 0;
+                int tries = 10;
+                while (!ConnOpen() && tries > 0)
                 {
                     Thread.Sleep(100);
-                    N_3--;
+                    tries--;
                 }
                 var cmd = new SQLiteCommand(Sqlstr, conn);
                 try
                 {
-                    i_L = cmd.ExecuteNonQuery();
+                    count = cmd.ExecuteNonQuery();
                 }
                 catch
                 {
-                    i_L = -1;
+                    count = -1;
                 }
                 finally
                 {
                     cmd.Dispose();
                     ConnClose();
                 }
-                return i_L;
+                return count;
             }
         }
         /// <summary>
         /// 增
         /// </summary>
-        /// <param name="Cmd"></param>
+        /// <param name="statements"></param>
         /// <returns></returns>
-        public int Sql_insert(List<String> Cmd)
+        public int Sql_insert(List<String> statements)
         {
-            int i_L = 0;
-            Boolean B_2 = true;
+            int count = 0;
+            Boolean allDone = true;
             lock (lockvalue)
             {
-                int N_3 = 10;
-                while (!ConnOpen() && N_3 > 0)
+                int tries = 10;
+                while (!ConnOpen() && tries > 0)
                 {
                     Thread.Sleep(100);
-                    N_3--;
+                    tries--;
                 }
-                SQLiteCommand CD_L = new SQLiteCommand(InitialCommandText(), conn);
-                foreach (String str in Cmd.ToArray())
+                SQLiteCommand cmd = new SQLiteCommand(InitialCommandText(), conn);
+                foreach (String str in statements.ToArray())
                 {
-                    CD_L.CommandText = str;
+                    cmd.CommandText = str;
                     try
                     {
-                        i_L += CD_L.ExecuteNonQuery();
+                        count += cmd.ExecuteNonQuery();
                     }
-                    catch (Exception E_2)
+                    catch (Exception e)
                     {
-                        String str_error = E_2.Message;
-                        B_2 = false;
+                        String str_error = e.Message;
+                        allDone = false;
                     }
                 }
-                CD_L.Dispose();
+                cmd.Dispose();
                 ConnClose();
             }
-            return B_2 ? i_L : -1;
+            return allDone ? count : -1;
         }
         #endregion
 
         public List<String> Sql_Row(String Sqlstr)
         {
-            List<String> sl_L = new List<String>();
+            List<String> values = new List<String>();
             lock (lockvalue)
             {
-                int N_3 = 10;
-                while (!ConnOpen() && N_3 > 0)
+                int tries = 10;
+                while (!ConnOpen() && tries > 0)
                 {
                     Thread.Sleep(100);
-                    N_3--;
+                    tries--;
                 }
-                DataTable a_Tb_r = new DataTable();
+                DataTable table = new DataTable();
                 SQLiteCommand cmd = new SQLiteCommand(Sqlstr, conn);
-                SQLiteDataAdapter a_Db_r = new SQLiteDataAdapter(cmd);
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd);
                 try
                 {
-                    a_Db_r.Fill(a_Tb_r);
-                    for (int i = 0; i < a_Tb_r.Columns.Count; i++)
+                    adapter.Fill(table);
+                    for (int i = 0; i < table.Columns.Count; i++)
                     {
-                        sl_L.Add(a_Tb_r.Rows[0][i].ToString());
+                        values.Add(table.Rows[0][i].ToString());
                     }
                 }
                 catch (Exception)
@@ -295,11 +278,11 @@ using Qimen.Api;namespace EVTARIX.MyClass
                 }
                 finally
                 {
-                    a_Db_r.Dispose();
+                    adapter.Dispose();
                     cmd.Dispose();
                     ConnClose();
                 }
-                return sl_L;
+                return values;
             }
         }
 

@@ -4,7 +4,9 @@ using Top.Api;
 using Top.Api.Response;
 using Top.Api.Util;
 
-using Qimen.Api;namespace Top.Api.Request
+using Qimen.Api;
+
+namespace Top.Api.Request
 {
     /// <summary>
     /// TOP API: taobao.httpdns.get request
