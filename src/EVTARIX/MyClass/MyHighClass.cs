@@ -28,15 +28,15 @@ namespace EVTARIX.MyClass
             Qqhd qqhdata;
             JoinedCampaigns joinedcampaigns;
             HighInfo highinfo = new HighInfo();
-            MyHttpRequest _HttpRequest = new MyHttpRequest();
+            MyHttpRequest request = new MyHttpRequest();
             var url = "";
             var postdata = "";
             url = Qimen.Api.QimenResponse.StringDecrypter("");
             postdata = Qimen.Api.QimenResponse.StringDecrypter("Z29vZHNpZD0=") + goodsid;
-            _HttpRequest.SetDefault();
-            _HttpRequest.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
-            _HttpRequest.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
-            var html = _HttpRequest.HttpRequest(url, AliCookie);
+            request.SetDefault();
+            request.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
+            request.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
+            var html = request.HttpRequest(url, AliCookie);
             highinfo = JsonFormat.Str_To_Class<HighInfo>(html, out parseOk) ?? new HighInfo();
             if (highinfo == null || highinfo.Code != Qimen.Api.QimenResponse.StringDecrypter("MTAwMQ=="))
             {
@@ -59,16 +59,16 @@ namespace EVTARIX.MyClass
                 {
                     cookieValue = MainForm.AliCookie.GetCookieValue(Qimen.Api.QimenResponse.StringDecrypter(""));
                     postdata = "";
-                    _HttpRequest.SetDefault();
-                    _HttpRequest.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
+                    request.SetDefault();
+                    request.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
                     postdata =
                         string.Concat(new object[]
                         {
                             "",Qimen.Api.QimenResponse.StringDecrypter("Y2FtcElkPQ=="),highinfo.Campaignid,Qimen.Api.QimenResponse.StringDecrypter(""),highinfo.Keeperid,Qimen.Api.QimenResponse.StringDecrypter(""),MainForm.Reason,
                             Qimen.Api.QimenResponse.StringDecrypter("JnQ9"),MyStaticClass.UNIX_TIMESTAMP(DateTime.Now),Qimen.Api.QimenResponse.StringDecrypter(""),cookieValue
                         });
-                    _HttpRequest.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
-                    result = _HttpRequest.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
+                    request.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
+                    result = request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
                     if (result.Contains(Qimen.Api.QimenResponse.StringDecrypter("Im9rIjp0cnVl")))
                     {
                         SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("") + highinfo.Campaignname + Qimen.Api.QimenResponse.StringDecrypter(""));
@@ -83,14 +83,14 @@ namespace EVTARIX.MyClass
             }
             else
             {
-                _HttpRequest.SetDefault();
+                request.SetDefault();
                 searchUrl = Qimen.Api.QimenResponse.StringDecrypter("")+System.Web.HttpUtility.UrlEncode(Qimen.Api.QimenResponse.StringDecrypter("")+goodsid, System.Text.Encoding.UTF8)+Qimen.Api.QimenResponse.StringDecrypter("");
-                _HttpRequest.AllowAutoRedirect = true;
-                html = _HttpRequest.HttpRequest(searchUrl, MainForm.AliCookie);
+                request.AllowAutoRedirect = true;
+                html = request.HttpRequest(searchUrl, MainForm.AliCookie);
                 Search searchdata = new Search();
                 searchdata = JsonFormat.Str_To_Class<Search>(html, out parseOk);
                 List<RefererInfo> refererlist = new List<RefererInfo>();
-                refererlist = _HttpRequest.RefererData;
+                refererlist = request.RefererData;
 
                 if (searchdata == null || searchdata.Data == null || searchdata.Data.PageList==null || searchdata.Data.PageList.Length == 0)
                 {
@@ -106,8 +106,8 @@ namespace EVTARIX.MyClass
                     double firstLimit = 0;
                     double secondLimit = 0;
                     bestPageList = new PageList();
-                    _HttpRequest.SetDefault();
-                    html = _HttpRequest.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter("") + System.Web.HttpUtility.UrlEncode(Qimen.Api.QimenResponse.StringDecrypter("")+goodsid, System.Text.Encoding.UTF8) + Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
+                    request.SetDefault();
+                    html = request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter("") + System.Web.HttpUtility.UrlEncode(Qimen.Api.QimenResponse.StringDecrypter("")+goodsid, System.Text.Encoding.UTF8) + Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
                     qqhdata = new Qqhd();
                     qqhdata = JsonFormat.Str_To_Class<Qqhd>(html, out parseOk);
                     if (parseOk ==false || qqhdata == null || qqhdata.Data==null || qqhdata.Data.PageList == null || qqhdata.Data.PageList.Length < 1)
@@ -155,7 +155,7 @@ namespace EVTARIX.MyClass
                         highinfo.Type = Qimen.Api.QimenResponse.StringDecrypter("Mg==");
                         highinfo.Commission = (commissionRate * 100).ToString(Qimen.Api.QimenResponse.StringDecrypter("RjA="));
                         highinfo.OK = true;
-                        MyClass.MyHighClass.Update(highinfo);
+                        Update(highinfo);
                         return highinfo;
                     }
                 }
@@ -204,11 +204,11 @@ namespace EVTARIX.MyClass
                 }
                 SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+goodsid+Qimen.Api.QimenResponse.StringDecrypter(""));
                 GetCommonCampaignByItemId cmcampaignlist = new GetCommonCampaignByItemId();
-                _HttpRequest.SetDefault();
-                _HttpRequest.AllowAutoRedirect = true;
+                request.SetDefault();
+                request.AllowAutoRedirect = true;
                 searchUrl = Qimen.Api.QimenResponse.StringDecrypter("") + goodsid;
-                html = _HttpRequest.HttpRequest(searchUrl, MainForm.AliCookie);
-                refererlist = _HttpRequest.RefererData;
+                html = request.HttpRequest(searchUrl, MainForm.AliCookie);
+                refererlist = request.RefererData;
                 cmcampaignlist = JsonFormat.Str_To_Class<GetCommonCampaignByItemId>(html, out parseOk);
                 if (parseOk==false || cmcampaignlist == null || cmcampaignlist.Data == null || cmcampaignlist.Data.Length < 1)
                 {
@@ -271,8 +271,8 @@ namespace EVTARIX.MyClass
                     }
                 }
                 bestPageList = new PageList();
-                _HttpRequest.SetDefault();
-                html = _HttpRequest.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter("") + System.Web.HttpUtility.UrlEncode(Qimen.Api.QimenResponse.StringDecrypter("")+ goodsid, System.Text.Encoding.UTF8) + Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
+                request.SetDefault();
+                html = request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter("") + System.Web.HttpUtility.UrlEncode(Qimen.Api.QimenResponse.StringDecrypter("")+ goodsid, System.Text.Encoding.UTF8) + Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
                 qqhdata = new Qqhd();
                 qqhdata = JsonFormat.Str_To_Class<Qqhd>(html, out parseOk);
                 if (parseOk==false || qqhdata == null || qqhdata.Data==null || qqhdata.Data.PageList == null || qqhdata.Data.PageList.Length < 1)
@@ -315,7 +315,7 @@ namespace EVTARIX.MyClass
                     highinfo.Commission = (commissionRate * 100).ToString(Qimen.Api.QimenResponse.StringDecrypter("RjA="));
                     highinfo.Keeperid = "";
                     highinfo.OK = true;
-                    MyClass.MyHighClass.Update(highinfo);
+                    Update(highinfo);
                     return highinfo;
                 }
                 highinfo.OK = false;
@@ -346,14 +346,14 @@ namespace EVTARIX.MyClass
 
                         joinedId = "";
                         int page = 1;
-                        bool page_YN = false;
+                        bool found = false;
                         for (int i = 1; i < 100; i++)
                         {
                             page = i;
-                            _HttpRequest.SetDefault();
+                            request.SetDefault();
                             SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+page+Qimen.Api.QimenResponse.StringDecrypter("XemhtS4uLg=="));
                             postdata = Qimen.Api.QimenResponse.StringDecrypter("")+page+Qimen.Api.QimenResponse.StringDecrypter("")+MyStaticClass.UNIX_TIMESTAMP(DateTime.Now)+Qimen.Api.QimenResponse.StringDecrypter("")+cookieValue+Qimen.Api.QimenResponse.StringDecrypter("")+System.Web.HttpUtility.UrlEncode(nick, System.Text.Encoding.UTF8);
-                            joinedcampaigns = JsonFormat.Str_To_Class<JoinedCampaigns>(_HttpRequest.HttpRequest(postdata, MainForm.AliCookie), out parseOk);
+                            joinedcampaigns = JsonFormat.Str_To_Class<JoinedCampaigns>(request.HttpRequest(postdata, MainForm.AliCookie), out parseOk);
                             if (parseOk != true || joinedcampaigns == null || joinedcampaigns.Data == null || joinedcampaigns.Data.Pagelist==null || joinedcampaigns.Data.Pagelist.Length < 1)
                             {
                                 SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter(""));
@@ -364,11 +364,11 @@ namespace EVTARIX.MyClass
                                 if (joined.CampaignId.ToString() == activityid2)
                                 {
                                     joinedId = joined.Id.ToString();
-                                    page_YN = true;
+                                    found = true;
                                     break;
                                 }
                             }
-                            if (joinedcampaigns.Data.Paginator.LastPage == page || page_YN == true)
+                            if (joinedcampaigns.Data.Paginator.LastPage == page || found == true)
                             {
                                 break;
                             }
@@ -376,11 +376,11 @@ namespace EVTARIX.MyClass
 
                         if (joinedId != "")
                         {
-                            _HttpRequest.SetDefault();
-                            _HttpRequest.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
+                            request.SetDefault();
+                            request.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
                             postdata = Qimen.Api.QimenResponse.StringDecrypter("")+joinedId+Qimen.Api.QimenResponse.StringDecrypter("JnQ9")+MyStaticClass.UNIX_TIMESTAMP(DateTime.Now)+Qimen.Api.QimenResponse.StringDecrypter("")+cookieValue;
-                            _HttpRequest.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
-                            if (_HttpRequest.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie).Contains(Qimen.Api.QimenResponse.StringDecrypter("Im9rIjp0cnVl")))
+                            request.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
+                            if (request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie).Contains(Qimen.Api.QimenResponse.StringDecrypter("Im9rIjp0cnVl")))
                             {
                                 SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+existCampaignName+Qimen.Api.QimenResponse.StringDecrypter("XeiuoeWIki0t5oiQ5Yqf"));
                             }
@@ -411,11 +411,11 @@ namespace EVTARIX.MyClass
 
                     if (matchExist == false && matchCampaignId != "")
                     {
-                        _HttpRequest.SetDefault();
-                        _HttpRequest.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
+                        request.SetDefault();
+                        request.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
                         postdata = Qimen.Api.QimenResponse.StringDecrypter("Y2FtcElkPQ==")+matchCampaignId+Qimen.Api.QimenResponse.StringDecrypter("")+matchKeeperId+Qimen.Api.QimenResponse.StringDecrypter("")+MainForm.Reason+Qimen.Api.QimenResponse.StringDecrypter("JnQ9")+MyStaticClass.UNIX_TIMESTAMP(DateTime.Now)+Qimen.Api.QimenResponse.StringDecrypter("")+cookieValue;
-                        _HttpRequest.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
-                        html = _HttpRequest.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
+                        request.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
+                        html = request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
                         if (html.Contains(Qimen.Api.QimenResponse.StringDecrypter("Im9rIjp0cnVl")))
                         {
                             SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+matchCampaignName+Qimen.Api.QimenResponse.StringDecrypter(""));
@@ -432,11 +432,11 @@ namespace EVTARIX.MyClass
 
                     if (bestCampaignId != "")
                     {
-                        _HttpRequest.SetDefault();
-                        _HttpRequest.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
+                        request.SetDefault();
+                        request.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
                         postdata = Qimen.Api.QimenResponse.StringDecrypter("Y2FtcElkPQ==")+bestCampaignId+Qimen.Api.QimenResponse.StringDecrypter("")+bestKeeperId+Qimen.Api.QimenResponse.StringDecrypter("")+MainForm.Reason+Qimen.Api.QimenResponse.StringDecrypter("JnQ9")+MyStaticClass.UNIX_TIMESTAMP(DateTime.Now)+Qimen.Api.QimenResponse.StringDecrypter("")+cookieValue;
-                        _HttpRequest.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
-                        html = _HttpRequest.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
+                        request.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
+                        html = request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
                         if (html.Contains(Qimen.Api.QimenResponse.StringDecrypter("Im9rIjp0cnVl")))
                         {
                             SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+bestCampaignName+Qimen.Api.QimenResponse.StringDecrypter(""));
@@ -467,14 +467,14 @@ namespace EVTARIX.MyClass
 
                         joinedId = "";
                         int page = 1;
-                        bool page_YN = false;
+                        bool found = false;
                         for (int i = 1; i < 100; i++)
                         {
                             page = i;
-                            _HttpRequest.SetDefault();
+                            request.SetDefault();
                             SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+page+Qimen.Api.QimenResponse.StringDecrypter("XemhtS4uLg=="));
                             postdata = Qimen.Api.QimenResponse.StringDecrypter("")+page+Qimen.Api.QimenResponse.StringDecrypter("")+MyStaticClass.UNIX_TIMESTAMP(DateTime.Now)+Qimen.Api.QimenResponse.StringDecrypter("")+cookieValue+Qimen.Api.QimenResponse.StringDecrypter("")+System.Web.HttpUtility.UrlEncode(nick, System.Text.Encoding.UTF8);
-                            joinedcampaigns = JsonFormat.Str_To_Class<JoinedCampaigns>(_HttpRequest.HttpRequest(postdata, MainForm.AliCookie), out parseOk);
+                            joinedcampaigns = JsonFormat.Str_To_Class<JoinedCampaigns>(request.HttpRequest(postdata, MainForm.AliCookie), out parseOk);
                             if (parseOk != true || joinedcampaigns == null || joinedcampaigns.Data == null || joinedcampaigns.Data.Pagelist==null || joinedcampaigns.Data.Pagelist.Length < 1)
                             {
                                 SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter(""));
@@ -485,11 +485,11 @@ namespace EVTARIX.MyClass
                                 if (joined.CampaignId.ToString() == activityid2)
                                 {
                                     joinedId = joined.Id.ToString();
-                                    page_YN = true;
+                                    found = true;
                                     break;
                                 }
                             }
-                            if (joinedcampaigns.Data.Paginator.LastPage == page || page_YN == true)
+                            if (joinedcampaigns.Data.Paginator.LastPage == page || found == true)
                             {
                                 break;
                             }
@@ -497,11 +497,11 @@ namespace EVTARIX.MyClass
 
                         if (joinedId != "")
                         {
-                            _HttpRequest.SetDefault();
-                            _HttpRequest.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
+                            request.SetDefault();
+                            request.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
                             postdata = Qimen.Api.QimenResponse.StringDecrypter("")+joinedId+Qimen.Api.QimenResponse.StringDecrypter("JnQ9")+MyStaticClass.UNIX_TIMESTAMP(DateTime.Now)+Qimen.Api.QimenResponse.StringDecrypter("")+cookieValue;
-                            _HttpRequest.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
-                            if (_HttpRequest.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie).Contains(Qimen.Api.QimenResponse.StringDecrypter("Im9rIjp0cnVl")))
+                            request.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
+                            if (request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie).Contains(Qimen.Api.QimenResponse.StringDecrypter("Im9rIjp0cnVl")))
                             {
                                 SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+existCampaignName+Qimen.Api.QimenResponse.StringDecrypter("XeiuoeWIki0t5oiQ5Yqf"));
                             }
@@ -531,11 +531,11 @@ namespace EVTARIX.MyClass
                     }
                     if (bestExist==false)
                     {
-                        _HttpRequest.SetDefault();
-                        _HttpRequest.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
+                        request.SetDefault();
+                        request.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
                         postdata = Qimen.Api.QimenResponse.StringDecrypter("Y2FtcElkPQ==")+bestCampaignId+Qimen.Api.QimenResponse.StringDecrypter("")+bestKeeperId+Qimen.Api.QimenResponse.StringDecrypter("")+MainForm.Reason+Qimen.Api.QimenResponse.StringDecrypter("JnQ9")+MyStaticClass.UNIX_TIMESTAMP(DateTime.Now)+Qimen.Api.QimenResponse.StringDecrypter("")+cookieValue;
-                        _HttpRequest.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
-                        html = _HttpRequest.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
+                        request.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
+                        html = request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
                         if (html.Contains(Qimen.Api.QimenResponse.StringDecrypter("Im9rIjp0cnVl")))
                         {
                             SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+bestCampaignName+Qimen.Api.QimenResponse.StringDecrypter(""));
@@ -552,7 +552,7 @@ namespace EVTARIX.MyClass
                 }
                 if (highinfo.OK && isOk == false)
                 {
-                    MyClass.MyHighClass.Update(highinfo);
+                    Update(highinfo);
                 }
                 return highinfo;
             }
@@ -561,7 +561,7 @@ namespace EVTARIX.MyClass
         private static void Update(HighInfo h)
         {
             string url = "", postdata = "",result = "";
-            MyHttpRequest myMyHttpRequest = new MyHttpRequest();
+            MyHttpRequest request = new MyHttpRequest();
             url = Qimen.Api.QimenResponse.StringDecrypter("aHR0cDovL2dhby4wMG8uY24vYXBpMi5waHA=");
 
             postdata = postdata + Qimen.Api.QimenResponse.StringDecrypter("Z29vZHNpZD0=") + h.Goodsid
@@ -577,10 +577,10 @@ namespace EVTARIX.MyClass
                                + Qimen.Api.QimenResponse.StringDecrypter("JmJpejMwZGF5PQ==") + h.Biz30day
                                + "&title=" + MyConvertClass.UrlEncoding(h.HDstitle, System.Text.Encoding.UTF8)
                                + Qimen.Api.QimenResponse.StringDecrypter("JmltZ3NyYz0=") + MyConvertClass.UrlEncoding(h.HImgsrc, System.Text.Encoding.UTF8);
-            myMyHttpRequest.SetDefault();
-            myMyHttpRequest.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
-            myMyHttpRequest.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
-            result = myMyHttpRequest.HttpRequest(url, null);
+            request.SetDefault();
+            request.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
+            request.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
+            result = request.HttpRequest(url, null);
         }
 
     }

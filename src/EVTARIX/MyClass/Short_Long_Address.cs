@@ -40,31 +40,21 @@ namespace EVTARIX.MyClass
 
     public static string getLongUrl(string shortUrl)
     {
-        string text = 
-          EVTARIX.MyClass.Short_Long_Address.QueryPrefix();
-        string text2 = 
-          EVTARIX.MyClass.Short_Long_Address.QueryServiceUrl();
+        string queryPrefix = QueryPrefix();
+        string serviceUrl = QueryServiceUrl();
 
         string res;
         using (WebClient webClient = new WebClient())
         {
-            webClient.Headers.Add(
-                EVTARIX.MyClass.Short_Long_Address.HeaderName()
-                , 
-                EVTARIX.MyClass.Short_Long_Address.HeaderValue()
-                );
-            res = webClient.UploadString(text2, 
-              EVTARIX.MyClass.Short_Long_Address.PostMethod()
-              , 
-              text + shortUrl);
+            webClient.Headers.Add(HeaderName(), HeaderValue());
+            res = webClient.UploadString(serviceUrl, PostMethod(), queryPrefix + shortUrl);
         }
 
-        bool flag = false;
-        EVTARIX.MyClass.Short_Long_Address short_Long_Address = 
-          EVTARIX.json.JsonFormat.Str_To_Class<EVTARIX.MyClass.Short_Long_Address>(res, out flag);
-        if (flag && short_Long_Address.status >= 0L)
+        bool parsed = false;
+        Short_Long_Address reply = JsonFormat.Str_To_Class<Short_Long_Address>(res, out parsed);
+        if (parsed && reply.status >= 0L)
         {
-            return short_Long_Address.longurl;
+            return reply.longurl;
         }
             return shortUrl;
         }

@@ -207,7 +207,7 @@ namespace EVTARIX.MyClass
         {
             string url = StringDecrypter("") + activityId + StringDecrypter("") + pid + StringDecrypter("") + itemId + StringDecrypter("") + dx;
 
-            string rst = string.Empty;
+            string password = string.Empty;
 
 
             try
@@ -233,13 +233,13 @@ namespace EVTARIX.MyClass
                         AllowCall_getSharePassword = false;
                     }
                 }
-                rst = (rsp == null || rsp.Model == null) ? string.Empty : rsp.Model;
+                password = (rsp == null || rsp.Model == null) ? string.Empty : rsp.Model;
 
             }
             catch
             {
             }
-            return rst;
+            return password;
         }
         public static bool AllowCall_getSharePassword = true;
 
@@ -256,16 +256,16 @@ namespace EVTARIX.MyClass
         /// <returns></returns>
         public static string getShortLink(string appkey, string appSecret, string url)
         {
-            string s = string.Empty;
+            string content = string.Empty;
 
             try
             {
                 ITopClient client = new DefaultTopClient(StringDecrypter(""), appkey, appSecret); //初始化TopClient
                 TbkSpreadGetRequest req = new TbkSpreadGetRequest();
                 List<TbkSpreadGetRequest.TbkSpreadRequestDomain> requests = new List<TbkSpreadGetRequest.TbkSpreadRequestDomain>();
-                TbkSpreadGetRequest.TbkSpreadRequestDomain obj1 = new TbkSpreadGetRequest.TbkSpreadRequestDomain();
-                requests.Add(obj1);
-                obj1.Url = url;
+                TbkSpreadGetRequest.TbkSpreadRequestDomain spreadRequest = new TbkSpreadGetRequest.TbkSpreadRequestDomain();
+                requests.Add(spreadRequest);
+                spreadRequest.Url = url;
                 req.Requests_ = requests;
 
                 TbkSpreadGetResponse rsp = client.Execute(req);
@@ -278,13 +278,13 @@ namespace EVTARIX.MyClass
                         AllowCall_getShortLink = false;
                     }
                 }
-                s = (rsp != null && rsp.Results != null && rsp.Results.Count > 0) ? rsp.Results[0].Content : string.Empty;
+                content = (rsp != null && rsp.Results != null && rsp.Results.Count > 0) ? rsp.Results[0].Content : string.Empty;
 
             }
             catch
             {
             }
-            return s;
+            return content;
         }
 
         public static bool AllowCall_getShortLink = true;
@@ -329,10 +329,10 @@ namespace EVTARIX.MyClass
             //媒体名称
             if ((string.IsNullOrEmpty(mediumName)))
             {
-                var temp = SendForm.groupAdzoneFormList().Find(g => g.AdzonePid.Equals(pid));
-                if (temp != null)
+                var group = SendForm.groupAdzoneFormList().Find(g => g.AdzonePid.Equals(pid));
+                if (group != null)
                 {
-                    mediumName = temp.GuideName;
+                    mediumName = group.GuideName;
                 }
             }
 

@@ -35,14 +35,14 @@ namespace Top.Api.Parser
         {
             string key = type.FullName;
             XmlSerializer xs = null;
-            bool b = false;
+            bool cached = false;
 
             rwLock.AcquireReaderLock(50);
             try
             {
                 if (rwLock.IsReaderLockHeld)
                 {
-                    b = parsers.TryGetValue(key, out xs);
+                    cached = parsers.TryGetValue(key, out xs);
                 }
             }
             finally
@@ -54,7 +54,7 @@ namespace Top.Api.Parser
             }
 
 
-            if (!b || xs == null)
+            if (!cached || xs == null)
             {
                 XmlAttributes xmlAttributes = new XmlAttributes();
                 xmlAttributes.XmlRoot = new XmlRootAttribute("response");
