@@ -12,7 +12,7 @@ namespace EVTARIX.MyClass
     {
         public static JsonAPIHighClass.JsonAPIHighInfo GetHigh(String goodsid, String activityid, String pid, String token)
         {
-            JsonAPIHighClass.JsonAPIHighInfo result = new JsonAPIHighClass.JsonAPIHighInfo();
+            JsonAPIHighClass.JsonAPIHighInfo result;
             MyHttpRequest request = new MyHttpRequest();
             String swsrchannelid = String.Empty;
             String adzoneid = String.Empty;

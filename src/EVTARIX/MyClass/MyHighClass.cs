@@ -16,9 +16,9 @@ namespace EVTARIX.MyClass
             bool parseOk = false;
             Boolean isOk = false;
             String searchUrl = "";
-            Boolean boolOk = false;
+            Boolean searchFound = false;
             String existCampaignName = "";
-            String activityid2 = "";
+            String existCampaignId = "";
             String cookieValue = "";
             String joinedId = "";
             String result = "";
@@ -29,10 +29,8 @@ namespace EVTARIX.MyClass
             JoinedCampaigns joinedcampaigns;
             HighInfo highinfo = new HighInfo();
             MyHttpRequest request = new MyHttpRequest();
-            var url = "";
-            var postdata = "";
-            url = Qimen.Api.QimenResponse.StringDecrypter("");
-            postdata = Qimen.Api.QimenResponse.StringDecrypter("Z29vZHNpZD0=") + goodsid;
+            var url = Qimen.Api.QimenResponse.StringDecrypter("");
+            var postdata = Qimen.Api.QimenResponse.StringDecrypter("Z29vZHNpZD0=") + goodsid;
             request.SetDefault();
             request.Method = Qimen.Api.QimenResponse.StringDecrypter("UE9TVA==");
             request.PostData = System.Text.Encoding.UTF8.GetBytes(postdata);
@@ -87,17 +85,15 @@ namespace EVTARIX.MyClass
                 searchUrl = Qimen.Api.QimenResponse.StringDecrypter("")+System.Web.HttpUtility.UrlEncode(Qimen.Api.QimenResponse.StringDecrypter("")+goodsid, System.Text.Encoding.UTF8)+Qimen.Api.QimenResponse.StringDecrypter("");
                 request.AllowAutoRedirect = true;
                 html = request.HttpRequest(searchUrl, MainForm.AliCookie);
-                Search searchdata = new Search();
-                searchdata = JsonFormat.Str_To_Class<Search>(html, out parseOk);
-                List<RefererInfo> refererlist = new List<RefererInfo>();
-                refererlist = request.RefererData;
+                Search searchdata = JsonFormat.Str_To_Class<Search>(html, out parseOk);
+                List<RefererInfo> refererlist = request.RefererData;
 
                 if (searchdata == null || searchdata.Data == null || searchdata.Data.PageList==null || searchdata.Data.PageList.Length == 0)
                 {
-                    boolOk = false;
+                    searchFound = false;
                     return highinfo;
                 }
-                boolOk = true;
+                searchFound = true;
                 highinfo.Goodsid = goodsid;
                 if(searchdata!=null && searchdata.Data != null && searchdata.Data.PageList != null && searchdata.Data.PageList.Length < 1)
                 {
@@ -108,7 +104,6 @@ namespace EVTARIX.MyClass
                     bestPageList = new PageList();
                     request.SetDefault();
                     html = request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter("") + System.Web.HttpUtility.UrlEncode(Qimen.Api.QimenResponse.StringDecrypter("")+goodsid, System.Text.Encoding.UTF8) + Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
-                    qqhdata = new Qqhd();
                     qqhdata = JsonFormat.Str_To_Class<Qqhd>(html, out parseOk);
                     if (parseOk ==false || qqhdata == null || qqhdata.Data==null || qqhdata.Data.PageList == null || qqhdata.Data.PageList.Length < 1)
                     {
@@ -203,7 +198,7 @@ namespace EVTARIX.MyClass
                     SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("W+mAmueUqOiuoeWIkl3kvaPph5E6")+searchdata.Data.PageList[0].TkRate.ToString(Qimen.Api.QimenResponse.StringDecrypter("MC4wMA==")) + Qimen.Api.QimenResponse.StringDecrypter("JQ=="));
                 }
                 SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+goodsid+Qimen.Api.QimenResponse.StringDecrypter(""));
-                GetCommonCampaignByItemId cmcampaignlist = new GetCommonCampaignByItemId();
+                GetCommonCampaignByItemId cmcampaignlist;
                 request.SetDefault();
                 request.AllowAutoRedirect = true;
                 searchUrl = Qimen.Api.QimenResponse.StringDecrypter("") + goodsid;
@@ -242,7 +237,7 @@ namespace EVTARIX.MyClass
 
                         if (cmlistdata.CampaignName != Qimen.Api.QimenResponse.StringDecrypter("") && cmlistdata.Exist == true && cmlistdata.ExistStatus == 2)
                         {
-                            activityid2 = cmlistdata.CampaignID.ToString();
+                            existCampaignId = cmlistdata.CampaignID.ToString();
                             existCampaignName = cmlistdata.CampaignName;
                         }
                         if (cmlistdata.CommissionRate > (bestRate / 100.0))
@@ -273,7 +268,6 @@ namespace EVTARIX.MyClass
                 bestPageList = new PageList();
                 request.SetDefault();
                 html = request.HttpRequest(Qimen.Api.QimenResponse.StringDecrypter("") + System.Web.HttpUtility.UrlEncode(Qimen.Api.QimenResponse.StringDecrypter("")+ goodsid, System.Text.Encoding.UTF8) + Qimen.Api.QimenResponse.StringDecrypter(""), MainForm.AliCookie);
-                qqhdata = new Qqhd();
                 qqhdata = JsonFormat.Str_To_Class<Qqhd>(html, out parseOk);
                 if (parseOk==false || qqhdata == null || qqhdata.Data==null || qqhdata.Data.PageList == null || qqhdata.Data.PageList.Length < 1)
                 {
@@ -335,9 +329,9 @@ namespace EVTARIX.MyClass
                         rateText = (bestRate / 100.0).ToString(Qimen.Api.QimenResponse.StringDecrypter("MC4wMA==")) + Qimen.Api.QimenResponse.StringDecrypter("JQ==");
                         SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+ bestCampaignName + Qimen.Api.QimenResponse.StringDecrypter("XeS9o+mHkTo=") +(bestRate / 100.0).ToString(Qimen.Api.QimenResponse.StringDecrypter("MC4wMA=="))+Qimen.Api.QimenResponse.StringDecrypter("JQ=="));
                     }
-                    if ((matchCampaignName == Qimen.Api.QimenResponse.StringDecrypter("")) && (activityid2 != ""))
+                    if ((matchCampaignName == Qimen.Api.QimenResponse.StringDecrypter("")) && (existCampaignId != ""))
                     {
-                        highinfo.Campaignid = activityid2;
+                        highinfo.Campaignid = existCampaignId;
                         highinfo.Campaignname = matchCampaignName;
                         highinfo.Commission = ((commissionRate * 100).ToString(Qimen.Api.QimenResponse.StringDecrypter("RjA=")));
                         highinfo.Keeperid = "";
@@ -361,7 +355,7 @@ namespace EVTARIX.MyClass
                             }
                             foreach (Pagelist joined in joinedcampaigns.Data.Pagelist)
                             {
-                                if (joined.CampaignId.ToString() == activityid2)
+                                if (joined.CampaignId.ToString() == existCampaignId)
                                 {
                                     joinedId = joined.Id.ToString();
                                     found = true;
@@ -456,9 +450,9 @@ namespace EVTARIX.MyClass
                     commissionRate = bestRate / 100.0;
                     rateText = (bestRate / 100.0).ToString(Qimen.Api.QimenResponse.StringDecrypter("MC4wMA==")) + Qimen.Api.QimenResponse.StringDecrypter("JQ==");
                     SendForm.SetLog(Qimen.Api.QimenResponse.StringDecrypter("")+ bestCampaignName + Qimen.Api.QimenResponse.StringDecrypter("DQrkvaPph5E6") + (bestRate / 100.0).ToString(Qimen.Api.QimenResponse.StringDecrypter("MC4wMA=="))+Qimen.Api.QimenResponse.StringDecrypter("JQ=="));
-                    if ((bestCampaignName == Qimen.Api.QimenResponse.StringDecrypter("")) && (activityid2 != ""))
+                    if ((bestCampaignName == Qimen.Api.QimenResponse.StringDecrypter("")) && (existCampaignId != ""))
                     {
-                        highinfo.Campaignid = activityid2;
+                        highinfo.Campaignid = existCampaignId;
                         highinfo.Campaignname = bestCampaignName;
                         highinfo.Commission = ((commissionRate * 100).ToString(Qimen.Api.QimenResponse.StringDecrypter("RjA=")));
                         highinfo.Keeperid = bestKeeperId;
@@ -482,7 +476,7 @@ namespace EVTARIX.MyClass
                             }
                             foreach (Pagelist joined in joinedcampaigns.Data.Pagelist)
                             {
-                                if (joined.CampaignId.ToString() == activityid2)
+                                if (joined.CampaignId.ToString() == existCampaignId)
                                 {
                                     joinedId = joined.Id.ToString();
                                     found = true;
