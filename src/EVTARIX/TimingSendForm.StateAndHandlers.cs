@@ -23,11 +23,11 @@ namespace EVTARIX
             添加 = 0
         }
 
-        private sealed class dg
+        private sealed class GroupNickMatch
         {
             public string groupNick;
 
-            internal bool fzs(string s)
+            internal bool IsGroupNick(string s)
             {
                 return s == this.groupNick;
             }

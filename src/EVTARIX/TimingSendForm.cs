@@ -21,7 +21,7 @@ namespace EVTARIX
     public partial class TimingSendForm : Form
     {
         /// <summary>
-        /// Clears the fields that ConvertUrl fills, then builds the message. The share code s comes
+        /// Clears the fields that ConvertUrl fills, then builds the message. The share code comes
         /// first from the coupon page response and, if that gives nothing, from getSharePassword.
         /// With no code at all, only the failure is logged and the editor content is left
         /// unchanged.
@@ -34,21 +34,21 @@ namespace EVTARIX
             TimingSendForm.pubNicname = string.Empty;
             this.admingoodsid = string.Empty;
             this.adminqq = false;
-            string goods_title = string.Empty;
-            string s = string.Empty;
-            string item = string.Empty;
+            string title = string.Empty;
+            string shareCode = string.Empty;
+            string fallbackUrl = string.Empty;
             // The strings returned by fip, fiq, fir and fis are used as templates: the placeholder
-            // replacements below turn them into request URLs, and description becomes the activity
+            // replacements below turn them into request URLs, and activityUrl becomes the activity
             // link.
-            string description = this.fip();
-            string item2 = this.fiq();
-            string item5 = this.fir();
-            string item3 = this.fis();
-            string errMeg = string.Empty;
+            string activityUrl = this.fip();
+            string shareCodeUrl = this.fiq();
+            string shareCodeRetryUrl = this.fir();
+            string couponInfoUrl = this.fis();
+            string errMsg = string.Empty;
             // Both links go through ConvertUrl for the fields it sets. The item link is converted
             // second, so any field it sets overwrites the value taken from the coupon link.
-            string str6 = this.ConvertUrl(this.goods_couponUrl, out errMeg);
-            this.ConvertUrl(this.goods_itemUrl, out errMeg);
+            this.ConvertUrl(this.goods_couponUrl, out errMsg);
+            this.ConvertUrl(this.goods_itemUrl, out errMsg);
             // An empty activity id is only logged and processing continues, so the activity
             // placeholder below is then replaced with an empty string.
             if (this.adminactivityid == string.Empty)
@@ -58,8 +58,8 @@ namespace EVTARIX
             // Each Replace swaps the whole query pair, key included, for a bare value; for example
             // "&itemId={goodsid}" becomes just the goods id. Which pid string is used depends on
             // adminqq, which ConvertUrl sets.
-            description = description.Replace("&activityId={activityid}", this.adminactivityid).Replace("&itemId={goodsid}", this.goodsId).Replace("&pid={pid}", this.adminqq ? "mm_123456789_123456789_123456789" : "mm_123456789_123456789").Replace("&adzonePid=123456789", this.adzonePid);
-            item = description;
+            activityUrl = activityUrl.Replace("&activityId={activityid}", this.adminactivityid).Replace("&itemId={goodsid}", this.goodsId).Replace("&pid={pid}", this.adminqq ? "mm_123456789_123456789_123456789" : "mm_123456789_123456789").Replace("&adzonePid=123456789", this.adzonePid);
+            fallbackUrl = activityUrl;
             // Copies whichever title is set into the other one. If both are empty, both stay
             // empty.
             if (string.IsNullOrEmpty(this.goods_lgtitle))
@@ -70,124 +70,124 @@ namespace EVTARIX
             {
                 this.goods_title = this.goods_lgtitle;
             }
-            long num = 0;
+            long adzoneId = 0;
             try
             {
                 // Takes the text between "adzone_id=" and "&" in adzonePid. A missing or
-                // non-numeric value leaves num at 0, because the exception is swallowed.
-                num = Convert.ToInt32(MyClass.MyStaticClass.SubString(this.adzonePid, "adzone_id=", "&"));
+                // non-numeric value leaves adzoneId at 0, because the exception is swallowed.
+                adzoneId = Convert.ToInt32(MyClass.MyStaticClass.SubString(this.adzonePid, "adzone_id=", "&"));
             }
             catch
             {
             }
             string pic = string.Empty;
-            goods_title = string.IsNullOrEmpty(this.goods_title) ? this.goods_lgtitle : this.goods_title;
+            title = string.IsNullOrEmpty(this.goods_title) ? this.goods_lgtitle : this.goods_title;
             // The item lookup supplies the title when none is known yet, and the picture that is
             // later passed to getSharePassword.
             json.Ali111.Display goodsInfo = MyClass.GoodsInfoClass.GetGoodsInfo(this.goodsId);
             if (((goodsInfo != null) && (goodsInfo.Data != null)) && ((goodsInfo.Data.Items != null) && (goodsInfo.Data.Items.Length > 0)))
             {
-                if (string.IsNullOrEmpty(goods_title))
+                if (string.IsNullOrEmpty(title))
                 {
-                    goods_title = goodsInfo.Data.Items[0].DsTitle;
+                    title = goodsInfo.Data.Items[0].DsTitle;
                 }
                 pic = goodsInfo.Data.Items[0].DsImg.Src;
             }
-            // s is still empty here from its declaration, so this scraping block always runs.
-            if (string.IsNullOrEmpty(s))
+            // shareCode is still empty here from its declaration, so this scraping block always
+            // runs.
+            if (string.IsNullOrEmpty(shareCode))
             {
                 MyHttpCookie httpCookie = new MyHttpCookie();
                 MyHttpRequest request = new MyHttpRequest();
                 request.SetDefault();
                 // This first request only collects cookies and its response text is overwritten.
                 // The cna cookie value is put into the next URL in place of the fixed cna pair.
-                string httpHtml = request.HttpRequest(description, httpCookie);
+                string httpHtml = request.HttpRequest(activityUrl, httpCookie);
                 string cookieValue = httpCookie.GetCookieValue("cna");
-                item3 = item3.Replace("&activityId={activityid}", this.adminactivityid).Replace("&itemId={goodsid}", this.goodsId).Replace("&pid={pid}", this.adminqq ? "mm_123456789_123456789_123456789" : "mm_123456789_123456789").Replace("&adzonePid=123456789", this.adzonePid).Replace("&cna=XiPDEbQDdVkCAXwpe/4u6hew", cookieValue);
-                httpHtml = request.HttpRequest(item3, httpCookie);
+                couponInfoUrl = couponInfoUrl.Replace("&activityId={activityid}", this.adminactivityid).Replace("&itemId={goodsid}", this.goodsId).Replace("&pid={pid}", this.adminqq ? "mm_123456789_123456789_123456789" : "mm_123456789_123456789").Replace("&adzonePid=123456789", this.adzonePid).Replace("&cna=XiPDEbQDdVkCAXwpe/4u6hew", cookieValue);
+                httpHtml = request.HttpRequest(couponInfoUrl, httpCookie);
                 bool jsonError = false;
-                json.Ali10.Coupon couponObj = new json.Ali10.Coupon();
                 // The coupon title is used only when the jsonError flag is true, the result
                 // reports Success and no title is known yet.
-                couponObj = json.JsonFormat.Str_To_Class<json.Ali10.Coupon>(httpHtml, out jsonError);
-                if (jsonError && (couponObj.Success && string.IsNullOrEmpty(goods_title)))
+                json.Ali10.Coupon couponObj = json.JsonFormat.Str_To_Class<json.Ali10.Coupon>(httpHtml, out jsonError);
+                if (jsonError && (couponObj.Success && string.IsNullOrEmpty(title)))
                 {
-                    goods_title = couponObj.Result.Item.Title;
+                    title = couponObj.Result.Item.Title;
                 }
                 // If the title is still empty, it falls back to the goods_title field, which may
                 // itself be empty.
-                if (string.IsNullOrEmpty(goods_title))
+                if (string.IsNullOrEmpty(title))
                 {
-                    goods_title = this.goods_title;
+                    title = this.goods_title;
                 }
-                string item6 = string.Empty;
-                string s1 = string.Empty;
+                string cData = string.Empty;
+                string sign = string.Empty;
                 // The _tb_token_ cookie value can carry a trailing path fragment. Everything from
                 // that marker onward is cut so that only the token goes into the signature.
-                string str16 = httpCookie.GetCookieValue("_tb_token_");
-                if (str16.Contains("; Path=//taobao.com;;_tb_token_"))
+                string token = httpCookie.GetCookieValue("_tb_token_");
+                if (token.Contains("; Path=//taobao.com;;_tb_token_"))
                 {
-                    str16 = str16.Substring(0, str16.IndexOf("; Path=//taobao.com;;_tb_token_"));
+                    token = token.Substring(0, token.IndexOf("; Path=//taobao.com;;_tb_token_"));
                 }
-                string str17 = MyClass.MyStaticClass.UNIX_TIMESTAMP(DateTime.Now).ToString();
-                // item6 is the admindata setting with the activity link and title inserted. It is
+                string timestamp = MyClass.MyStaticClass.UNIX_TIMESTAMP(DateTime.Now).ToString();
+                // cData is the admindata setting with the activity link and title inserted. It is
                 // sent URL-encoded as cData and is also part of the signed string.
-                item6 = Properties.Settings.Default.admindata.Replace("{actid}", description).Replace("{title}", goods_title);
-                item2 = item2.Replace("{htime}", str17).Replace("{cData}", HttpUtility.UrlEncode(item6, Encoding.UTF8));
+                cData = Properties.Settings.Default.admindata.Replace("{actid}", activityUrl).Replace("{title}", title);
+                shareCodeUrl = shareCodeUrl.Replace("{htime}", timestamp).Replace("{cData}", HttpUtility.UrlEncode(cData, Encoding.UTF8));
                 // The signature is the md5 of token, timestamp, a fixed number and the payload,
-                // joined by "&". str17 is computed once and reused so that the timestamp in the
+                // joined by "&". timestamp is computed once and reused so that the timestamp in the
                 // URL matches the one that was signed.
-                s1 = MyClass.MyStaticClass.md5(str16 + "&" + str17 + "&" + "12574478" + "&" + item6, 0x20);
-                item2 = item2.Replace("{sign}", s1);
+                sign = MyClass.MyStaticClass.md5(token + "&" + timestamp + "&" + "12574478" + "&" + cData, 32);
+                shareCodeUrl = shareCodeUrl.Replace("{sign}", sign);
                 request.SetDefault();
-                httpHtml = request.HttpRequest(item2, httpCookie);
+                httpHtml = request.HttpRequest(shareCodeUrl, httpCookie);
                 // If the response contains the coupon-page script marker, the request is sent
                 // again using the fir template, a freshly read token and a new timestamp.
                 if (httpHtml.Contains("<script type=\"text/javascript\" data-from-coupon-page=\"true\">"))
                 {
-                    str16 = httpCookie.GetCookieValue("_tb_token_");
-                    if (str16 == string.Empty)
+                    token = httpCookie.GetCookieValue("_tb_token_");
+                    if (token == string.Empty)
                     {
                         // A missing token is only logged; the request is still signed and sent
                         // with an empty token.
                         SetLog("token不存在！");
                     }
-                    if (str16.Contains("; Path=//taobao.com;;_tb_token_"))
+                    if (token.Contains("; Path=//taobao.com;;_tb_token_"))
                     {
-                        str16 = str16.Substring(0, str16.IndexOf("; Path=//taobao.com;;_tb_token_"));
+                        token = token.Substring(0, token.IndexOf("; Path=//taobao.com;;_tb_token_"));
                     }
-                    str17 = MyClass.MyStaticClass.UNIX_TIMESTAMP(DateTime.Now).ToString();
-                    item6 = Properties.Settings.Default.admindata.Replace("{actid}", description).Replace("{title}", goods_title);
-                    item5 = item5.Replace("{htime}", str17).Replace("{cData}", HttpUtility.UrlEncode(item6, Encoding.UTF8));
-                    s1 = MyClass.MyStaticClass.md5(str16 + "&" + str17 + "&" + "12574478" + "&" + item6, 0x20);
-                    item5 = item5.Replace("{sign}", s1);
+                    timestamp = MyClass.MyStaticClass.UNIX_TIMESTAMP(DateTime.Now).ToString();
+                    cData = Properties.Settings.Default.admindata.Replace("{actid}", activityUrl).Replace("{title}", title);
+                    shareCodeRetryUrl = shareCodeRetryUrl.Replace("{htime}", timestamp).Replace("{cData}", HttpUtility.UrlEncode(cData, Encoding.UTF8));
+                    sign = MyClass.MyStaticClass.md5(token + "&" + timestamp + "&" + "12574478" + "&" + cData, 32);
+                    shareCodeRetryUrl = shareCodeRetryUrl.Replace("{sign}", sign);
                     request.SetDefault();
-                    httpHtml = request.HttpRequest(item5, httpCookie);
+                    httpHtml = request.HttpRequest(shareCodeRetryUrl, httpCookie);
                 }
                 if (httpHtml.Contains("<script type=\"text/javascript\" data-from-coupon-page=\"true\">"))
                 {
                     // The share code is the text between the PASSWORD data-var and the closing
-                    // quote. The window.location target, if present, replaces item as the fallback
-                    // short link.
-                    s = httpHtml.Substring(httpHtml.IndexOf("data-var=\"PASSWORD = '") + "data-var=\"PASSWORD = '".Length);
-                    s = s.Substring(0, s.IndexOf("'\"></script>"));
+                    // quote. The window.location target, if present, replaces fallbackUrl as the
+                    // fallback short link.
+                    shareCode = httpHtml.Substring(httpHtml.IndexOf("data-var=\"PASSWORD = '") + "data-var=\"PASSWORD = '".Length);
+                    shareCode = shareCode.Substring(0, shareCode.IndexOf("'\"></script>"));
                     if (!string.IsNullOrEmpty(httpHtml) && httpHtml.Contains("window.location=\""))
                     {
-                        item = httpHtml.Substring(httpHtml.IndexOf("window.location=\"") + "window.location=\"".Length);
-                        item = item.Substring(0, item.IndexOf("\""));
+                        fallbackUrl = httpHtml.Substring(httpHtml.IndexOf("window.location=\"") + "window.location=\"".Length);
+                        fallbackUrl = fallbackUrl.Substring(0, fallbackUrl.IndexOf("\""));
                     }
                 }
             }
-            if (string.IsNullOrEmpty(s))
+            if (string.IsNullOrEmpty(shareCode))
             {
                 // Fallback when scraping gives no code: the helper builds one from the adzone
                 // number, activity id, adzone pid, goods id, a flag string that depends on
                 // adminqq, the title and the picture.
-                s = MyClass.MyStaticClass.getSharePassword(num, this.adminactivityid, this.adzonePid, this.goodsId, this.adminqq ? " 0 " : "0 ", goods_title, pic);
+                shareCode = MyClass.MyStaticClass.getSharePassword(adzoneId, this.adminactivityid, this.adzonePid, this.goodsId, this.adminqq ? " 0 " : "0 ", title, pic);
             }
-            if (!string.IsNullOrEmpty(s))
+            if (!string.IsNullOrEmpty(shareCode))
             {
-                string item6;
+                string message;
                 string midPrice = string.Empty;
                 string sl_quannum = string.Empty;
                 string goods_price = string.Empty;
@@ -195,28 +195,29 @@ namespace EVTARIX
                 // price, sl_quannum the coupon count, and goods_price the coupon amount digits
                 // scraped from the coupon page.
                 this.getInfoOfGoods_coupon(this.goods_couponUrl, this.goodsId, ref midPrice, ref sl_quannum, ref goods_price);
-                string shortUrl = MyClass.MyStaticClass.GetShortUrl(description);
-                // When shortening returns its input unchanged, it is treated as a failure and item
-                // is used instead. item is still description unless a redirect target was scraped.
-                if (shortUrl.Equals(description))
+                string shortUrl = MyClass.MyStaticClass.GetShortUrl(activityUrl);
+                // When shortening returns its input unchanged, it is treated as a failure and
+                // fallbackUrl is used instead. fallbackUrl is still activityUrl unless a redirect
+                // target was scraped.
+                if (shortUrl.Equals(activityUrl))
                 {
-                    shortUrl = item;
+                    shortUrl = fallbackUrl;
                 }
-                string fromValue = string.Empty;
+                string template = string.Empty;
                 double coupon_price = 0.0;
                 double rebate_price = 0.0;
                 // Strings that do not parse leave the value at 0.0.
                 double.TryParse(midPrice, out coupon_price);
                 double.TryParse(goods_price, out rebate_price);
-                string cable = string.Empty;
-                // The returned value replaces coupon_price. cable receives a text that fills
-                // {goods_rebate} and is also drawn onto the QR image.
-                coupon_price = MyClass.GoodsClass.GetGoodsPriceOfCouponStartFee(this.goodsId, coupon_price, this.couponStartFee, rebate_price, out cable);
+                string finalPriceText = string.Empty;
+                // The returned value replaces coupon_price. finalPriceText receives a text that
+                // fills {goods_rebate} and is also drawn onto the QR image.
+                coupon_price = MyClass.GoodsClass.GetGoodsPriceOfCouponStartFee(this.goodsId, coupon_price, this.couponStartFee, rebate_price, out finalPriceText);
                 // DefineSend chooses between filling the stored goods_template and rewriting the
                 // HTML already in the editor.
                 if (Properties.Settings.Default.DefineSend)
                 {
-                    fromValue = this.goods_template;
+                    template = this.goods_template;
                     if (Properties.Settings.Default.ImgAddQRCode && System.IO.File.Exists(this.goods_imgUrl.Replace("tyImg://public/", string.Empty)))
                     {
                         this.goods_imgUrl = this.goods_imgUrl.Replace("tyImg://", string.Empty);
@@ -227,7 +228,7 @@ namespace EVTARIX
                         }
                         if (!System.IO.File.Exists(goods_price))
                         {
-                            if (new MyClass.QRCode().BuildQRCode(this.goods_imgUrl, this.goods_title, cable, shortUrl, goods_price))
+                            if (new MyClass.QRCode().BuildQRCode(this.goods_imgUrl, this.goods_title, finalPriceText, shortUrl, goods_price))
                             {
                                 this.goods_imgUrl = goods_price;
                             }
@@ -255,25 +256,25 @@ namespace EVTARIX
                             this.goods_imgUrl = "tyImg://" + directoryName + fileName;
                         }
                     }
-                    fromValue = fromValue.Replace("{goods_imgUrl}", string.IsNullOrEmpty(this.goods_imgUrl) ? "ty://null" : string.Format("<img src=\"file:///{0}\" height=\"100\" width=\"100\" />", this.goods_imgUrl));
+                    template = template.Replace("{goods_imgUrl}", string.IsNullOrEmpty(this.goods_imgUrl) ? "ty://null" : string.Format("<img src=\"file:///{0}\" height=\"100\" width=\"100\" />", this.goods_imgUrl));
                     // Only one title placeholder is filled. If {goods_title} is present it gets
                     // the title and {goods_lgtitle} is blanked; otherwise {goods_lgtitle} is
                     // filled and {goods_title} is blanked.
-                    if (fromValue.Contains("{goods_title}"))
+                    if (template.Contains("{goods_title}"))
                     {
-                        fromValue = fromValue.Replace("{goods_title}", this.goods_title).Replace("{goods_lgtitle}", string.Empty);
+                        template = template.Replace("{goods_title}", this.goods_title).Replace("{goods_lgtitle}", string.Empty);
                     }
-                    else if (fromValue.Contains("{goods_lgtitle}"))
+                    else if (template.Contains("{goods_lgtitle}"))
                     {
-                        fromValue = fromValue.Replace("{goods_lgtitle}", this.goods_lgtitle).Replace("{goods_title}", string.Empty);
+                        template = template.Replace("{goods_lgtitle}", this.goods_lgtitle).Replace("{goods_title}", string.Empty);
                     }
                     // Prices use N2 with the group separators removed; for example 1234.5 gives
                     // "1,234.50" and then "1234.50". The QR image URL passes shortUrl for both of
                     // its query values. The last two placeholders receive fixed text.
-                    item6 = fromValue.Replace("{goods_explan}", this.goods_explan).Replace("{sl_name}", s).Replace("{qrCode_url}", string.Concat(new object[] { "<img src=\"http://pan.baidu.com/share/qrcode?w=", shortUrl, "&h=", shortUrl, "\" height=\"100\" width=\"100\" />" })).Replace("{goods_totalprice}", coupon_price.ToString("N2").Replace(",", string.Empty)).Replace("{sl_quannum}", sl_quannum).Replace("{goods_price}", rebate_price.ToString("N2").Replace(",", string.Empty)).Replace("{goods_rebate}", cable).Replace("{sl_quanneed}", "无条件限制").Replace("{goods_description}", "暂无自测卖家描述");
-                    if (!string.IsNullOrEmpty(item6))
+                    message = template.Replace("{goods_explan}", this.goods_explan).Replace("{sl_name}", shareCode).Replace("{qrCode_url}", "<img src=\"http://pan.baidu.com/share/qrcode?w=" + shortUrl + "&h=" + shortUrl + "\" height=\"100\" width=\"100\" />").Replace("{goods_totalprice}", coupon_price.ToString("N2").Replace(",", string.Empty)).Replace("{sl_quannum}", sl_quannum).Replace("{goods_price}", rebate_price.ToString("N2").Replace(",", string.Empty)).Replace("{goods_rebate}", finalPriceText).Replace("{sl_quanneed}", "无条件限制").Replace("{goods_description}", "暂无自测卖家描述");
+                    if (!string.IsNullOrEmpty(message))
                     {
-                        this.Web_SetContent(item6);
+                        this.Web_SetContent(message);
                     }
                 }
                 else
@@ -281,78 +282,77 @@ namespace EVTARIX
                     // Every local img source in the editor HTML is checked for QR stamping or path
                     // mapping. The substitutions are collected during the scan and applied only
                     // after it finishes.
-                    item6 = this.web_html;
+                    message = this.web_html;
                     List<MyClass.ReplaceClass> list = new List<MyClass.ReplaceClass>();
-                    foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(item6, "img src=\"file:///(?<img>(.*?))\""))
+                    foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(message, "img src=\"file:///(?<img>(.*?))\""))
                     {
                         if (match.Success)
                         {
-                            bool flag2 = false;
+                            bool pathChanged = false;
                             // goods_imgUrl is overwritten for each match, so afterwards it holds
                             // the last image processed.
                             this.goods_imgUrl = match.Groups[1].Value;
                             if (System.IO.File.Exists(this.goods_imgUrl))
                             {
                                 string directoryName = System.IO.Path.GetDirectoryName(this.goods_imgUrl);
-                                string str14 = System.IO.Path.GetFileName(this.goods_imgUrl);
+                                string fileName = System.IO.Path.GetFileName(this.goods_imgUrl);
                                 if (Properties.Settings.Default.ImgAddQRCode)
                                 {
-                                    goods_price = directoryName + @"\Plan_" + this.adzonePid.Replace("&adzonePid=", string.Empty) + @"\" + str14;
+                                    goods_price = directoryName + @"\Plan_" + this.adzonePid.Replace("&adzonePid=", string.Empty) + @"\" + fileName;
                                     if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(goods_price)))
                                     {
                                         System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(goods_price));
                                     }
                                     if (!System.IO.File.Exists(goods_price))
                                     {
-                                        if (new MyClass.QRCode().BuildQRCode(this.goods_imgUrl, this.goods_title, cable, shortUrl, goods_price))
+                                        if (new MyClass.QRCode().BuildQRCode(this.goods_imgUrl, this.goods_title, finalPriceText, shortUrl, goods_price))
                                         {
                                             this.goods_imgUrl = goods_price;
-                                            flag2 = true;
+                                            pathChanged = true;
                                         }
                                     }
                                     else
                                     {
                                         this.goods_imgUrl = goods_price;
-                                        flag2 = true;
+                                        pathChanged = true;
                                     }
                                 }
                                 directoryName = System.IO.Path.GetDirectoryName(this.goods_imgUrl);
-                                str14 = System.IO.Path.GetFileName(this.goods_imgUrl);
+                                fileName = System.IO.Path.GetFileName(this.goods_imgUrl);
                                 if (directoryName.Contains(@"EVTARIX-JalsaDex\\EVTARIX-JalsaDexv3\bin\Debug"))
                                 {
                                     directoryName = directoryName.Replace(@"EVTARIX-JalsaDex\\EVTARIX-JalsaDexv3\bin\Debug", @"FENDEVIA-PC9NET20");
-                                    this.goods_imgUrl = directoryName + @"\" + str14;
-                                    flag2 = true;
+                                    this.goods_imgUrl = directoryName + @"\" + fileName;
+                                    pathChanged = true;
                                 }
                                 // Only paths that actually changed are recorded as source and
                                 // target pairs.
-                                if (flag2)
+                                if (pathChanged)
                                 {
-                                    MyClass.ReplaceClass class2 = new MyClass.ReplaceClass {
+                                    MyClass.ReplaceClass pair = new MyClass.ReplaceClass {
                                         source = match.Groups[1].Value,
                                         target = this.goods_imgUrl
                                     };
-                                    list.Add(class2);
+                                    list.Add(pair);
                                 }
                             }
                         }
                     }
-                    foreach (MyClass.ReplaceClass class3 in list)
+                    foreach (MyClass.ReplaceClass pair in list)
                     {
                         // Replace changes every occurrence of the source path in the text, not
                         // only the matched tag.
-                        item6 = item6.Replace(class3.source, class3.target);
+                        message = message.Replace(pair.source, pair.target);
                     }
                     // Removes each URL in goods_sourceUrl_list from the message text.
-                    foreach (string current in this.goods_sourceUrl_list)
+                    foreach (string sourceUrl in this.goods_sourceUrl_list)
                     {
-                        item6 = item6.Replace(current, string.Empty);
+                        message = message.Replace(sourceUrl, string.Empty);
                     }
-                    string str18 = item6;
                     // Appends the recommendation paragraph with the share code, followed by a QR
                     // image of the short link.
-                    item6 = str18 + "<p>推荐理由：</p><p><font color=\"#ff0066\">" + s + "</font></p>" + "<p><img src=\"http://pan.baidu.com/share/qrcode?w=" + shortUrl + "&h=" + shortUrl + "\" height=\"100\" width=\"100\" /></p>";
-                    this.Web_SetContent(item6);
+                    message = message + "<p>推荐理由：</p><p><font color=\"#ff0066\">" + shareCode + "</font></p>" + "<p><img src=\"http://pan.baidu.com/share/qrcode?w=" + shortUrl + "&h=" + shortUrl + "\" height=\"100\" width=\"100\" /></p>";
+                    this.Web_SetContent(message);
                 }
             }
             else
@@ -362,17 +362,17 @@ namespace EVTARIX
             // Logged on every path, including failure.
             SetLog("-----分析完成-----");
         }
-        private string ConvertUrl(string url, out string errMeg)
+        private string ConvertUrl(string url, out string errMsg)
         {
-            errMeg = string.Empty;
+            errMsg = string.Empty;
             int index = 0;
             if (!url.ToLower().StartsWith("http"))
             {
                 url = "http://" + url;
             }
-            bool flag = false;
-            string item = string.Empty;
-            string str2 = string.Empty;
+            bool clickFollowed = false;
+            string resolvedUrl = string.Empty;
+            string responseHtml = string.Empty;
             MyHttpRequest request = new MyHttpRequest();
             // RefererData is the request's redirect history. Its last entry holds the final URL
             // and response body after automatic redirects.
@@ -381,43 +381,43 @@ namespace EVTARIX
             // fetched with redirects followed, and replaced by the URL where the redirects ended.
             if ((url.ToLower().Contains("detail.tmall.com/") || url.ToLower().Contains("item.taobao.com/")) && (url.ToLower().Contains("item.htm?") || url.ToLower().Contains("taobao.htm?")))
             {
-                item = url;
+                resolvedUrl = url;
             }
             else if (url.Contains("h5.m.taobao.com/") && (url.Contains("detail.html?") || url.Contains("detail2.html?")))
             {
-                item = url;
+                resolvedUrl = url;
             }
             else
             {
                 request.AllowAutoRedirect = true;
-                str2 = request.HttpRequest(url, null);
+                responseHtml = request.HttpRequest(url, null);
                 if (refererData.Count > 0)
                 {
-                    item = refererData[refererData.Count - 1].Url;
-                    str2 = refererData[refererData.Count - 1].ResData;
+                    resolvedUrl = refererData[refererData.Count - 1].Url;
+                    responseHtml = refererData[refererData.Count - 1].ResData;
                 }
             }
             // Runs at most twice. An item link carrying both ids returns from inside the loop. A
-            // click link with activity_id is followed once, and flag stops a second follow.
-            // Anything else leaves the loop.
+            // click link with activity_id is followed once, and clickFollowed stops a second
+            // follow. Anything else leaves the loop.
             while (true)
             {
-                if ((item.ToLower().Contains("item.htm?") || item.ToLower().Contains("taobao.htm?")) && (item.ToLower().Contains("&id=") || item.ToLower().Contains("&activity_id=")))
+                if ((resolvedUrl.ToLower().Contains("item.htm?") || resolvedUrl.ToLower().Contains("taobao.htm?")) && (resolvedUrl.ToLower().Contains("&id=") || resolvedUrl.ToLower().Contains("&activity_id=")))
                 {
                     // Lower-casing lets the itemid and activityid fallback patterns also match
                     // mixed-case forms such as itemId.
-                    item = item.ToLower();
+                    resolvedUrl = resolvedUrl.ToLower();
                     string itemid = string.Empty;
-                    string str6 = string.Empty;
-                    System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(item, @"(\&|\?)id=\d+");
-                    System.Text.RegularExpressions.Match match2 = System.Text.RegularExpressions.Regex.Match(item, @"(\&|\?)activity_id=[A-Za-z0-9]+");
+                    string activityId = string.Empty;
+                    System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(resolvedUrl, @"(\&|\?)id=\d+");
+                    System.Text.RegularExpressions.Match match2 = System.Text.RegularExpressions.Regex.Match(resolvedUrl, @"(\&|\?)activity_id=[A-Za-z0-9]+");
                     if (match.Success)
                     {
                         itemid = match.Groups[0].Value.Replace("&id=", string.Empty).Replace("?id=", string.Empty);
                     }
                     else
                     {
-                        match = System.Text.RegularExpressions.Regex.Match(item, @"(\&|\?)itemid=\d+");
+                        match = System.Text.RegularExpressions.Regex.Match(resolvedUrl, @"(\&|\?)itemid=\d+");
                         if (match.Success)
                         {
                             itemid = match.Groups[0].Value.Replace("&itemid=", string.Empty).Replace("?itemid=", string.Empty);
@@ -425,75 +425,76 @@ namespace EVTARIX
                     }
                     if (match2.Success)
                     {
-                        str6 = match2.Groups[0].Value.Replace("&activity_id=", string.Empty).Replace("?activity_id=", string.Empty);
+                        activityId = match2.Groups[0].Value.Replace("&activity_id=", string.Empty).Replace("?activity_id=", string.Empty);
                     }
                     else
                     {
-                        match2 = System.Text.RegularExpressions.Regex.Match(item, @"(\&|\?)activityid=[A-Za-z0-9]+");
+                        match2 = System.Text.RegularExpressions.Regex.Match(resolvedUrl, @"(\&|\?)activityid=[A-Za-z0-9]+");
                         if (match2.Success)
                         {
-                            str6 = match2.Groups[0].Value.Replace("&activityid=", string.Empty).Replace("?activityid=", string.Empty);
+                            activityId = match2.Groups[0].Value.Replace("&activityid=", string.Empty).Replace("?activityid=", string.Empty);
                         }
                     }
                     // Both ids are required. Without them the normalized input is returned and no
                     // field is set.
-                    if ((itemid == string.Empty) || (str6 == string.Empty))
+                    if ((itemid == string.Empty) || (activityId == string.Empty))
                     {
                         return url;
                     }
-                    this.adminactivityid = str6;
+                    this.adminactivityid = activityId;
                     bool error = false;
                     // A true error flag from the start-fee lookup is treated as success. False
-                    // logs the link as a bad coupon address, fills errMeg and returns the input.
+                    // logs the link as a bad coupon address, fills errMsg and returns the input.
                     this.couponStartFee = MyClass.GoodsClass.getCouponStartFeeOfGoods(itemid, this.adminactivityid, out error);
                     if (!error)
                     {
                         SetLog("链接：" + url + "优惠券地址错误");
-                        errMeg = "链接：" + url + "优惠券地址错误";
+                        errMsg = "链接：" + url + "优惠券地址错误";
                         return url;
                     }
                     if (index == 0)
                     {
                         return string.Empty;
                     }
-                    return item;
+                    return resolvedUrl;
                 }
-                if (flag || !item.Contains("s.click.taobao.com/") || !item.Contains("&activity_id="))
+                if (clickFollowed || !resolvedUrl.Contains("s.click.taobao.com/") || !resolvedUrl.Contains("&activity_id="))
                 {
                     break;
                 }
                 // The target is everything after &activity_id=, URL-decoded. It is requested with
-                // the click link as referer, and the last redirect entry becomes the new item.
-                string s = System.Web.HttpUtility.UrlDecode(item.Substring(item.IndexOf("&activity_id=") + "&activity_id=".Length), Encoding.UTF8);
+                // the click link as referer, and the last redirect entry becomes the new
+                // resolvedUrl.
+                string targetUrl = System.Web.HttpUtility.UrlDecode(resolvedUrl.Substring(resolvedUrl.IndexOf("&activity_id=") + "&activity_id=".Length), Encoding.UTF8);
                 // Clearing the list first means the last entry read afterwards comes from this
                 // request and not from the first fetch.
                 refererData.Clear();
                 request.SetDefault();
-                request.RefererUrl = item;
+                request.RefererUrl = resolvedUrl;
                 request.AllowAutoRedirect = true;
-                str2 = request.HttpRequest(s, null);
+                responseHtml = request.HttpRequest(targetUrl, null);
                 refererData = request.RefererData;
                 if (refererData.Count > 0)
                 {
-                    item = refererData[refererData.Count - 1].Url;
-                    str2 = refererData[refererData.Count - 1].ResData;
+                    resolvedUrl = refererData[refererData.Count - 1].Url;
+                    responseHtml = refererData[refererData.Count - 1].ResData;
                 }
-                flag = true;
+                clickFollowed = true;
             }
             // Stage activity links: the digits after spu_id= are used for the commission lookup. A
             // Type of "4" sets adminqq, which later selects the pid string and the flag passed to
             // getSharePassword.
-            if (item.Contains("stage.taobao.com/") && (item.Contains("bao/coupon.htm?") || item.Contains("coupon.html?") || item.Contains(this.fnv())))
+            if (resolvedUrl.Contains("stage.taobao.com/") && (resolvedUrl.Contains("bao/coupon.htm?") || resolvedUrl.Contains("coupon.html?") || resolvedUrl.Contains(this.fnv())))
             {
-                string str8 = string.Empty;
+                string spuId = string.Empty;
                 string pattern = @"(?<=(spu_id=))\d+";
-                str8 = System.Text.RegularExpressions.Regex.Match(item, pattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
-                if (str8 == string.Empty)
+                spuId = System.Text.RegularExpressions.Regex.Match(resolvedUrl, pattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase).Value;
+                if (spuId == string.Empty)
                 {
                     SetLog("活动链接解析出错！");
-                    return item;
+                    return resolvedUrl;
                 }
-                json.HighInfo data = MyClass.MyHighClass.GetHighData(str8, MainForm.AliCookie);
+                json.HighInfo data = MyClass.MyHighClass.GetHighData(spuId, MainForm.AliCookie);
                 if (data.OK)
                 {
                     SetLog("淘宝高佣解析成功");
@@ -503,19 +504,19 @@ namespace EVTARIX
                     SetLog("淘宝高佣解析出错");
                 }
                 this.adminqq = data.Type == "4";
-                this.admingoodsid = str8;
-                string goods_price = string.Empty;
+                this.admingoodsid = spuId;
+                string commissionText = string.Empty;
                 try
                 {
                     // The commission is divided by 100 and shown with one decimal, so 1550 gives
                     // "15.5%". A value that is not an integer leaves the text empty.
-                    goods_price = ((Convert.ToInt32(data.Commission) / 100.0)).ToString("N1") + "%";
+                    commissionText = ((Convert.ToInt32(data.Commission) / 100.0)).ToString("N1") + "%";
                 }
                 catch
                 {
                 }
-                this.SetYJ("平台：" + data.Campaignname + ", 佣金" + goods_price);
-                return item;
+                this.SetYJ("平台：" + data.Campaignname + ", 佣金" + commissionText);
+                return resolvedUrl;
             }
             return url;
         }
@@ -555,15 +556,15 @@ namespace EVTARIX
                     {
                         this.txtInterval.Text = PlanDataList[this.EditIndex].SendSpeed.ToString();
                     }
-                    // A group row is ticked when FindIndex with the dg predicate, built from that
-                    // row's nick, finds an entry in the plan's GroupList. A DBNull nick is
-                    // compared as "null".
+                    // A group row is ticked when FindIndex with the GroupNickMatch predicate, built
+                    // from that row's nick, finds an entry in the plan's GroupList. A DBNull nick
+                    // is compared as "null".
                     for (int i = 0; i < this.dataGridView1.Rows.Count; i++)
                     {
-                        dg dg = new dg {
+                        GroupNickMatch match = new GroupNickMatch {
                             groupNick = (this.dataGridView1.Rows[i].Cells[1].Value == DBNull.Value) ? "null" : this.dataGridView1.Rows[i].Cells[1].Value.ToString()
                         };
-                        this.dataGridView1.Rows[i].Cells[0].Value = PlanDataList[this.EditIndex].GroupList.FindIndex(new Predicate<string>(dg.fzs)) >= 0;
+                        this.dataGridView1.Rows[i].Cells[0].Value = PlanDataList[this.EditIndex].GroupList.FindIndex(new Predicate<string>(match.IsGroupNick)) >= 0;
                     }
                     this.ChangePanel(true);
                     // The send time comes from column 3 of the current row, or from the current
@@ -659,17 +660,17 @@ namespace EVTARIX
                             // The countdown shows 0 for completed plans and for send times that
                             // have already passed.
                             this.dataGridView2.Rows[i].Cells[4].Value = PlanDataList[i].Completed ? 0 : ((totalSeconds < 0) ? 0 : totalSeconds);
-                            string str = "0/0";
+                            string result = "0/0";
                             if (PlanDataList[i].Completed)
                             {
-                                int count = PlanDataList[i].success_groupList.Count;
-                                int num4 = PlanDataList[i].fail_groupList.Count;
+                                int successCount = PlanDataList[i].success_groupList.Count;
+                                int failCount = PlanDataList[i].fail_groupList.Count;
                                 // The result reads "成功" when there are no failures, otherwise
                                 // failures over total; for example 2 failed and 3 succeeded gives
                                 // "2/5组失败".
-                                str = (num4 > 0) ? (num4.ToString() + "/" + (count + num4).ToString() + "组失败") : "成功";
+                                result = (failCount > 0) ? (failCount.ToString() + "/" + (successCount + failCount).ToString() + "组失败") : "成功";
                             }
-                            this.dataGridView2.Rows[i].Cells[5].Value = str;
+                            this.dataGridView2.Rows[i].Cells[5].Value = result;
                         }
                         catch
                         {
@@ -707,21 +708,21 @@ namespace EVTARIX
         }
         private int downloadPic(ref string imgPath, Size imgSize, string childDirName, bool getRealPath)
         {
-            int num = -1;
+            int result = -1;
             MyHttpRequest request = new MyHttpRequest();
-            string str = this.PlanImageFilePath;
-            if (!System.IO.Directory.Exists(str))
+            string saveDir = this.PlanImageFilePath;
+            if (!System.IO.Directory.Exists(saveDir))
             {
-                System.IO.Directory.CreateDirectory(str);
+                System.IO.Directory.CreateDirectory(saveDir);
             }
             if (!string.IsNullOrEmpty(childDirName))
             {
-                str = this.PlanImageFilePath + childDirName;
-                if (!System.IO.Directory.Exists(str))
+                saveDir = this.PlanImageFilePath + childDirName;
+                if (!System.IO.Directory.Exists(saveDir))
                 {
-                    System.IO.Directory.CreateDirectory(str);
+                    System.IO.Directory.CreateDirectory(saveDir);
                 }
-                str = str + @"\";
+                saveDir = saveDir + @"\";
             }
             string filename = Guid.NewGuid().ToString("N") + ".jpeg";
             Image image = null;
@@ -749,15 +750,15 @@ namespace EVTARIX
                     {
                         System.IO.MemoryStream stream = new System.IO.MemoryStream(buffer);
                         image = Image.FromStream(stream);
-                        // A smaller image is not saved, so num stays -1 and imgPath is emptied at
-                        // the end.
+                        // A smaller image is not saved, so result stays -1 and imgPath is emptied
+                        // at the end.
                         if ((image.Width >= imgSize.Width) && (image.Height >= imgSize.Height))
                         {
-                            imgPath = str + filename;
+                            imgPath = saveDir + filename;
                             image.Save(imgPath, System.Drawing.Imaging.ImageFormat.Jpeg);
                             stream.Close();
                             imgPath = @"file:///" + imgPath;
-                            num = 1;
+                            result = 1;
                         }
                     }
                 }
@@ -769,10 +770,10 @@ namespace EVTARIX
                     {
                         try
                         {
-                            imgPath = str + filename;
+                            imgPath = saveDir + filename;
                             System.IO.File.Copy(path, imgPath, true);
                             imgPath = @"file:///" + imgPath;
-                            num = 1;
+                            result = 1;
                         }
                         catch
                         {
@@ -790,10 +791,10 @@ namespace EVTARIX
                 image = request.HttpRequestImg(imgPath, null);
                 if (((image != null) && (image.Width >= imgSize.Width)) && (image.Height >= imgSize.Height))
                 {
-                    imgPath = str + filename;
+                    imgPath = saveDir + filename;
                     image.Save(imgPath, System.Drawing.Imaging.ImageFormat.Jpeg);
                     imgPath = "file:///" + imgPath;
-                    num = 1;
+                    result = 1;
                 }
             }
             // The early returns above never load an image, so disposing it here covers every
@@ -802,11 +803,11 @@ namespace EVTARIX
             {
                 image.Dispose();
             }
-            if (num < 0)
+            if (result < 0)
             {
                 imgPath = string.Empty;
             }
-            return num;
+            return result;
         }
         private void DragForbidded__(bool isForbidded)
         {
@@ -847,10 +848,10 @@ namespace EVTARIX
         /// <summary>
         /// Scrapes the coupon page for the count (after "var quanCount="), the amount (the first
         /// digits of the "price" value) and a validity text. It then reads the item page; when the
-        /// parsed data has items, it sets goods_price to the discount price in N2, replaces
+        /// parsed data has items, it sets discountPrice to the discount price in N2, replaces
         /// goods_lgtitle, and fills goods_title and goods_imgUrl only when they are empty.
         /// </summary>
-        private void getInfoOfGoods_coupon(string sl_quanurl, string goodsId, ref string goods_price, ref string sl_quannum, ref string sl_quanprice)
+        private void getInfoOfGoods_coupon(string sl_quanurl, string goodsId, ref string discountPrice, ref string sl_quannum, ref string sl_quanprice)
         {
             // For these two coupon hosts the scheme is replaced by https://.
             if (sl_quanurl.ToLower().Contains("uland.taobao.com/"))
@@ -865,11 +866,11 @@ namespace EVTARIX
             request.SetDefault();
             string httpHtml = request.HttpRequest(sl_quanurl, null);
             sl_quannum = this.SubString(httpHtml, "var quanCount=", ";");
-            int num = 0;
+            int quanCount = 0;
             try
             {
                 // A count that does not parse as an int is shown as 无限制.
-                num = Convert.ToInt32(sl_quannum);
+                quanCount = Convert.ToInt32(sl_quannum);
             }
             catch
             {
@@ -886,35 +887,35 @@ namespace EVTARIX
                 sl_quanprice = "0";
             }
             match = System.Text.RegularExpressions.Regex.Match(this.SubString_Last(httpHtml, "&nbsp;有效期&nbsp; ", "天"), @"\d+");
-            string str2 = string.Empty;
+            string validity = string.Empty;
             if (match.Success)
             {
-                str2 = match.Groups[0].Value + "天";
+                validity = match.Groups[0].Value + "天";
             }
             else
             {
-                str2 = "无限";
+                validity = "无限";
             }
-            DateTime time = new DateTime(0x7cd, 1, 1);
-            if (!string.IsNullOrEmpty(str2))
+            DateTime time = new DateTime(1997, 1, 1);
+            if (!string.IsNullOrEmpty(validity))
             {
                 try
                 {
-                    time = DateTime.ParseExact(str2, "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
-                    str2 = this.UNIX_TIMESTAMP_10(time).ToString();
+                    time = DateTime.ParseExact(validity, "yyyyMMdd", System.Globalization.CultureInfo.CurrentCulture);
+                    validity = this.UNIX_TIMESTAMP_10(time).ToString();
                 }
                 catch
                 {
-                    str2 = "无限";
+                    validity = "无限";
                 }
             }
             else
             {
-                str2 = "无限";
+                validity = "无限";
             }
-            string str3 = "https://uland.taobao.com/item/edetail?itemId=" + goodsId;
+            string edetailUrl = "https://uland.taobao.com/item/edetail?itemId=" + goodsId;
             request.SetDefault();
-            httpHtml = request.HttpRequest(str3, null);
+            httpHtml = request.HttpRequest(edetailUrl, null);
             // Cuts the page down around the embedded g_page_config object before JSON parsing. The
             // values are used only when the jsonError flag comes back true.
             if (httpHtml.Contains("g_page_config = ") && httpHtml.Contains(",g_srp_loadCss"))
@@ -929,7 +930,7 @@ namespace EVTARIX
             json.Ali111.Display display = json.JsonFormat.Str_To_Class<json.Ali111.Display>(httpHtml, out jsonError);
             if ((jsonError && (display != null)) && ((display.Data != null) && (display.Data.Items != null)) && display.Data.Items.Length > 0)
             {
-                goods_price = display.Data.Items[0].DsDiscountPrice.ToString("N2");
+                discountPrice = display.Data.Items[0].DsDiscountPrice.ToString("N2");
                 this.goods_lgtitle = display.Data.Items[0].DsTitle;
                 if (string.IsNullOrEmpty(this.goods_title))
                 {
@@ -951,27 +952,23 @@ namespace EVTARIX
         private void getSendSplitContent(ref string goods_FilePath, ref string webHtml)
         {
             string pattern = "<br[\r\n a-zA-Z=;:\\-&#]{0,100}class=[\\\" ]{0,3}fir-spliter[\\\" ]{0,3}[\r\n a-zA-Z=;:\\-&#]{0,100}/?></?p?[a-z]?>";
-            string[] strArray = new string[] { @"<p[\r\n a-zA-Z=:#&;(\\\/)]{0,100}>(推荐理由ㅤ：|推荐理由：)[\r\n a-zA-Z=;:\-&#]{0,100}</?[pdivh \/\(\) a-zA-Z]{0,10}?[a-zA-Z]{0,2}>", "<[pdivh]{1}|[pdivh]?[ a-zA-Z=&#;\\\']{1,100}><b>" };
-            System.Text.RegularExpressions.Match match;
-            foreach (System.Text.RegularExpressions.Match match2 in System.Text.RegularExpressions.Regex.Matches(webHtml, pattern))
+            string[] labelPatterns = new string[] { @"<p[\r\n a-zA-Z=:#&;(\\\/)]{0,100}>(推荐理由ㅤ：|推荐理由：)[\r\n a-zA-Z=;:\-&#]{0,100}</?[pdivh \/\(\) a-zA-Z]{0,10}?[a-zA-Z]{0,2}>", "<[pdivh]{1}|[pdivh]?[ a-zA-Z=&#;\\\']{1,100}><b>" };
+            foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(webHtml, pattern))
             {
-                match = match2;
                 if (match.Success)
                 {
-                    string str = match.Groups[0].Value;
-                    string str2 = match.Groups["pic"].Value;
-                    goods_FilePath = str2;
-                    int num = this.downloadPic(ref goods_FilePath, new Size(100, 5), "Plan", true);
+                    string splitterTag = match.Groups[0].Value;
+                    goods_FilePath = match.Groups["pic"].Value;
+                    this.downloadPic(ref goods_FilePath, new Size(100, 5), "Plan", true);
                     goods_FilePath = goods_FilePath.Replace(@"file:///", string.Empty).Replace("/", @"\");
-                    webHtml = webHtml.Replace(str, string.Empty);
+                    webHtml = webHtml.Replace(splitterTag, string.Empty);
                     break;
                 }
             }
-            foreach (string str3 in strArray)
+            foreach (string labelPattern in labelPatterns)
             {
-                foreach (System.Text.RegularExpressions.Match match3 in System.Text.RegularExpressions.Regex.Matches(webHtml, str3))
+                foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(webHtml, labelPattern))
                 {
-                    match = match3;
                     if (match.Success)
                     {
                         webHtml = webHtml.Replace(match.Groups[0].Value, match.Groups[1].Value);
