@@ -48,15 +48,15 @@ namespace EVTARIX.MyClass
         /// 获取商品优惠券金额起步价格（比如满300减20 意思是300以上的商品才能用）
         /// </summary>
         /// <param name="goodsId"></param>
-        /// <param name="defalutPrice"></param>
+        /// <param name="defaultPrice"></param>
         /// <param name="couponStartFee"></param>
         /// <param name="couponPrice"></param>
         /// <param name="finalPriceString"></param>
         /// <returns></returns>
-        public static double GetGoodsPriceOfCouponStartFee(string goodsId, double defalutPrice, long couponStartFee,double couponPrice, out string finalPriceString)
+        public static double GetGoodsPriceOfCouponStartFee(string goodsId, double defaultPrice, long couponStartFee,double couponPrice, out string finalPriceString)
         {
             double retValue;
-            retValue = defalutPrice;
+            retValue = defaultPrice;
             finalPriceString = string.Empty;
             if (!string.IsNullOrEmpty(goodsId))
             {
@@ -65,27 +65,27 @@ namespace EVTARIX.MyClass
                 httpRequest.AllowAutoRedirect = true;
                 var url = "" + goodsId + "&abbucket=9";
                 httpRequest.RefererUrl = "" + goodsId;
-                string srr = httpRequest.HttpRequest(url, null);
+                string html = httpRequest.HttpRequest(url, null);
                 
-                if (!string.IsNullOrEmpty(srr))
+                if (!string.IsNullOrEmpty(html))
                 {
-                    double retPriceValue = 999999999999;
-                    foreach(Match skuString in  Regex.Matches(srr, ""))
+                    double lowestPrice = 999999999999;
+                    foreach(Match skuMatch in  Regex.Matches(html, ""))
                     {
-                        if (skuString.Success)
+                        if (skuMatch.Success)
                         {
-                            string retValueString = skuString.Groups[1].Value;
+                            string skuPriceString = skuMatch.Groups[1].Value;
 
-                            double retValue1 = 0;
+                            double skuPrice = 0;
                             try
                             {
-                                double.TryParse(retValueString, out retValue1);
-                                if(retValue1>= couponStartFee)
+                                double.TryParse(skuPriceString, out skuPrice);
+                                if(skuPrice>= couponStartFee)
                                 {
-                                    if (retValue1 < retPriceValue)
+                                    if (skuPrice < lowestPrice)
                                     {
-                                        retValue = retValue1;
-                                        retPriceValue = retValue1;
+                                        retValue = skuPrice;
+                                        lowestPrice = skuPrice;
                                     }
                                 }
                             }
@@ -100,14 +100,14 @@ namespace EVTARIX.MyClass
                 
 
                 //计算后
-                var retPrice1 = retValue - couponPrice;
-                if (retPrice1 <= 0)
+                var priceAfterCoupon = retValue - couponPrice;
+                if (priceAfterCoupon <= 0)
                 {
                     finalPriceString = string.Format("", couponStartFee.ToString("0.00").Replace(".00", string.Empty), couponPrice.ToString("0.00").Replace(".00", string.Empty));
                 }
                 else
                 {
-                    finalPriceString = retPrice1.ToString("0.00").Replace(".00", string.Empty);
+                    finalPriceString = priceAfterCoupon.ToString("0.00").Replace(".00", string.Empty);
                 }
 
             }
@@ -118,40 +118,39 @@ namespace EVTARIX.MyClass
 
 
         //弃用了,上面那个函数方案可以更精准
-        public static double GetGoodsPriceOfCouponStartFee_old(string goodsId, double defalutPrice, long couponStartFee, double couponPrice, out string finalPriceString)
+        public static double GetGoodsPriceOfCouponStartFee_old(string goodsId, double defaultPrice, long couponStartFee, double couponPrice, out string finalPriceString)
         {
             double retValue;
-            retValue = defalutPrice;
+            retValue = defaultPrice;
             finalPriceString = string.Empty;
             if (!string.IsNullOrEmpty(goodsId))
             {
                 var httpRequest = new MyHttpRequest() { Method = "GET" };
                 httpRequest.SetDefault();
-                string srr = httpRequest.HttpRequest("" + goodsId, null);
-                bool boo = false;
-                SKU_GoodsInfo skuInfo = new SKU_GoodsInfo();
-                skuInfo = EVTARIX.json.JsonFormat.Str_To_Class<SKU_GoodsInfo>(srr, out boo);
-                if (boo && skuInfo != null && skuInfo.Data != null && skuInfo.Data.ApiStack != null && skuInfo.Data.ApiStack.Length > 0)
+                string html = httpRequest.HttpRequest("" + goodsId, null);
+                bool parsed = false;
+                SKU_GoodsInfo skuInfo = EVTARIX.json.JsonFormat.Str_To_Class<SKU_GoodsInfo>(html, out parsed);
+                if (parsed && skuInfo != null && skuInfo.Data != null && skuInfo.Data.ApiStack != null && skuInfo.Data.ApiStack.Length > 0)
                 {
                     string value = skuInfo.Data.ApiStack[0].Value;
                     string pattern = "";
-                    double retPriceValue = 999999999999;
-                    foreach (Match skuString in Regex.Matches(value, pattern))
+                    double lowestPrice = 999999999999;
+                    foreach (Match skuMatch in Regex.Matches(value, pattern))
                     {
-                        if (skuString.Success && !skuString.Groups[0].Value.Contains(""))
+                        if (skuMatch.Success && !skuMatch.Groups[0].Value.Contains(""))
                         {
-                            string retValueString = skuString.Groups[1].Value;
+                            string skuPriceString = skuMatch.Groups[1].Value;
                             
-                            double retValue1 = 0;
+                            double skuPrice = 0;
                             try
                             {
-                                double.TryParse(retValueString, out retValue1);
-                                if (retValue1 >= couponStartFee)
+                                double.TryParse(skuPriceString, out skuPrice);
+                                if (skuPrice >= couponStartFee)
                                 {
-                                    if (retValue1 < retPriceValue)
+                                    if (skuPrice < lowestPrice)
                                     {
-                                        retValue = retValue1;
-                                        retPriceValue = retValue1;
+                                        retValue = skuPrice;
+                                        lowestPrice = skuPrice;
                                     }
                                 }
                             }
@@ -171,14 +170,14 @@ namespace EVTARIX.MyClass
 
 
                 //计算后
-                var retPrice1 = retValue - couponPrice;
-                if (retPrice1 <= 0)
+                var priceAfterCoupon = retValue - couponPrice;
+                if (priceAfterCoupon <= 0)
                 {
                     finalPriceString = string.Format("", couponStartFee.ToString("0.00").Replace(".00", string.Empty), couponPrice.ToString("0.00").Replace(".00", string.Empty));
                 }
                 else
                 {
-                    finalPriceString = retPrice1.ToString("0.00").Replace(".00", string.Empty);
+                    finalPriceString = priceAfterCoupon.ToString("0.00").Replace(".00", string.Empty);
                 }
 
             }
@@ -195,14 +194,14 @@ namespace EVTARIX.MyClass
             httpRequest.AllowAutoRedirect = true;
             var url = "" + goodsId + "&abbucket=9";
             httpRequest.RefererUrl = "" + goodsId;
-            string srr = httpRequest.HttpRequest(url, null);
-            if (!string.IsNullOrEmpty(srr))
+            string html = httpRequest.HttpRequest(url, null);
+            if (!string.IsNullOrEmpty(html))
             {
-                foreach (Match skuString in Regex.Matches(srr, ""))
+                foreach (Match skuMatch in Regex.Matches(html, ""))
                 {
-                    if (skuString.Success)
+                    if (skuMatch.Success)
                     {
-                        string price = skuString.Groups[1].Value;
+                        string price = skuMatch.Groups[1].Value;
 
 
                         if (prices.FindIndex(p => p.Equals(price)) < 0)
@@ -223,19 +222,18 @@ namespace EVTARIX.MyClass
             List<string> prices = new List<string>();
             var httpRequest = new MyHttpRequest() { Method = "GET" };
             httpRequest.SetDefault();
-            string srr = httpRequest.HttpRequest("" + goodsId, null);
-            bool boo = false;
-            SKU_GoodsInfo skuInfo = new SKU_GoodsInfo();
-            skuInfo = EVTARIX.json.JsonFormat.Str_To_Class<SKU_GoodsInfo>(srr, out boo);
-            if (boo && skuInfo != null && skuInfo.Data != null && skuInfo.Data.ApiStack != null && skuInfo.Data.ApiStack.Length > 0)
+            string html = httpRequest.HttpRequest("" + goodsId, null);
+            bool parsed = false;
+            SKU_GoodsInfo skuInfo = EVTARIX.json.JsonFormat.Str_To_Class<SKU_GoodsInfo>(html, out parsed);
+            if (parsed && skuInfo != null && skuInfo.Data != null && skuInfo.Data.ApiStack != null && skuInfo.Data.ApiStack.Length > 0)
             {
                 string value = skuInfo.Data.ApiStack[0].Value;
                 string pattern = "";
-                foreach (Match skuString in Regex.Matches(value, pattern))
+                foreach (Match skuMatch in Regex.Matches(value, pattern))
                 {
-                    if (skuString.Success && !skuString.Groups[0].Value.Contains(""))
+                    if (skuMatch.Success && !skuMatch.Groups[0].Value.Contains(""))
                     {
-                        string price = skuString.Groups[1].Value;
+                        string price = skuMatch.Groups[1].Value;
 
 
                         if (prices.FindIndex(p => p.Equals(price)) < 0)
