@@ -148,7 +148,7 @@ namespace EVTARIX
 
             MyHttpRequest http = new MyHttpRequest();
             http.SetDefault();
-            Ali8.GetUnionPubContextInfo context = JsonFormat.Str_To_Class<Ali8.GetUnionPubContextInfo>(http.HttpRequest(contextInfoUrl + "?t=" + t + "&_tb_token_=" + token + "&_input_charset=utf-8", MainForm.AliCookie), out success);
+            AliPubContext.GetUnionPubContextInfo context = JsonFormat.Str_To_Class<AliPubContext.GetUnionPubContextInfo>(http.HttpRequest(contextInfoUrl + "?t=" + t + "&_tb_token_=" + token + "&_input_charset=utf-8", MainForm.AliCookie), out success);
             if (!success || context == null || context.Data == null || context.Data.Memberid == null)
             {
                 this.lblInfo.Text = "读取会员信息失败，请重新登录";
@@ -158,7 +158,7 @@ namespace EVTARIX
             http.SetDefault();
             http.Method = "POST";
             http.PostData = Encoding.UTF8.GetBytes("tag=29&gcid=8&siteid=" + guide.GuideId + "&selectact=add&newadzonename=" + HttpUtility.UrlEncode(name) + "&t=" + t + "&_tb_token_=" + token);
-            Ali5.SelfAdzoneCreate result = JsonFormat.Str_To_Class<Ali5.SelfAdzoneCreate>(http.HttpRequest(adzoneCreateUrl, MainForm.AliCookie), out success);
+            AliAdzoneCreate.SelfAdzoneCreate result = JsonFormat.Str_To_Class<AliAdzoneCreate.SelfAdzoneCreate>(http.HttpRequest(adzoneCreateUrl, MainForm.AliCookie), out success);
             if (!success || result == null || !result.Ok || result.Data == null || result.Data.AdzoneId <= 0)
             {
                 this.lblInfo.Text = (result != null && result.Info != null && result.Info.Message != null) ? result.Info.Message.ToString() : "创建推广位失败";

@@ -1,5 +1,5 @@
 using EVTARIX.json;
-using static EVTARIX.json.Ali8;
+using static EVTARIX.json.AliPubContext;
 using EVTARIX.MyClass;
 using Newtonsoft.Json.Linq;
 using Qimen.Api;

@@ -20,7 +20,7 @@ using Newtonsoft.Json.Linq;
 using QQ.Framework;
 using static EVTARIX.json.Myclass2;
 using EVTARIX.MyClass;
-using static EVTARIX.json.Ali111;
+using static EVTARIX.json.AliGoodsDisplay;
 
 namespace EVTARIX
 {

@@ -664,10 +664,10 @@ namespace EVTARIX
             result = http2.HttpRequest(adminurl4, cookie);
             var b1 = false;
             string ticket1 = string.Empty;
-            EVTARIX.json.Ali10.Coupon coupon = new EVTARIX.json.Ali10.Coupon();
+            EVTARIX.json.AliCoupon.Coupon coupon = new EVTARIX.json.AliCoupon.Coupon();
             // b1 reports whether the JSON parsed; ticket1 stays empty unless the parse succeeded
             // and Success is true.
-            coupon = JsonFormat.Str_To_Class<EVTARIX.json.Ali10.Coupon>(result, out b1);
+            coupon = JsonFormat.Str_To_Class<EVTARIX.json.AliCoupon.Coupon>(result, out b1);
             if (b1==true)
             {
                 if (coupon.Success==true)

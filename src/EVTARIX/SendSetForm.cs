@@ -71,9 +71,9 @@ namespace EVTARIX
                 if (MainForm.AliCookie.CookieStr != string.Empty)
                 {
                     string result = new MyHttpRequest().HttpRequest("https://pub.alimama.com/common/getUnionPubContextInfo.json?t=&_tb_token_=&_input_charset=utf-8", MainForm.AliCookie);
-                    Ali8.GetUnionPubContextInfo info = new Ali8.GetUnionPubContextInfo();
+                    AliPubContext.GetUnionPubContextInfo info = new AliPubContext.GetUnionPubContextInfo();
                     bool isSuccess = false;
-                    info = JsonFormat.Str_To_Class<Ali8.GetUnionPubContextInfo>(result, out isSuccess);
+                    info = JsonFormat.Str_To_Class<AliPubContext.GetUnionPubContextInfo>(result, out isSuccess);
                     if (isSuccess && !string.IsNullOrEmpty(info.Data.MmNick))
                     {
                         lblLoginInfo.Text = info.Data.MmNick;

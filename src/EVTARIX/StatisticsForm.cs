@@ -75,8 +75,8 @@ namespace EVTARIX
         /// </summary>
         private void LoadDataThread(int page)
         {
-            Ali113.Estimates estimates = null;
-            Ali14.OrderList orders = null;
+            AliEstimates.Estimates estimates = null;
+            AliOrderList.OrderList orders = null;
             bool ok1 = false;
             bool ok2 = false;
             try
@@ -86,10 +86,10 @@ namespace EVTARIX
                 string param = "&t=" + t + "&_tb_token_=" + token + "&_input_charset=utf-8";
                 MyHttpRequest http = new MyHttpRequest();
                 http.SetDefault();
-                estimates = JsonFormat.Str_To_Class<Ali113.Estimates>(http.HttpRequest(estimatesUrl + "?" + param.Substring(1), MainForm.AliCookie), out ok1);
+                estimates = JsonFormat.Str_To_Class<AliEstimates.Estimates>(http.HttpRequest(estimatesUrl + "?" + param.Substring(1), MainForm.AliCookie), out ok1);
                 http.SetDefault();
                 string url = ordersUrl + "?queryType=1&payStatus=&startTime=" + DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd") + "&endTime=" + DateTime.Now.ToString("yyyy-MM-dd") + "&toPage=" + page + "&perPageSize=" + pageSize + param;
-                orders = JsonFormat.Str_To_Class<Ali14.OrderList>(http.HttpRequest(url, MainForm.AliCookie), out ok2);
+                orders = JsonFormat.Str_To_Class<AliOrderList.OrderList>(http.HttpRequest(url, MainForm.AliCookie), out ok2);
             }
             catch (Exception ex)
             {
@@ -104,7 +104,7 @@ namespace EVTARIX
             }
         }
 
-        private void DisplayData(int page, Ali113.Estimates estimates, bool ok1, Ali14.OrderList orders, bool ok2)
+        private void DisplayData(int page, AliEstimates.Estimates estimates, bool ok1, AliOrderList.OrderList orders, bool ok2)
         {
             loading = false;
             if (ok1 && estimates != null && estimates.Ok && estimates.Data != null)
@@ -124,13 +124,13 @@ namespace EVTARIX
             {
                 if (orders.Data.PaymentList != null)
                 {
-                    foreach (Ali14.PaymentList p in orders.Data.PaymentList)
+                    foreach (AliOrderList.PaymentList p in orders.Data.PaymentList)
                     {
                         ggView.Rows.Add(p.CreateTime, p.AuctionTitle, p.AuctionNum, p.TotalAlipayFeeString, p.FeeString, GetPayStatus(p.PayStatus));
                     }
                 }
                 pageNo = page;
-                Ali14.Paginator paginator = orders.Data.Paginator;
+                AliOrderList.Paginator paginator = orders.Data.Paginator;
                 if (paginator != null)
                 {
                     lblPage.Text = "第" + paginator.Page + "/" + paginator.LastPage + "页 共" + paginator.Items + "笔";

@@ -84,7 +84,7 @@ namespace EVTARIX
             title = string.IsNullOrEmpty(this.goods_title) ? this.goods_lgtitle : this.goods_title;
             // The item lookup supplies the title when none is known yet, and the picture that is
             // later passed to getSharePassword.
-            json.Ali111.Display goodsInfo = MyClass.GoodsInfoClass.GetGoodsInfo(this.goodsId);
+            json.AliGoodsDisplay.Display goodsInfo = MyClass.GoodsInfoClass.GetGoodsInfo(this.goodsId);
             if (((goodsInfo != null) && (goodsInfo.Data != null)) && ((goodsInfo.Data.Items != null) && (goodsInfo.Data.Items.Length > 0)))
             {
                 if (string.IsNullOrEmpty(title))
@@ -109,7 +109,7 @@ namespace EVTARIX
                 bool jsonError = false;
                 // The coupon title is used only when the jsonError flag is true, the result
                 // reports Success and no title is known yet.
-                json.Ali10.Coupon couponObj = json.JsonFormat.Str_To_Class<json.Ali10.Coupon>(httpHtml, out jsonError);
+                json.AliCoupon.Coupon couponObj = json.JsonFormat.Str_To_Class<json.AliCoupon.Coupon>(httpHtml, out jsonError);
                 if (jsonError && (couponObj.Success && string.IsNullOrEmpty(title)))
                 {
                     title = couponObj.Result.Item.Title;
@@ -927,7 +927,7 @@ namespace EVTARIX
                 }
             }
             bool jsonError = false;
-            json.Ali111.Display display = json.JsonFormat.Str_To_Class<json.Ali111.Display>(httpHtml, out jsonError);
+            json.AliGoodsDisplay.Display display = json.JsonFormat.Str_To_Class<json.AliGoodsDisplay.Display>(httpHtml, out jsonError);
             if ((jsonError && (display != null)) && ((display.Data != null) && (display.Data.Items != null)) && display.Data.Items.Length > 0)
             {
                 discountPrice = display.Data.Items[0].DsDiscountPrice.ToString("N2");

@@ -125,7 +125,7 @@ namespace EVTARIX.Tests
         }
 
         // What the affiliate stand-in gives for the cup in one group's ad zone.
-        internal static Ali13.Data Link(string pid)
+        internal static AliUrlTrans.Data Link(string pid)
         {
             return new Ali_New_Convert().Transform(Ali_New_Convert.ItemUrl("600000000001"), "1001", pid, MainForm.AliCookie);
         }

@@ -52,7 +52,7 @@ namespace EVTARIX.MyClass
                 request.SetDefault();
                 string url = "https://pub.alimama.com/common/adzone/adzoneManage.json?tab=3&toPage=" + page + "&perPageSize=40&gcid=8&" + Stamp(cookie);
                 bool success;
-                Ali9.AdzoneManage reply = JsonFormat.Str_To_Class<Ali9.AdzoneManage>(request.HttpRequest(url, cookie), out success);
+                AliAdzoneList.AdzoneManage reply = JsonFormat.Str_To_Class<AliAdzoneList.AdzoneManage>(request.HttpRequest(url, cookie), out success);
                 if (!success || !reply.Ok || reply.Data == null)
                 {
                     msg = (success && reply.Info != null && reply.Info.Message != null) ? reply.Info.Message.ToString() : "读取推广位失败，请重新登录";
@@ -60,7 +60,7 @@ namespace EVTARIX.MyClass
                 }
                 if (reply.Data.Pagelist != null)
                 {
-                    foreach (Ali9.Pagelist item in reply.Data.Pagelist)
+                    foreach (AliAdzoneList.Pagelist item in reply.Data.Pagelist)
                     {
                         string guideId = item.Siteid.ToString();
                         table.Rows.Add(item.Sitename, item.Name, guideId, item.AdzonePid);
@@ -86,13 +86,13 @@ namespace EVTARIX.MyClass
             request.SetDefault();
             string url = "https://pub.alimama.com/common/adzone/newSelfAdzone2.json?tag=29&" + Stamp(cookie);
             bool success;
-            Ali7.NewSelfAdzone2 reply = JsonFormat.Str_To_Class<Ali7.NewSelfAdzone2>(request.HttpRequest(url, cookie), out success);
+            AliGuideList.NewSelfAdzone2 reply = JsonFormat.Str_To_Class<AliGuideList.NewSelfAdzone2>(request.HttpRequest(url, cookie), out success);
             if (!success || !reply.Ok || reply.Data == null)
             {
                 return;
             }
             List<GuidePage> guides = new List<GuidePage>();
-            foreach (Ali7.OtherList site in reply.Data.OtherList)
+            foreach (AliGuideList.OtherList site in reply.Data.OtherList)
             {
                 guides.Add(new GuidePage { GuideId = site.Siteid.ToString(), GuideName = site.Name });
             }
@@ -109,7 +109,7 @@ namespace EVTARIX.MyClass
             request.Method = "POST";
             request.PostData = Encoding.UTF8.GetBytes("name=" + HttpUtility.UrlEncode(name, Encoding.UTF8) + "&categoryId=14&account1=" + HttpUtility.UrlEncode(weixin, Encoding.UTF8) + "&" + Stamp(cookie));
             bool success;
-            Ali5.SelfAdzoneCreate reply = JsonFormat.Str_To_Class<Ali5.SelfAdzoneCreate>(request.HttpRequest("https://pub.alimama.com/common/site/generalize/guideAdd.json", cookie), out success);
+            AliAdzoneCreate.SelfAdzoneCreate reply = JsonFormat.Str_To_Class<AliAdzoneCreate.SelfAdzoneCreate>(request.HttpRequest("https://pub.alimama.com/common/site/generalize/guideAdd.json", cookie), out success);
             if (success && reply.Ok && reply.Data != null && reply.Data.SiteId > 0)
             {
                 msg = "导购位创建成功";

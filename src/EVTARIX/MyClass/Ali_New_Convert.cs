@@ -85,7 +85,7 @@ namespace EVTARIX.MyClass
             bool isCoupon = !string.IsNullOrEmpty(url) && (url.Contains("activityId=") || url.Contains("activity_id="));
             if (isCoupon && MainForm.DefaultAdzone != null)
             {
-                Ali13.Data data = Transform(url, MainForm.DefaultAdzone.GuideId, MainForm.DefaultAdzone.AdzonePid, MainForm.AliCookie);
+                AliUrlTrans.Data data = Transform(url, MainForm.DefaultAdzone.GuideId, MainForm.DefaultAdzone.AdzonePid, MainForm.AliCookie);
                 if (data == null && resCode == ResCode.正常)
                 {
                     resCode = ResCode.优惠券失效;
@@ -123,7 +123,7 @@ namespace EVTARIX.MyClass
         /// guideId, when given, is the site). Null when the service refuses; resCode turns 未登录
         /// when it says the cookie is not logged in.
         /// </summary>
-        internal Ali13.Data Transform(string url, string guideId, string adzonePid, MyHttpCookie cookie)
+        internal AliUrlTrans.Data Transform(string url, string guideId, string adzonePid, MyHttpCookie cookie)
         {
             string[] pid = (adzonePid ?? string.Empty).Split('_');
             if (pid.Length < 4)
@@ -136,7 +136,7 @@ namespace EVTARIX.MyClass
             string transUrl = "https://pub.alimama.com/urltrans/urltrans.json?siteid=" + siteId + "&adzoneid=" + pid[3]
                 + "&promotionURL=" + HttpUtility.UrlEncode(url, Encoding.UTF8) + "&" + Stamp(cookie);
             bool success;
-            Ali13.UrltransForOfficial reply = JsonFormat.Str_To_Class<Ali13.UrltransForOfficial>(request.HttpRequest(transUrl, cookie), out success);
+            AliUrlTrans.UrltransForOfficial reply = JsonFormat.Str_To_Class<AliUrlTrans.UrltransForOfficial>(request.HttpRequest(transUrl, cookie), out success);
             if (IsNotLoggedIn(success, reply.Info == null ? null : reply.Info.Message))
             {
                 resCode = ResCode.未登录;

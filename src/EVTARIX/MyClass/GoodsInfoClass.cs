@@ -10,7 +10,7 @@ namespace EVTARIX.MyClass
         /// The affiliate service's display record of one goods; null without an id or when the
         /// reply does not parse.
         /// </summary>
-        public static Ali111.Display GetGoodsInfo(string goodsId)
+        public static AliGoodsDisplay.Display GetGoodsInfo(string goodsId)
         {
             if (string.IsNullOrEmpty(goodsId))
             {
@@ -20,7 +20,7 @@ namespace EVTARIX.MyClass
             request.SetDefault();
             string url = "https://pub.alimama.com/items/display.json?itemId=" + HttpUtility.UrlEncode(goodsId, Encoding.UTF8) + "&_input_charset=utf-8";
             bool success;
-            Ali111.Display display = JsonFormat.Str_To_Class<Ali111.Display>(request.HttpRequest(url, MainForm.AliCookie), out success);
+            AliGoodsDisplay.Display display = JsonFormat.Str_To_Class<AliGoodsDisplay.Display>(request.HttpRequest(url, MainForm.AliCookie), out success);
             return success ? display : null;
         }
     }

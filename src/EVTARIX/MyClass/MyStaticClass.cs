@@ -44,18 +44,18 @@ namespace EVTARIX.MyClass
         public static string getSharePassword(long adzoneId, string activityId, string adzonePid, string goodsId, string flag, string title, string pic)
         {
             string url = "https://uland.taobao.com/coupon/edetail?activityId=" + activityId + "&itemId=" + goodsId + "&pid=" + adzonePid;
-            Ali13.UrltransForOfficial result = UrlTrans(url, adzonePid, adzoneId);
+            AliUrlTrans.UrltransForOfficial result = UrlTrans(url, adzonePid, adzoneId);
             return result == null || string.IsNullOrEmpty(result.Data.TaoToken) ? string.Empty : result.Data.TaoToken;
         }
 
         public static string GetShortUrl(string url)
         {
             string pid = MainForm.DefaultAdzone == null ? string.Empty : MainForm.DefaultAdzone.AdzonePid;
-            Ali13.UrltransForOfficial result = UrlTrans(url, pid, 0);
+            AliUrlTrans.UrltransForOfficial result = UrlTrans(url, pid, 0);
             return result == null || string.IsNullOrEmpty(result.Data.ShortLinkUrl) ? url : result.Data.ShortLinkUrl;
         }
 
-        private static Ali13.UrltransForOfficial UrlTrans(string promotionUrl, string pid, long adzoneId)
+        private static AliUrlTrans.UrltransForOfficial UrlTrans(string promotionUrl, string pid, long adzoneId)
         {
             string[] parts = (pid ?? string.Empty).Split('_');
             if (parts.Length < 4)
@@ -69,7 +69,7 @@ namespace EVTARIX.MyClass
                 + "&_tb_token_=" + MainForm.AliCookie.GetCookieValue("_tb_token_")
                 + "&_input_charset=utf-8";
             bool success;
-            Ali13.UrltransForOfficial result = JsonFormat.Str_To_Class<Ali13.UrltransForOfficial>(new MyHttpRequest().HttpRequest("https://pub.alimama.com/urltrans/urltrans.json?" + query, MainForm.AliCookie), out success);
+            AliUrlTrans.UrltransForOfficial result = JsonFormat.Str_To_Class<AliUrlTrans.UrltransForOfficial>(new MyHttpRequest().HttpRequest("https://pub.alimama.com/urltrans/urltrans.json?" + query, MainForm.AliCookie), out success);
             return success && result != null && result.Ok && result.Data != null ? result : null;
         }
     }

@@ -153,7 +153,7 @@ namespace EVTARIX.MyClass
             {
                 return info;
             }
-            Ali13.Data data = conv.Transform(link, guideId, adzonePid, cookie);
+            AliUrlTrans.Data data = conv.Transform(link, guideId, adzonePid, cookie);
             if (data == null)
             {
                 log("推广链接转换失败：" + link + "（" + adzonePid + "）");

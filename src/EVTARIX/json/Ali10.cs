@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 
 namespace EVTARIX.json
 {
-    public class Ali10
+    public class AliCoupon
     {
         public class Coupon
         {

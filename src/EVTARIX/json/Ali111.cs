@@ -2,7 +2,7 @@ namespace EVTARIX.json
 {
     using Newtonsoft.Json;
 
-    public class Ali111
+    public class AliGoodsDisplay
     {
         public class Box
         {

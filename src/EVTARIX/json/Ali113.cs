@@ -5,7 +5,7 @@ namespace EVTARIX.json
     /// <summary>
     ///  我的资产页面专用JSON
     /// </summary>
-    public class Ali113
+    public class AliEstimates
     {
         #region Nested type: Data
 

@@ -2,7 +2,7 @@ using Newtonsoft.Json;
 
 namespace EVTARIX.json
 {
-    public class Ali13
+    public class AliUrlTrans
     {
         public class Data
         {

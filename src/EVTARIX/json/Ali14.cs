@@ -2,7 +2,7 @@ namespace EVTARIX.json
 {
     using Newtonsoft.Json;
 
-    public class Ali14
+    public class AliOrderList
     {
         public class OrderList
         {

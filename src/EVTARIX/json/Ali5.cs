@@ -2,7 +2,7 @@ namespace EVTARIX.json
 {
     using Newtonsoft.Json;
 
-    public class Ali5
+    public class AliAdzoneCreate
     {
         public class Data
         {

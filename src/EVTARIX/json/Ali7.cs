@@ -1,7 +1,7 @@
 /*
  * Plain data shapes that Json.NET fills from one reply listing the publisher's websites, other
  * media, tracking channels and ad-zone category trees. Deserialize the text into
- * Ali7.NewSelfAdzone2; that root reaches Data, whose arrays hold Channelslist, WebList and
+ * AliGuideList.NewSelfAdzone2; that root reaches Data, whose arrays hold Channelslist, WebList and
  * OtherList rows and the WebAdzone and OtherAdzone category trees. No member runs logic, parses
  * dates or checks values. Each value keeps the type the reply sends, so the same key can be a
  * string in one class and an int in another.
@@ -10,10 +10,10 @@ using Newtonsoft.Json;
 
 namespace EVTARIX.json {
     /// <summary>
-    /// Only a container: every shape is nested here, so callers write Ali7.NewSelfAdzone2,
-    /// Ali7.WebList and so on.
+    /// Only a container: every shape is nested here, so callers write AliGuideList.NewSelfAdzone2,
+    /// AliGuideList.WebList and so on.
     /// </summary>
-    public class Ali7 {
+    public class AliGuideList {
         /// <summary>
         /// One tracking channel. The row repeats the paging fields of the query that produced it,
         /// so the same page numbers appear on every channel of one reply.

@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 
 namespace EVTARIX.json
 {
-    public class Ali8
+    public class AliPubContext
     {
         public class Data
         {

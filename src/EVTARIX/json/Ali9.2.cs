@@ -13,10 +13,10 @@ namespace EVTARIX.json
 {
 
 
-    public partial class Ali9
+    public partial class AliAdzoneList
     {
         /// <summary>
-        /// Nested in Ali9, so Data refers to it simply as AdzonesDO. A new instance has every
+        /// Nested in AliAdzoneList, so Data refers to it simply as AdzonesDO. A new instance has every
         /// object and string member null, every int 0 and every bool false until deserialization
         /// sets them.
         /// </summary>

@@ -9,7 +9,7 @@ namespace EVTARIX.json
 {
 
     
-    public partial class Ali9
+    public partial class AliAdzoneList
     {
         public class Data
         {

@@ -13,7 +13,7 @@ namespace EVTARIX.json
 {
 
     
-   public partial class Ali9
+   public partial class AliAdzoneList
     {
         /// <summary>
         /// Data holds an array of these. Each instance starts with object and string members null,

@@ -1,14 +1,14 @@
 /*
  * Root of the whole reply. Deserializing text into it with Newtonsoft.Json fills Data from the
  * data key, Info from info, and Ok and InvalidKey from keys at the top level. Its sibling types
- * can be named directly because all of them sit inside the partial Ali9 class.
+ * can be named directly because all of them sit inside the partial AliAdzoneList class.
  */
 using Newtonsoft.Json;
 
 namespace EVTARIX.json
 {
 
-    public partial class Ali9
+    public partial class AliAdzoneList
     {
         public class AdzoneManage
         {
