@@ -54,7 +54,7 @@ namespace EVTARIX
                 this.label1.Text = "以下群的商品发送到群【" + groupNo + "】：";
                 if (SendForm.MyGroupList != null)
                 {
-                    foreach (EVTARIX.json.Myclass1.GroupInfo g in SendForm.MyGroupList)
+                    foreach (EVTARIX.json.GroupListClass.GroupInfo g in SendForm.MyGroupList)
                     {
                         AddItem(g.Uin, g.Name + "(" + g.Uin + ")", this.groupSetList.Exists(s => s.uin == g.Uin && s.RevGroupList.Contains(groupNo)));
                     }

@@ -26,7 +26,7 @@ using System.Xml.Serialization;
 using EVTARIX.MyClass;
 using EVTARIX.json;
 using System.CodeDom.Compiler;
-using static EVTARIX.json.Myclass1;
+using static EVTARIX.json.GroupListClass;
 
 namespace EVTARIX
 {
@@ -62,7 +62,7 @@ namespace EVTARIX
             List<json.VideoDataClass.DataInfo> result;
             if (flag)
             {
-                List<json.Myclass2.DataInfo> list = new List<json.Myclass2.DataInfo>();
+                List<json.GroupGoodsClass.DataInfo> list = new List<json.GroupGoodsClass.DataInfo>();
                 
                 string url = "https://apip.miaopai.com/jsonp/my_video.jsonp";
                 // The uids are comma-joined into one field, so {"a","b"} is sent as uid=a,b, and

@@ -18,7 +18,7 @@ using System.Windows.Forms;
 using EVTARIX.json;
 using Newtonsoft.Json.Linq;
 using QQ.Framework;
-using static EVTARIX.json.Myclass2;
+using static EVTARIX.json.GroupGoodsClass;
 using EVTARIX.MyClass;
 using static EVTARIX.json.AliGoodsDisplay;
 

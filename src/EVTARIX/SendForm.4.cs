@@ -27,7 +27,7 @@ using System.Text.RegularExpressions;
 using System.Security.Cryptography;
 using System.Threading;
 using EVTARIX.MyClass;
-using static EVTARIX.json.Myclass2;
+using static EVTARIX.json.GroupGoodsClass;
 using EVTARIX.json.MyClass3;
 namespace EVTARIX
 {
@@ -45,7 +45,7 @@ namespace EVTARIX
             // ConvertUrl call in this file.
             GetAllBlackShops();
 
-            List<EVTARIX.json.Myclass2.DataInfo> goodsList = new List<EVTARIX.json.Myclass2.DataInfo>();
+            List<EVTARIX.json.GroupGoodsClass.DataInfo> goodsList = new List<EVTARIX.json.GroupGoodsClass.DataInfo>();
             qqplus_goodsList.Clear();
             // Only the idle branch leaves this value untouched; every pass through the active
             // branch overwrites it with SyncSpeed before counting down.
@@ -174,7 +174,7 @@ namespace EVTARIX
                                 // the group is skipped, rather than a previous group's index being
                                 // reused.
                                 num2 = -1;
-                                num2 = MyGroupList.FindIndex((EVTARIX.json.Myclass1.GroupInfo g) => group_1.uin == g.Groupid);
+                                num2 = MyGroupList.FindIndex((EVTARIX.json.GroupListClass.GroupInfo g) => group_1.uin == g.Groupid);
                             }
                             catch
                             {
@@ -322,7 +322,7 @@ namespace EVTARIX
                             SentRecordList.Clear();
                         }
 
-                        foreach (EVTARIX.json.Myclass2.DataInfo data in goodsList)
+                        foreach (EVTARIX.json.GroupGoodsClass.DataInfo data in goodsList)
                         {
                             if (Stop)
                             {
@@ -752,7 +752,7 @@ namespace EVTARIX
             // Each cycle sleeps 500 ms and then counts down 10000 ms in 500 ms steps, about 10.5 s
             // between fetches, checking Stop on every step.
             int reaminsleeptime = 0;
-            EVTARIX.json.Myclass2.Returngoods dataIfos = new EVTARIX.json.Myclass2.Returngoods();
+            EVTARIX.json.GroupGoodsClass.Returngoods dataIfos = new EVTARIX.json.GroupGoodsClass.Returngoods();
             while (!Stop)
             {
                 Thread.Sleep(500);
@@ -775,7 +775,7 @@ namespace EVTARIX
                 {
                     return;
                 }
-                List<EVTARIX.json.Myclass2.DataInfo> goodsList = new List<EVTARIX.json.Myclass2.DataInfo>();
+                List<EVTARIX.json.GroupGoodsClass.DataInfo> goodsList = new List<EVTARIX.json.GroupGoodsClass.DataInfo>();
                 // Fetches only when AgentShopping is on, starting from MaxIdOfAgentShopping, which
                 // the main loop reloads when it resumes.
                 if (Properties.Settings.Default.AgentShopping)
@@ -789,12 +789,12 @@ namespace EVTARIX
                 // A fresh Returngoods is built every cycle and filled by ref through MergeGoods2,
                 // so nothing carries over between cycles except what MergeGoods2 itself keeps.
                 dataIfos = null;
-                dataIfos = new EVTARIX.json.Myclass2.Returngoods();
+                dataIfos = new EVTARIX.json.GroupGoodsClass.Returngoods();
                 MergeGoods2(ref dataIfos, goodsList);
                 if (dataIfos != null && dataIfos.Data != null && dataIfos.Data.Length >= 1)
                 {
                     SetLog.Invoke("一共收集到" + dataIfos.Data.Length + "条转发数据");
-                    foreach (EVTARIX.json.Myclass2.DataInfo data in dataIfos.Data)
+                    foreach (EVTARIX.json.GroupGoodsClass.DataInfo data in dataIfos.Data)
                     {
                         if (Stop)
                         {

@@ -12,7 +12,7 @@ using EVTARIX.json.MyClass3;
 using EVTARIX.MyClass;
 using QQ.Framework;
 using WechatRobot;
-using static EVTARIX.json.Myclass2;
+using static EVTARIX.json.GroupGoodsClass;
 
 namespace EVTARIX
 {
@@ -45,7 +45,7 @@ namespace EVTARIX
         public static DragGroups_ DragGroups;
 
         public static PCWechatClass PCWechat = new PCWechatClass();
-        public static List<Myclass1.GroupInfo> MyGroupList = new List<Myclass1.GroupInfo>();
+        public static List<GroupListClass.GroupInfo> MyGroupList = new List<GroupListClass.GroupInfo>();
         public static ulong MaxIdOfVideo = 0uL;
 
         private QQClient qqClient;
@@ -55,7 +55,7 @@ namespace EVTARIX
         private List<string> SendGroupNicName = new List<string>();
         private List<GatherGroupClass> CheckedGroupList = new List<GatherGroupClass>();
         private List<string> CheckedPrivateGroupList = new List<string>();
-        private List<Myclass1.MaxIdOfGroup> requestGoodsParamsList = new List<Myclass1.MaxIdOfGroup>();
+        private List<GroupListClass.MaxIdOfGroup> requestGoodsParamsList = new List<GroupListClass.MaxIdOfGroup>();
         private List<SentRecordClass> SentRecordList = new List<SentRecordClass>();
         private List<BlackShopInfo.BlackShop> AllBlackShopList = new List<BlackShopInfo.BlackShop>();
         private List<DataInfo> qqplus_goodsList = new List<DataInfo>();
@@ -134,7 +134,7 @@ namespace EVTARIX
             }
             SetSendGroupMsg();
             GetGroupList(false);
-            foreach (Myclass1.GroupInfo group in MyGroupList)
+            foreach (GroupListClass.GroupInfo group in MyGroupList)
             {
                 string name = string.IsNullOrEmpty(group.Markname) ? group.Name : group.Markname;
                 dataGridView1.Rows.Add(false, name, group.Uin, string.Empty, group.Uin, group.IsLocal, group.IsVideo);

@@ -2,7 +2,7 @@
  * Drives the form's side of group forwarding: it finds open chat windows whose titles match the
  * configured send-group names, records them in GroupFormList, and fetches goods from the server
  * for those groups. Goods come from three sources: server-stored group messages, video or image
- * posts, and agent-shopping orders. All three become json.Myclass2.DataInfo items that carry their
+ * posts, and agent-shopping orders. All three become json.GroupGoodsClass.DataInfo items that carry their
  * receiving groups. Paging cursors (requestGoodsParamsList, MaxIdOfAgentShopping) stay in fields,
  * so each later request resumes after what was already read. Receive-group mappings are loaded
  * from text or ini files whose separators are the first two characters of
@@ -215,9 +215,9 @@ namespace EVTARIX
 		/// are merged into one item. For example, two orders for goods id 123 going to groups G1
 		/// and G2 give one item whose RevGroupList is [G1, G2].
 		/// </summary>
-		private List<json.Myclass2.DataInfo> getAgentShopping( ulong maxId)
+		private List<json.GroupGoodsClass.DataInfo> getAgentShopping( ulong maxId)
 		{
-			List<json.Myclass2.DataInfo> list = new List<json.Myclass2.DataInfo>();
+			List<json.GroupGoodsClass.DataInfo> list = new List<json.GroupGoodsClass.DataInfo>();
 			// Works on a cloned snapshot so the filter below is unaffected if other threads add
 			// windows to GroupFormList meanwhile.
 			List<MyWeChatGroupFormInfo> groupFormTempList = ConeClass.Clone<List<MyWeChatGroupFormInfo>>(GroupFormList);
@@ -262,7 +262,7 @@ namespace EVTARIX
 						{
 							value = MyStaticClass.SubString_Last(goodsInfo.GoodsImgUrl, "/", string.Empty);
 						}
-						json.Myclass2.DataInfo action = new json.Myclass2.DataInfo
+						json.GroupGoodsClass.DataInfo action = new json.GroupGoodsClass.DataInfo
 						{
 							SlGoodsid = text2,
 							SlGoodsurl = getExceptionData(goodsInfo.GoodsUrl),
@@ -361,17 +361,17 @@ namespace EVTARIX
 		/// group uin. Pages with no uin or no data are skipped. The progress notice is logged once,
 		/// before the first message parsed, and not at all when there is nothing to parse.
 		/// </summary>
-		private List<json.Myclass2.DataInfo> getAnalysisGoodsData(json.Myclass2.ServerGroupMsg groupMsdData)
+		private List<json.GroupGoodsClass.DataInfo> getAnalysisGoodsData(json.GroupGoodsClass.ServerGroupMsg groupMsdData)
 		{
 			var value = false;
-			List<json.Myclass2.DataInfo> list = new List<json.Myclass2.DataInfo>();
-			json.Myclass2.ServerGroupMsg.PageInfolist[] pagelist = groupMsdData.Pagelist;
-			foreach (json.Myclass2.ServerGroupMsg.PageInfolist pageInfolist in pagelist)
+			List<json.GroupGoodsClass.DataInfo> list = new List<json.GroupGoodsClass.DataInfo>();
+			json.GroupGoodsClass.ServerGroupMsg.PageInfolist[] pagelist = groupMsdData.Pagelist;
+			foreach (json.GroupGoodsClass.ServerGroupMsg.PageInfolist pageInfolist in pagelist)
 			{
 				if (pageInfolist != null && pageInfolist.Data != null && !string.IsNullOrEmpty(pageInfolist.Groupuin) && pageInfolist.Data.Length > 0)
 				{
-					json.Myclass2.ServerGroupMsg.DataInfo[] data = pageInfolist.Data;
-					foreach (json.Myclass2.ServerGroupMsg.DataInfo dataInfo in data)
+					json.GroupGoodsClass.ServerGroupMsg.DataInfo[] data = pageInfolist.Data;
+					foreach (json.GroupGoodsClass.ServerGroupMsg.DataInfo dataInfo in data)
 					{
 						if (dataInfo != null && !string.IsNullOrEmpty(dataInfo.Msg))
 						{
@@ -380,7 +380,7 @@ namespace EVTARIX
 								value = true;
 								SetLog(EVTARIX.Language.strings.analysisMsgStr);
 							}
-							json.Myclass2.DataInfo goodsInfoFromGroupMessage = AnalysisGroupMessage.GetGoodsInfoFromGroupMessage(dataInfo.Msg, pageInfolist.Groupuin, string.Empty);
+							json.GroupGoodsClass.DataInfo goodsInfoFromGroupMessage = AnalysisGroupMessage.GetGoodsInfoFromGroupMessage(dataInfo.Msg, pageInfolist.Groupuin, string.Empty);
 							list.Add(goodsInfoFromGroupMessage);
 						}
 					}
@@ -402,9 +402,9 @@ namespace EVTARIX
 		/// entries, succ comes from the group message parser. On success, the entry's image URL and
 		/// the file name after its last "/" are attached before the item is built.
 		/// </summary>
-		private json.Myclass2.DataInfo getGoodsInfoFromDocument(json.VideoDataClass.DataInfo di, string groupUin, string groupNic, out bool succ)
+		private json.GroupGoodsClass.DataInfo getGoodsInfoFromDocument(json.VideoDataClass.DataInfo di, string groupUin, string groupNic, out bool succ)
 		{
-			json.Myclass2.DataInfo result = new json.Myclass2.DataInfo();
+			json.GroupGoodsClass.DataInfo result = new json.GroupGoodsClass.DataInfo();
 			succ = false;
 			if (!string.IsNullOrEmpty(di.videourl))
 			{
@@ -429,7 +429,7 @@ namespace EVTARIX
 		/// they arrive. Server group messages follow, with those from CheckedPrivateGroupList
 		/// groups placed ahead of the rest.
 		/// </summary>
-		private List<json.Myclass2.DataInfo> GetGoodsList( List<string> CheckedPrivateGroupList,  List<GatherGroupClass> groupCheckList)
+		private List<json.GroupGoodsClass.DataInfo> GetGoodsList( List<string> CheckedPrivateGroupList,  List<GatherGroupClass> groupCheckList)
 		{
 			if (groupCheckList == null || groupCheckList.Count < 1)
 			{
@@ -451,12 +451,12 @@ namespace EVTARIX
 			string text = string.Empty;
 			// Only groups that have a stored cursor are sent. A checked group missing from
 			// requestGoodsParamsList gets no server messages.
-			List<json.Myclass1.MaxIdOfGroup> list3 = requestGoodsParamsList.FindAll((json.Myclass1.MaxIdOfGroup s) => groupCheckList.FindIndex((GatherGroupClass c) => c.uin == s.GroupId) >= 0);
+			List<json.GroupListClass.MaxIdOfGroup> list3 = requestGoodsParamsList.FindAll((json.GroupListClass.MaxIdOfGroup s) => groupCheckList.FindIndex((GatherGroupClass c) => c.uin == s.GroupId) >= 0);
 			if (list3 != null && list3.Count > 0)
 			{
 				string arg = string.Empty;
 				string arg2 = string.Empty;
-				foreach (json.Myclass1.MaxIdOfGroup item2 in list3)
+				foreach (json.GroupListClass.MaxIdOfGroup item2 in list3)
 				{
 					if (item2.MaxId == null)
 					{
@@ -470,8 +470,8 @@ namespace EVTARIX
 				}
 				text = string.Format("[{0}]", arg);
 			}
-			List<json.Myclass2.DataInfo> list4 = new List<json.Myclass2.DataInfo>();
-			json.Myclass2.ServerGroupMsg serverGroupMsg = new json.Myclass2.ServerGroupMsg();
+			List<json.GroupGoodsClass.DataInfo> list4 = new List<json.GroupGoodsClass.DataInfo>();
+			json.GroupGoodsClass.ServerGroupMsg serverGroupMsg = new json.GroupGoodsClass.ServerGroupMsg();
             if (!string.IsNullOrEmpty(text))
             {
                 MyHttpRequest myHttpRequest = new MyHttpRequest();
@@ -479,11 +479,11 @@ namespace EVTARIX
                 myHttpRequest.PostData = Encoding.UTF8.GetBytes("data=" + text);
                 string response = myHttpRequest.HttpRequest(UrlClass.ReadGroupMsgUrl, null);
                 var success = false;
-                json.Myclass2.ServerGroupMsg str_To_Class = JsonFormat.Str_To_Class<json.Myclass2.ServerGroupMsg>(response, out success);
+                json.GroupGoodsClass.ServerGroupMsg str_To_Class = JsonFormat.Str_To_Class<json.GroupGoodsClass.ServerGroupMsg>(response, out success);
                 if (success && str_To_Class != null && str_To_Class.Pagelist != null && str_To_Class.Pagelist.Length > 0)
                 {
                     list4 = getAnalysisGoodsData(str_To_Class);
-                    json.Myclass2.ServerGroupMsg.PageInfolist[] pagelist = str_To_Class.Pagelist;
+                    json.GroupGoodsClass.ServerGroupMsg.PageInfolist[] pagelist = str_To_Class.Pagelist;
                     for (var j = 0; j < pagelist.Length; j++)
                     {
                         var ss = pagelist[j];
@@ -497,7 +497,7 @@ namespace EVTARIX
                     }
                     if (CheckedPrivateGroupList != null && CheckedPrivateGroupList.Count > 0)
                     {
-                        var list5 = new List<json.Myclass2.DataInfo>();
+                        var list5 = new List<json.GroupGoodsClass.DataInfo>();
                         var k = 0;
                         foreach (var goods_item in list4)
                         {
@@ -519,7 +519,7 @@ namespace EVTARIX
 			{
 				if (list4 == null)
 				{
-					list4 = new List<json.Myclass2.DataInfo>();
+					list4 = new List<json.GroupGoodsClass.DataInfo>();
 				}
 				// num2 starts at -1, so each ++num2 insert puts the next video-derived item right
 				// after the previous one, ahead of all server items.
@@ -535,7 +535,7 @@ namespace EVTARIX
 					{
 						if (!string.IsNullOrEmpty(videoData.videourl))
 						{
-							json.Myclass2.DataInfo action = new json.Myclass2.DataInfo
+							json.GroupGoodsClass.DataInfo action = new json.GroupGoodsClass.DataInfo
 							{
 								SlGoodsImgUrl = videoData.videourl,
 								SlType = "3",
@@ -556,7 +556,7 @@ namespace EVTARIX
 						{
 							if (!string.IsNullOrEmpty(videoData.imgurl))
 							{
-								json.Myclass2.DataInfo item = new json.Myclass2.DataInfo
+								json.GroupGoodsClass.DataInfo item = new json.GroupGoodsClass.DataInfo
 								{
 									SlGoodsImgUrl = videoData.imgurl,
 									SlType = "1",
@@ -567,7 +567,7 @@ namespace EVTARIX
 							}
 							if (!string.IsNullOrEmpty(videoData.text))
 							{
-								json.Myclass2.DataInfo item2 = new json.Myclass2.DataInfo
+								json.GroupGoodsClass.DataInfo item2 = new json.GroupGoodsClass.DataInfo
 								{
 									SlContent = videoData.text,
 									SlType = "2",
@@ -608,15 +608,15 @@ namespace EVTARIX
 			myHttpRequest.TimeOut = 5000;
 			string url = UrlClass.GetGroupListUrl + HttpUtility.UrlEncode(Settings.Default.UserName, Encoding.UTF8);
 			string str_From_Old = myHttpRequest.HttpRequest(url, null);
-			List<json.Myclass1.GroupInfo> list = new List<json.Myclass1.GroupInfo>();
+			List<json.GroupListClass.GroupInfo> list = new List<json.GroupListClass.GroupInfo>();
 			var success = false;
-			list = JsonFormat.Str_To_Class<List<json.Myclass1.GroupInfo>>(str_From_Old, out success);
+			list = JsonFormat.Str_To_Class<List<json.GroupListClass.GroupInfo>>(str_From_Old, out success);
 			if (list != null && success != false && list.Count > 0)
 			{
-				List<json.Myclass1.MaxIdOfGroup> list2 = new List<json.Myclass1.MaxIdOfGroup>();
-				foreach (json.Myclass1.GroupInfo item in list)
+				List<json.GroupListClass.MaxIdOfGroup> list2 = new List<json.GroupListClass.MaxIdOfGroup>();
+				foreach (json.GroupListClass.GroupInfo item in list)
 				{
-					json.Myclass1.MaxIdOfGroup item2 = new json.Myclass1.MaxIdOfGroup
+					json.GroupListClass.MaxIdOfGroup item2 = new json.GroupListClass.MaxIdOfGroup
 					{
 						GroupId = item.Uin,
 						MaxId = item.Maxid
@@ -745,7 +745,7 @@ namespace EVTARIX
 					{
 						text2
 					}, StringSplitOptions.RemoveEmptyEntries);
-					var num = MyGroupList.FindIndex((json.Myclass1.GroupInfo s) => s.Uin == sg.sendGroupId);
+					var num = MyGroupList.FindIndex((json.GroupListClass.GroupInfo s) => s.Uin == sg.sendGroupId);
 					if (num >= 0)
 					{
 						MyGroupList[num].RevGroupList.Clear();

@@ -293,7 +293,7 @@ namespace EVTARIX.Tests
             Assert.Equal(new[] { "优惠券群" }, Priv.Get<CheckedListBox>(WithModal(open), "clbGroups").CheckedItems.Cast<string>());
             foreach (string source in new[] { "10001", "10002" })
             {
-                var offer = new Myclass2.DataInfo { SlGoodsid = "600000000001", SlGoodsurl = Ali_New_Convert.ItemUrl("600000000001"), SlGoodstitle = "保温杯", SlType = SlRobot.slTypeValue.product, SlGroupId = source };
+                var offer = new GroupGoodsClass.DataInfo { SlGoodsid = "600000000001", SlGoodsurl = Ali_New_Convert.ItemUrl("600000000001"), SlGoodstitle = "保温杯", SlType = SlRobot.slTypeValue.product, SlGroupId = source };
                 Priv.Call(Page, "SendFun", new MyInfoClass.SendInfoClass { AliConvert = new Ali_New_Convert(), Di = offer });
             }
             Assert.Equal(2, Record("好物分享群").Split(new[] { Link(PidA).TaoToken }, StringSplitOptions.None).Length - 1);
@@ -372,7 +372,7 @@ namespace EVTARIX.Tests
 
             Properties.Settings.Default.SendSetCheck5 = true;
             Ready();
-            var offer = new Myclass2.DataInfo { SlGoodsid = "600000000001", SlGoodsurl = Ali_New_Convert.ItemUrl("600000000001"), SlGoodstitle = "保温杯", SlType = SlRobot.slTypeValue.product };
+            var offer = new GroupGoodsClass.DataInfo { SlGoodsid = "600000000001", SlGoodsurl = Ali_New_Convert.ItemUrl("600000000001"), SlGoodstitle = "保温杯", SlType = SlRobot.slTypeValue.product };
             Assert.False((bool)Priv.Call(Page, "CheckDuplicateData", offer));
             Priv.Call(Page, "SendFun", new MyInfoClass.SendInfoClass { AliConvert = new Ali_New_Convert(), Di = offer });
             Assert.Contains(Link(PidB).TaoToken, Record("优惠券群"));

@@ -30,7 +30,7 @@ namespace EVTARIX.Tests
             Priv.Call(Page, "SendForm_Load", null, EventArgs.Empty);
             Assert.Equal(new[] { "好物分享群:10001", "优惠券群:10002" },
                 Priv.Get<DataGridView>(Page, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ":" + r.Cells[2].Value));
-            Assert.Equal(new[] { "10001:0", "10002:0" }, Priv.Get<List<Myclass1.MaxIdOfGroup>>(Page, "requestGoodsParamsList").Select(m => m.GroupId + ":" + m.MaxId));
+            Assert.Equal(new[] { "10001:0", "10002:0" }, Priv.Get<List<GroupListClass.MaxIdOfGroup>>(Page, "requestGoodsParamsList").Select(m => m.GroupId + ":" + m.MaxId));
             Assert.Equal("共获取到2个群", page.Logged().Last());
         }
 
@@ -38,10 +38,10 @@ namespace EVTARIX.Tests
         public void GroupOffersComeOnlyAfterEachGroupsCursor()
         {
             Priv.Call(Page, "GetGroupList", true);
-            var first = (List<Myclass2.DataInfo>)Priv.Call(Page, "GetGoodsList", null, Groups("10001", "10002"));
+            var first = (List<GroupGoodsClass.DataInfo>)Priv.Call(Page, "GetGoodsList", null, Groups("10001", "10002"));
             Assert.Equal(new[] { "10001:600000000001", "10001:", "10002:600000000002", "10002:600000000001" }, first.Select(d => d.SlGroupId + ":" + d.SlGoodsid));
-            Assert.Equal(new[] { "10001:4", "10002:3" }, Priv.Get<List<Myclass1.MaxIdOfGroup>>(Page, "requestGoodsParamsList").Select(m => m.GroupId + ":" + m.MaxId));
-            Assert.Empty((List<Myclass2.DataInfo>)Priv.Call(Page, "GetGoodsList", null, Groups("10001", "10002")));
+            Assert.Equal(new[] { "10001:4", "10002:3" }, Priv.Get<List<GroupListClass.MaxIdOfGroup>>(Page, "requestGoodsParamsList").Select(m => m.GroupId + ":" + m.MaxId));
+            Assert.Empty((List<GroupGoodsClass.DataInfo>)Priv.Call(Page, "GetGoodsList", null, Groups("10001", "10002")));
         }
 
         [Fact]
@@ -59,7 +59,7 @@ namespace EVTARIX.Tests
             ulong cursor = Priv.Get<ulong>(Page, "MaxIdOfAgentShopping");
             Assert.Equal(1UL, cursor);
             Priv.Call(Page, "GroupFormList_Add", new IntPtr(1), "好物分享群");
-            var orders = (List<Myclass2.DataInfo>)Priv.Call(Page, "getAgentShopping", cursor);
+            var orders = (List<GroupGoodsClass.DataInfo>)Priv.Call(Page, "getAgentShopping", cursor);
             Assert.Equal(new[] { "600000000001:保温杯:19.9:好物分享群" }, orders.Select(d => d.SlGoodsid + ":" + d.SlGoodstitle + ":" + d.SlGoodsprice + ":" + string.Join(",", d.RevGroupList)));
             Assert.Equal(2UL, Priv.Get<ulong>(Page, "MaxIdOfAgentShopping"));
         }

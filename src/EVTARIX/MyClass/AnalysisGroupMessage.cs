@@ -45,7 +45,7 @@ namespace EVTARIX.MyClass
 
         private static readonly Regex couponPriceRegex = new Regex(@"(\d+(?:\.\d+)?)\s*元?\s*(?:优惠)?券(?!后)");
 
-        public static Myclass2.DataInfo GetGoodsInfoFromGroupMessage(string msg, string groupUin, string groupNic)
+        public static GroupGoodsClass.DataInfo GetGoodsInfoFromGroupMessage(string msg, string groupUin, string groupNic)
         {
             bool succ;
             GroupMessageResult result = GetGroupMessageResult(msg, out succ, groupUin, groupNic);
@@ -53,7 +53,7 @@ namespace EVTARIX.MyClass
             {
                 return getGoodsInfoFromGroupMessageResult(result);
             }
-            return new Myclass2.DataInfo
+            return new GroupGoodsClass.DataInfo
             {
                 SlContent = msg,
                 SlType = SlRobot.slTypeValue.content,
@@ -112,9 +112,9 @@ namespace EVTARIX.MyClass
             return result;
         }
 
-        public static Myclass2.DataInfo getGoodsInfoFromGroupMessageResult(GroupMessageResult r)
+        public static GroupGoodsClass.DataInfo getGoodsInfoFromGroupMessageResult(GroupMessageResult r)
         {
-            return new Myclass2.DataInfo
+            return new GroupGoodsClass.DataInfo
             {
                 SlGoodsid = r.GoodsId,
                 SlGoodsurl = string.IsNullOrEmpty(r.GoodsUrl) && r.GoodsId.Length > 0 ? Ali_New_Convert.ItemUrl(r.GoodsId) : r.GoodsUrl,

@@ -43,7 +43,7 @@ namespace EVTARIX.MyClass
             return path;
         }
 
-        private static string GoodsLink(Myclass2.DataInfo di)
+        private static string GoodsLink(GroupGoodsClass.DataInfo di)
         {
             if (!string.IsNullOrEmpty(di.SlQuanurl))
             {
@@ -56,7 +56,7 @@ namespace EVTARIX.MyClass
             return string.IsNullOrEmpty(di.SlGoodsid) ? string.Empty : Ali_New_Convert.ItemUrl(di.SlGoodsid);
         }
 
-        public MySendInfo getVideoGatherData(Myclass2.DataInfo di, SetLog_ log)
+        public MySendInfo getVideoGatherData(GroupGoodsClass.DataInfo di, SetLog_ log)
         {
             MySendInfo info = new MySendInfo();
             string path = Download(di.SlGoodsImgUrl, string.Empty, log);
@@ -68,7 +68,7 @@ namespace EVTARIX.MyClass
         /// The item's image as a local file. With defineSend, json carries the goods values the
         /// custom document (Settings.DefineDocument) is filled with.
         /// </summary>
-        public MySendInfo GetImages(Myclass2.DataInfo di, SetLog_ log, bool defineSend, out string json)
+        public MySendInfo GetImages(GroupGoodsClass.DataInfo di, SetLog_ log, bool defineSend, out string json)
         {
             json = string.Empty;
             MySendInfo info = new MySendInfo();
@@ -101,7 +101,7 @@ namespace EVTARIX.MyClass
         /// What goes out unconverted: for a post without goods its text (with glzb, lines holding
         /// a link are left out), or its image when it has no text.
         /// </summary>
-        public MySendInfo GetTrailer(Myclass2.DataInfo di, SetLog_ log, bool glzb)
+        public MySendInfo GetTrailer(GroupGoodsClass.DataInfo di, SetLog_ log, bool glzb)
         {
             MySendInfo info = new MySendInfo();
             if (GoodsLink(di).Length > 0)
@@ -141,7 +141,7 @@ namespace EVTARIX.MyClass
         /// share code (or short link) and #商品简称# by the title; with defineSend the custom
         /// document is used instead. Empty when the item has no goods or the conversion fails.
         /// </summary>
-        public MySendInfo GetConvertInfo(MyHttpCookie cookie, Myclass2.DataInfo di, SetLog_ log, Ali_New_Convert conv, string guideId, string adzonePid, bool defineSend, string sendContentedInfoJson, out bool isHaveGetInfo, out string shortUrl, out string img, out bool convertShortUrlSucc, string goodsTitle, string mainImage)
+        public MySendInfo GetConvertInfo(MyHttpCookie cookie, GroupGoodsClass.DataInfo di, SetLog_ log, Ali_New_Convert conv, string guideId, string adzonePid, bool defineSend, string sendContentedInfoJson, out bool isHaveGetInfo, out string shortUrl, out string img, out bool convertShortUrlSucc, string goodsTitle, string mainImage)
         {
             isHaveGetInfo = false;
             shortUrl = string.Empty;

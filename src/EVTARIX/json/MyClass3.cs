@@ -8,7 +8,7 @@ namespace EVTARIX.json.MyClass3
         {
             public Ali_New_Convert AliConvert;
 
-            public Myclass2.DataInfo Di;
+            public GroupGoodsClass.DataInfo Di;
 
             public int Type;
         }

@@ -3,7 +3,7 @@ namespace EVTARIX.json
     using System;
     using System.Collections.Generic;
     using Newtonsoft.Json;
-    public  class Myclass1
+    public  class GroupListClass
     {
         [Serializable]
         public class GroupInfo

@@ -12,9 +12,9 @@ using System.Collections.Generic;
 
 namespace EVTARIX.json
 {
-    public class Myclass2
+    public class GroupGoodsClass
     {
-        public Myclass2()
+        public GroupGoodsClass()
         {
         }
 
@@ -427,7 +427,7 @@ namespace EVTARIX.json
             }
 
             /// <summary>
-            /// This nested DataInfo hides Myclass2.DataInfo inside ServerGroupMsg, so
+            /// This nested DataInfo hides GroupGoodsClass.DataInfo inside ServerGroupMsg, so
             /// PageInfolist.Data holds these four-string message records, not goods records; code
             /// outside must name it ServerGroupMsg.DataInfo.
             /// </summary>
