@@ -1,7 +1,6 @@
 using System;
 
 namespace EVTARIX.json {
-#pragma warning disable CS0168
     public class Ali17 {
         public class Box {
             [Newtonsoft.Json.JsonProperty("height")]
