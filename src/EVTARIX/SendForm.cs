@@ -73,19 +73,16 @@ namespace EVTARIX
 		/// </summary>
 		private bool EnumWindowsProc(IntPtr hWnd, IntPtr lParam)
 		{
-			bool result = false;
 			StringBuilder stringBuilder = new StringBuilder(500);
 			SystemApi.GetClassName(hWnd, stringBuilder, stringBuilder.Capacity);
 			if (stringBuilder != null && stringBuilder.ToString() == "TXGuiFoundation")
 			{
 				SystemApi.GetWindowText(hWnd, stringBuilder, stringBuilder.Capacity);
-				result = false;
 				// SendGroupNicName is shared with other threads. Holding the lock keeps the
 				// membership test and the GroupFormList update together as one step.
 				lock (SendGroupNicName) {
                     if (stringBuilder != null && SendGroupNicName.Contains(stringBuilder.ToString()))
                     {
-                        result = false;
                         if (GroupFormList.FindIndex(( s) => s.WindowName == stringBuilder.ToString()) < 0 && !string.IsNullOrEmpty(stringBuilder.ToString()))
                         {
                             SetLog("添加自动互推群：" + stringBuilder.ToString());
@@ -108,25 +105,23 @@ namespace EVTARIX
 		/// </summary>
 		private bool EnumWindowsProc2(IntPtr hWnd, IntPtr lParam)
 		{
-			bool result = false;
+			bool registered = false;
 			StringBuilder stringBuilder = new StringBuilder(500);
 			SystemApi.GetClassName(hWnd, stringBuilder, stringBuilder.Capacity);
 			if (stringBuilder != null && stringBuilder.ToString() == "ChatWnd")
 			{
 				SystemApi.GetWindowText(hWnd, stringBuilder, stringBuilder.Capacity);
-				result = false;
 				lock (SendGroupNicName) {
                     if (stringBuilder != null && SendGroupNicName.Contains(stringBuilder.ToString()))
                     {
-                        result = false;
-                        // result becomes true only when the window is already registered, and that
-                        // blocks a second GroupFormList_Add for the same title.
+                        // registered becomes true only when the window is already in GroupFormList,
+                        // and that blocks a second GroupFormList_Add for the same title.
                         if (GroupFormList.FindIndex(( s) => s.WindowName == stringBuilder.ToString()) >= 0)
                         {
-                            result = true;
+                            registered = true;
                         }
                         SetLog(stringBuilder.ToString());
-                        if (!result && !string.IsNullOrEmpty(stringBuilder.ToString()))
+                        if (!registered && !string.IsNullOrEmpty(stringBuilder.ToString()))
                         {
                             SetLog("添加自动收货群：" + stringBuilder.ToString());
                             GroupFormList_Add(hWnd, stringBuilder.ToString());
@@ -148,17 +143,14 @@ namespace EVTARIX
 		/// </summary>
 		private bool EnumWindowsProc3(IntPtr hWnd, IntPtr lParam)
 		{
-			bool result = false;
 			StringBuilder stringBuilder = new StringBuilder(500);
 			SystemApi.GetClassName(hWnd, stringBuilder, stringBuilder.Capacity);
 			if (stringBuilder != null && stringBuilder.ToString() == "ImagePreviewWnd")
 			{
 				SystemApi.GetWindowText(hWnd, stringBuilder, stringBuilder.Capacity);
-				result = false;
 				lock (SendGroupNicName) {
                     if (stringBuilder != null && SendGroupNicName.Contains(stringBuilder.ToString()))
                     {
-                        result = false;
                         if (GroupFormList.FindIndex((MyWeChatGroupFormInfo s) => s.WindowName == stringBuilder.ToString()) < 0 && !string.IsNullOrEmpty(stringBuilder.ToString()))
                         {
                             SetLog("添加自动收图片群：" + stringBuilder.ToString());
@@ -168,7 +160,6 @@ namespace EVTARIX
                     else
                     {
                         SendGroupNicName.Add(stringBuilder.ToString());
-                        result = false;
                         if (GroupFormList.FindIndex(( s) => s.WindowName == stringBuilder.ToString()) < 0 && !string.IsNullOrEmpty(stringBuilder.ToString()))
                         {
                             SetLog("添加自动图片印图群：" + stringBuilder.ToString());
@@ -186,17 +177,14 @@ namespace EVTARIX
 		/// </summary>
 		private bool EnumWindowsProc4(IntPtr hWnd, IntPtr lParam)
 		{
-			bool result = false;
 			StringBuilder stringBuilder = new StringBuilder(500);
 			SystemApi.GetClassName(hWnd, stringBuilder, stringBuilder.Capacity);
 			if (stringBuilder != null && stringBuilder.ToString() == "_WwUrlPluginWnd")
 			{
 				SystemApi.GetWindowText(hWnd, stringBuilder, stringBuilder.Capacity);
-				result = false;
 				lock (SendGroupNicName) {
                     if (stringBuilder != null && SendGroupNicName.Contains(stringBuilder.ToString()))
                     {
-                        result = false;
                         if (GroupFormList.FindIndex( (MyWeChatGroupFormInfo s) => s.WindowName == stringBuilder.ToString()) < 0 && !string.IsNullOrEmpty(stringBuilder.ToString()))
                         {
                             SetLog("添加自动URL群：" + stringBuilder.ToString());
@@ -221,18 +209,18 @@ namespace EVTARIX
 			// Works on a cloned snapshot so the filter below is unaffected if other threads add
 			// windows to GroupFormList meanwhile.
 			List<MyWeChatGroupFormInfo> groupFormTempList = ConeClass.Clone<List<MyWeChatGroupFormInfo>>(GroupFormList);
-			List<MyWeChatGroupFormInfo> list2 = groupAdzoneList.FindAll((MyWeChatGroupFormInfo s) => groupFormTempList.FindIndex((MyWeChatGroupFormInfo c) => c.WindowName == s.WindowName) >= 0);
-			string text = string.Empty;
-			foreach (MyWeChatGroupFormInfo item in list2)
+			List<MyWeChatGroupFormInfo> openAdzoneGroups = groupAdzoneList.FindAll((MyWeChatGroupFormInfo s) => groupFormTempList.FindIndex((MyWeChatGroupFormInfo c) => c.WindowName == s.WindowName) >= 0);
+			string appids = string.Empty;
+			foreach (MyWeChatGroupFormInfo item in openAdzoneGroups)
 			{
 				// Joins the PIDs with commas. For example, PIDs "p1" and "p2" become "p1,p2"; with
 				// no matching group the appids value is empty.
-				text = ((string.IsNullOrEmpty(text) ? item.AdzonePid : (text + "," + item.AdzonePid)));
+				appids = ((string.IsNullOrEmpty(appids) ? item.AdzonePid : (appids + "," + item.AdzonePid)));
 			}
 			MyHttpRequest myHttpRequest = new MyHttpRequest();
 			myHttpRequest.Method = "POST";
 			string url = AppConfig.UrlHead + "agentShopping";
-			myHttpRequest.PostData = Encoding.UTF8.GetBytes("fieldid=" + maxId + "&appids=" + text);
+			myHttpRequest.PostData = Encoding.UTF8.GetBytes("fieldid=" + maxId + "&appids=" + appids);
 			string response = myHttpRequest.HttpRequest(url, null);
 			bool success = false;
 			json.AgentShoppingClass.Returngoods returngoods = JsonFormat.Str_To_Class<json.AgentShoppingClass.Returngoods>(response, out success);
@@ -241,30 +229,30 @@ namespace EVTARIX
 				json.AgentShoppingClass.DataInfo[] data = returngoods.Data;
 				foreach (json.AgentShoppingClass.DataInfo it in data)
 				{
-					string mySlGoodsid = it.Dtkgoodsid;
-					var text2 = it.Taogoodsid;
-					var text3 = getRevGroupNameFromPid(it.Pid);
-					if (string.IsNullOrEmpty(text3))
+					string dtkGoodsid = it.Dtkgoodsid;
+					var taoGoodsid = it.Taogoodsid;
+					var revGroupName = getRevGroupNameFromPid(it.Pid);
+					if (string.IsNullOrEmpty(revGroupName))
 					{
 						continue;
 					}
-					// Items are keyed by Taogoodsid, because SlGoodsid is set to text2 below.
-					int num = list.FindIndex(( s) => s.SlGoodsid == text2);
-					if (num < 0)
+					// Items are keyed by Taogoodsid, because SlGoodsid is set to taoGoodsid below.
+					int index = list.FindIndex(( s) => s.SlGoodsid == taoGoodsid);
+					if (index < 0)
 					{
-						DataokeInfo.DocumentInfo goodsInfo = DataokeInfo.getGoodsInfo(mySlGoodsid, text2);
+						DataokeInfo.DocumentInfo goodsInfo = DataokeInfo.getGoodsInfo(dtkGoodsid, taoGoodsid);
 						if (goodsInfo == null || goodsInfo.Status != 1)
 						{
 							continue;
 						}
-						var value = string.Empty;
+						var imageName = string.Empty;
 						if (!string.IsNullOrEmpty(goodsInfo.GoodsImgUrl))
 						{
-							value = MyStaticClass.SubString_Last(goodsInfo.GoodsImgUrl, "/", string.Empty);
+							imageName = MyStaticClass.SubString_Last(goodsInfo.GoodsImgUrl, "/", string.Empty);
 						}
-						json.GroupGoodsClass.DataInfo action = new json.GroupGoodsClass.DataInfo
+						json.GroupGoodsClass.DataInfo goods = new json.GroupGoodsClass.DataInfo
 						{
-							SlGoodsid = text2,
+							SlGoodsid = taoGoodsid,
 							SlGoodsurl = getExceptionData(goodsInfo.GoodsUrl),
 							SlQuanurl = getExceptionData(goodsInfo.CouponLink),
 							SlGroupId = string.Empty,
@@ -272,41 +260,41 @@ namespace EVTARIX
 							SlGoodstitle = getExceptionData(goodsInfo.GoodsTitle),
 							SlGoodsSellingpoint = getExceptionData(goodsInfo.Sellingpoint),
 							SlGoodsImgUrl = getExceptionData(goodsInfo.GoodsImgUrl),
-							SlGoodsimg = getExceptionData(value),
-							SlGoodsImg = getExceptionData(value),
+							SlGoodsimg = getExceptionData(imageName),
+							SlGoodsImg = getExceptionData(imageName),
 							SlContent = getExceptionData(goodsInfo.DocumentText),
 							SlGoodsprice = getExceptionData(goodsInfo.GoodsPrice),
 							SlQuanprice = getExceptionData(goodsInfo.CouponPrice),
 							SlQuannum = getExceptionData(goodsInfo.CouponCount),
 							SlQuantime = string.Empty,
-							SlType = "51",
+							SlType = SlRobot.slTypeValue.product,
 							IsAgentShopping = true,
-							RevGroupList = new List<string> { text3 }
+							RevGroupList = new List<string> { revGroupName }
 						};
-						list.Add(action);
+						list.Add(goods);
 					}
 					else
 					{
-						if (list[num].RevGroupList.FindIndex((string s) => s == text3) < 0)
+						if (list[index].RevGroupList.FindIndex((string s) => s == revGroupName) < 0)
 						{
-							list[num].RevGroupList.Add(text3);
+							list[index].RevGroupList.Add(revGroupName);
 						}
 					}
 				}
 				// The cursor moves forward only. A missing or unparsable Maxid, or one not above
 				// maxId, leaves MaxIdOfAgentShopping unchanged, so the same range is asked for
 				// again next time.
-				ulong num2 = 0uL;
+				ulong newMaxId = 0uL;
 				try
 				{
-					num2 = Convert.ToUInt64(returngoods.Maxid);
+					newMaxId = Convert.ToUInt64(returngoods.Maxid);
 				}
 				catch
 				{
 				}
-				if (num2 > maxId)
+				if (newMaxId > maxId)
 				{
-					MaxIdOfAgentShopping = num2;
+					MaxIdOfAgentShopping = newMaxId;
 				}
 			}
 			return list;
@@ -332,26 +320,26 @@ namespace EVTARIX
 				myParameInfo2.Name = "pass";
 				myParameInfo2.Value = "YOUR_API_PASSWORD";
 				myHttpRequest.ParameInfoList.Add(myParameInfo2);
-				string text = string.Empty;
-				var i = 1;
-				const int num = 200;
+				string response = string.Empty;
+				var page = 1;
+				const int pageSize = 200;
 				AllBlackShopList.Clear();
 				while (true)
 				{
 					string url = string.Format(AppConfig.UrlHead + "getApi?page={0}&num={1}", new object[]
 					{
-						i,
-						num
+						page,
+						pageSize
 					});
-					text = myHttpRequest.HttpRequest(url, null);
+					response = myHttpRequest.HttpRequest(url, null);
 					bool success = false;
-					var blackShopInfo = JsonFormat.Str_To_Class<BlackShopInfo>(text, out success);
+					var blackShopInfo = JsonFormat.Str_To_Class<BlackShopInfo>(response, out success);
 					if (!success || blackShopInfo == null || blackShopInfo.List == null || blackShopInfo.List.Length < 1)
 					{
 						break;
 					}
 					AllBlackShopList.AddRange(blackShopInfo.List);
-					i++;
+					page++;
 				}
 			}
 		}
@@ -361,11 +349,11 @@ namespace EVTARIX
 		/// group uin. Pages with no uin or no data are skipped. The progress notice is logged once,
 		/// before the first message parsed, and not at all when there is nothing to parse.
 		/// </summary>
-		private List<json.GroupGoodsClass.DataInfo> getAnalysisGoodsData(json.GroupGoodsClass.ServerGroupMsg groupMsdData)
+		private List<json.GroupGoodsClass.DataInfo> getAnalysisGoodsData(json.GroupGoodsClass.ServerGroupMsg groupMsgData)
 		{
-			var value = false;
+			var logged = false;
 			List<json.GroupGoodsClass.DataInfo> list = new List<json.GroupGoodsClass.DataInfo>();
-			json.GroupGoodsClass.ServerGroupMsg.PageInfolist[] pagelist = groupMsdData.Pagelist;
+			json.GroupGoodsClass.ServerGroupMsg.PageInfolist[] pagelist = groupMsgData.Pagelist;
 			foreach (json.GroupGoodsClass.ServerGroupMsg.PageInfolist pageInfolist in pagelist)
 			{
 				if (pageInfolist != null && pageInfolist.Data != null && !string.IsNullOrEmpty(pageInfolist.Groupuin) && pageInfolist.Data.Length > 0)
@@ -375,9 +363,9 @@ namespace EVTARIX
 					{
 						if (dataInfo != null && !string.IsNullOrEmpty(dataInfo.Msg))
 						{
-							if (!value)
+							if (!logged)
 							{
-								value = true;
+								logged = true;
 								SetLog(EVTARIX.Language.strings.analysisMsgStr);
 							}
 							json.GroupGoodsClass.DataInfo goodsInfoFromGroupMessage = AnalysisGroupMessage.GetGoodsInfoFromGroupMessage(dataInfo.Msg, pageInfolist.Groupuin, string.Empty);
@@ -435,97 +423,96 @@ namespace EVTARIX
 			{
 				return null;
 			}
-			List<string> list = new List<string>();
+			List<string> videoUins = new List<string>();
 			foreach (GatherGroupClass groupCheck in groupCheckList)
 			{
 				if (groupCheck.IsVideo)
 				{
-					list.Add(groupCheck.uin);
+					videoUins.Add(groupCheck.uin);
 				}
 			}
-			List<json.VideoDataClass.DataInfo> list2 = new List<json.VideoDataClass.DataInfo>();
-			if (list.Count > 0)
+			List<json.VideoDataClass.DataInfo> videoDataList = new List<json.VideoDataClass.DataInfo>();
+			if (videoUins.Count > 0)
 			{
-				list2 = getVideo(list.ToArray());
+				videoDataList = getVideo(videoUins.ToArray());
 			}
-			string text = string.Empty;
+			string groupsJson = string.Empty;
 			// Only groups that have a stored cursor are sent. A checked group missing from
 			// requestGoodsParamsList gets no server messages.
-			List<json.GroupListClass.MaxIdOfGroup> list3 = requestGoodsParamsList.FindAll((json.GroupListClass.MaxIdOfGroup s) => groupCheckList.FindIndex((GatherGroupClass c) => c.uin == s.GroupId) >= 0);
-			if (list3 != null && list3.Count > 0)
+			List<json.GroupListClass.MaxIdOfGroup> groupCursors = requestGoodsParamsList.FindAll((json.GroupListClass.MaxIdOfGroup s) => groupCheckList.FindIndex((GatherGroupClass c) => c.uin == s.GroupId) >= 0);
+			if (groupCursors != null && groupCursors.Count > 0)
 			{
-				string arg = string.Empty;
-				string arg2 = string.Empty;
-				foreach (json.GroupListClass.MaxIdOfGroup item2 in list3)
+				string items = string.Empty;
+				string separator = string.Empty;
+				foreach (json.GroupListClass.MaxIdOfGroup cursor in groupCursors)
 				{
-					if (item2.MaxId == null)
+					if (cursor.MaxId == null)
 					{
-						item2.MaxId = "0";
+						cursor.MaxId = "0";
 					}
 					// Builds the JSON array by hand. For example, groups A (maxid 5) and B (maxid
 					// null, set to "0") give
 					// [{"groupuin":"A","maxid":"5"},{"groupuin":"B","maxid":"0"}].
-					arg = arg + arg2 + string.Format("{{\"groupuin\":\"{0}\",\"maxid\":\"{1}\"}}", item2.GroupId, item2.MaxId);
-					arg2 = ",";
+					items = items + separator + string.Format("{{\"groupuin\":\"{0}\",\"maxid\":\"{1}\"}}", cursor.GroupId, cursor.MaxId);
+					separator = ",";
 				}
-				text = string.Format("[{0}]", arg);
+				groupsJson = string.Format("[{0}]", items);
 			}
-			List<json.GroupGoodsClass.DataInfo> list4 = new List<json.GroupGoodsClass.DataInfo>();
-			json.GroupGoodsClass.ServerGroupMsg serverGroupMsg = new json.GroupGoodsClass.ServerGroupMsg();
-            if (!string.IsNullOrEmpty(text))
+			List<json.GroupGoodsClass.DataInfo> goodsList = new List<json.GroupGoodsClass.DataInfo>();
+            if (!string.IsNullOrEmpty(groupsJson))
             {
                 MyHttpRequest myHttpRequest = new MyHttpRequest();
                 myHttpRequest.Method = "POST";
-                myHttpRequest.PostData = Encoding.UTF8.GetBytes("data=" + text);
+                myHttpRequest.PostData = Encoding.UTF8.GetBytes("data=" + groupsJson);
                 string response = myHttpRequest.HttpRequest(UrlClass.ReadGroupMsgUrl, null);
                 var success = false;
-                json.GroupGoodsClass.ServerGroupMsg str_To_Class = JsonFormat.Str_To_Class<json.GroupGoodsClass.ServerGroupMsg>(response, out success);
-                if (success && str_To_Class != null && str_To_Class.Pagelist != null && str_To_Class.Pagelist.Length > 0)
+                json.GroupGoodsClass.ServerGroupMsg groupMsg = JsonFormat.Str_To_Class<json.GroupGoodsClass.ServerGroupMsg>(response, out success);
+                if (success && groupMsg != null && groupMsg.Pagelist != null && groupMsg.Pagelist.Length > 0)
                 {
-                    list4 = getAnalysisGoodsData(str_To_Class);
-                    json.GroupGoodsClass.ServerGroupMsg.PageInfolist[] pagelist = str_To_Class.Pagelist;
+                    goodsList = getAnalysisGoodsData(groupMsg);
+                    json.GroupGoodsClass.ServerGroupMsg.PageInfolist[] pagelist = groupMsg.Pagelist;
                     for (var j = 0; j < pagelist.Length; j++)
                     {
-                        var ss = pagelist[j];
+                        var page = pagelist[j];
                         // Saves each page's new Maxid so the next call asks only for newer
                         // messages. Pages with an empty Maxid keep the old cursor.
-                        var num = requestGoodsParamsList.FindIndex(s => s.GroupId == ss.Groupuin);
-                        if (num >= 0 && !string.IsNullOrEmpty(ss.Maxid))
+                        var index = requestGoodsParamsList.FindIndex(s => s.GroupId == page.Groupuin);
+                        if (index >= 0 && !string.IsNullOrEmpty(page.Maxid))
                         {
-                            requestGoodsParamsList[num].MaxId = ss.Maxid;
+                            requestGoodsParamsList[index].MaxId = page.Maxid;
                         }
                     }
                     if (CheckedPrivateGroupList != null && CheckedPrivateGroupList.Count > 0)
                     {
-                        var list5 = new List<json.GroupGoodsClass.DataInfo>();
-                        var k = 0;
-                        foreach (var goods_item in list4)
+                        var sortedList = new List<json.GroupGoodsClass.DataInfo>();
+                        var privateIndex = 0;
+                        foreach (var goods_item in goodsList)
                         {
                             if (string.IsNullOrEmpty(CheckedPrivateGroupList.Find(s => s == goods_item.SlGroupId)))
                             {
-                                list5.Add(goods_item);
+                                sortedList.Add(goods_item);
                                 continue;
                             }
                             // Private-group items are inserted at a rising index, so they move to
                             // the front and keep their relative order. For example, items [x, P1,
                             // y, P2], with P1 and P2 private, become [P1, P2, x, y].
-                            list5.Insert(k++, goods_item);
+                            sortedList.Insert(privateIndex++, goods_item);
                         }
-                        list4 = list5;
+                        goodsList = sortedList;
                     }
                 }
             }
-			if (list2 != null && list2.Count > 0)
+			if (videoDataList != null && videoDataList.Count > 0)
 			{
-				if (list4 == null)
+				if (goodsList == null)
 				{
-					list4 = new List<json.GroupGoodsClass.DataInfo>();
+					goodsList = new List<json.GroupGoodsClass.DataInfo>();
 				}
-				// num2 starts at -1, so each ++num2 insert puts the next video-derived item right
-				// after the previous one, ahead of all server items.
-				int num2 = -1;
-				SetLog(list2.Count + " " + EVTARIX.Language.strings.aimageData);
-				foreach (json.VideoDataClass.DataInfo videoData in list2)
+				// videoIndex starts at -1, so each ++videoIndex insert puts the next video-derived
+				// item right after the previous one, ahead of all server items.
+				int videoIndex = -1;
+				SetLog(videoDataList.Count + " " + EVTARIX.Language.strings.aimageData);
+				foreach (json.VideoDataClass.DataInfo videoData in videoDataList)
 				{
 					if (!string.IsNullOrEmpty(videoData.text))
 					{
@@ -542,7 +529,7 @@ namespace EVTARIX
 								IsVideoGather = true,
 								SlGroupId = videoData.gid
 							};
-							list4.Insert(++num2, action);
+							goodsList.Insert(++videoIndex, action);
 						}
 					}
 					else
@@ -563,28 +550,28 @@ namespace EVTARIX
 									IsVideoGather = true,
 									SlGroupId = videoData.gid
 								};
-								list4.Insert(++num2, item);
+								goodsList.Insert(++videoIndex, item);
 							}
 							if (!string.IsNullOrEmpty(videoData.text))
 							{
 								json.GroupGoodsClass.DataInfo item2 = new json.GroupGoodsClass.DataInfo
 								{
 									SlContent = videoData.text,
-									SlType = "2",
+									SlType = SlRobot.slTypeValue.content,
 									IsVideoGather = true,
 									SlGroupId = videoData.gid
 								};
-								list4.Insert(++num2, item2);
+								goodsList.Insert(++videoIndex, item2);
 							}
 						}
 						else
 						{
-							list4.Insert(++num2, goodsInfoFromDocument);
+							goodsList.Insert(++videoIndex, goodsInfoFromDocument);
 						}
 					}
 				}
 			}
-			return list4;
+			return goodsList;
 		}
 
 		/// <summary>
@@ -607,23 +594,22 @@ namespace EVTARIX
 			MyHttpRequest myHttpRequest = new MyHttpRequest();
 			myHttpRequest.TimeOut = 5000;
 			string url = UrlClass.GetGroupListUrl + HttpUtility.UrlEncode(Settings.Default.UserName, Encoding.UTF8);
-			string str_From_Old = myHttpRequest.HttpRequest(url, null);
-			List<json.GroupListClass.GroupInfo> list = new List<json.GroupListClass.GroupInfo>();
+			string response = myHttpRequest.HttpRequest(url, null);
 			var success = false;
-			list = JsonFormat.Str_To_Class<List<json.GroupListClass.GroupInfo>>(str_From_Old, out success);
+			List<json.GroupListClass.GroupInfo> list = JsonFormat.Str_To_Class<List<json.GroupListClass.GroupInfo>>(response, out success);
 			if (list != null && success != false && list.Count > 0)
 			{
-				List<json.GroupListClass.MaxIdOfGroup> list2 = new List<json.GroupListClass.MaxIdOfGroup>();
+				List<json.GroupListClass.MaxIdOfGroup> maxIdList = new List<json.GroupListClass.MaxIdOfGroup>();
 				foreach (json.GroupListClass.GroupInfo item in list)
 				{
-					json.GroupListClass.MaxIdOfGroup item2 = new json.GroupListClass.MaxIdOfGroup
+					json.GroupListClass.MaxIdOfGroup maxIdOfGroup = new json.GroupListClass.MaxIdOfGroup
 					{
 						GroupId = item.Uin,
 						MaxId = item.Maxid
 					};
-					list2.Add(item2);
+					maxIdList.Add(maxIdOfGroup);
 				}
-				requestGoodsParamsList = list2;
+				requestGoodsParamsList = maxIdList;
 				if (!onlyMaxId)
 				{
 					MyGroupList = list;
@@ -650,11 +636,11 @@ namespace EVTARIX
 			List<GatherGroupFileClass> list = new List<GatherGroupFileClass>();
 			if (!string.IsNullOrEmpty(qqNumber))
 			{
-				char arg = Settings.Default.SendGroupID[0];
-				char arg2 = Settings.Default.SendGroupID[1];
-				var path = System.Windows.Forms.Application.StartupPath + "\\开单模块\\" + qqNumber + ".ini";
-				var text = System.Windows.Forms.Application.StartupPath + "\\设置\\DefaultUinList.txt";
-				if (!File.Exists(path) && File.Exists(text))
+				char uinSeparator = Settings.Default.SendGroupID[0];
+				char groupSeparator = Settings.Default.SendGroupID[1];
+				var iniPath = System.Windows.Forms.Application.StartupPath + "\\开单模块\\" + qqNumber + ".ini";
+				var defaultPath = System.Windows.Forms.Application.StartupPath + "\\设置\\DefaultUinList.txt";
+				if (!File.Exists(iniPath) && File.Exists(defaultPath))
 				{
 					try
 					{
@@ -666,44 +652,43 @@ namespace EVTARIX
 						{
 							Directory.CreateDirectory(System.Windows.Forms.Application.StartupPath + "\\设置\\" + qqNumber);
 						}
-						File.Copy(text, path);
+						File.Copy(defaultPath, iniPath);
 					}
 					catch
 					{
 					}
 				}
-				if (File.Exists(path))
+				if (File.Exists(iniPath))
 				{
-					StreamReader streamReader = new StreamReader(path);
-					string text2 = string.Empty;
-					while ((text2 = streamReader.ReadLine()) != null)
+					StreamReader streamReader = new StreamReader(iniPath);
+					string line = string.Empty;
+					while ((line = streamReader.ReadLine()) != null)
 					{
-						string[] array = text2.Split(new string[1]
+						string[] parts = line.Split(new string[1]
 						{
-							arg.ToString()
+							uinSeparator.ToString()
 						}, StringSplitOptions.RemoveEmptyEntries);
 						// Lines without a value after the first separator are skipped. Empty
 						// pieces are dropped, so doubled separators produce no blank group names.
-						if (array.Length > 1)
+						if (parts.Length > 1)
 						{
-							string text3 = array[0];
-							string text4 = array[1];
-							string[] array2 = text4.Split(new string[1]
+							string uin = parts[0];
+							string revGroupsText = parts[1];
+							string[] revGroups = revGroupsText.Split(new string[1]
 							{
-								arg2.ToString()
+								groupSeparator.ToString()
 							}, StringSplitOptions.RemoveEmptyEntries);
-							List<string> list2 = new List<string>();
-							string[] array3 = array2;
-							foreach (string item in array3)
+							List<string> revGroupList = new List<string>();
+							foreach (string item in revGroups)
 							{
-								list2.Add(item);
+								revGroupList.Add(item);
 							}
-							GatherGroupFileClass item2 = new GatherGroupFileClass
+							GatherGroupFileClass fileGroup = new GatherGroupFileClass
 							{
-								uin = text3,
-								RevGroupList = list2
+								uin = uin,
+								RevGroupList = revGroupList
 							};
-							list.Add(item2);
+							list.Add(fileGroup);
 						}
 					}
 					streamReader.Close();
@@ -721,38 +706,34 @@ namespace EVTARIX
 		private void GetGroupSetOfServer()
 		{
 			var path = System.Windows.Forms.Application.StartupPath + "\\设置\\DefaultUinList.txt";
-			var text = Settings.Default.SendGroupID[0] + "";
-			var text2 = Settings.Default.SendGroupID[1] + "";
+			var uinSeparator = Settings.Default.SendGroupID[0] + "";
+			var groupSeparator = Settings.Default.SendGroupID[1] + "";
 			if (File.Exists(path))
 			{
 				StreamReader streamReader = new StreamReader(path);
-				string text3 = string.Empty;
-				while ((text3 = streamReader.ReadLine()) != null)
+				string line = string.Empty;
+				while ((line = streamReader.ReadLine()) != null)
 				{
-					string[] array = text3.Split(new string[1]
+					string[] parts = line.Split(new string[1]
 					{
-						text
+						uinSeparator
 					}, StringSplitOptions.RemoveEmptyEntries);
-					if (array.Length <= 1)
+					if (parts.Length <= 1)
 					{
 						continue;
 					}
-					var sg = new
+					string sendGroupId = parts[0];
+					string[] revGroups = parts[1].Split(new string[1]
 					{
-						sendGroupId = array[0]
-					};
-					string[] array2 = array[1].Split(new string[1]
-					{
-						text2
+						groupSeparator
 					}, StringSplitOptions.RemoveEmptyEntries);
-					var num = MyGroupList.FindIndex((json.GroupListClass.GroupInfo s) => s.Uin == sg.sendGroupId);
-					if (num >= 0)
+					var index = MyGroupList.FindIndex((json.GroupListClass.GroupInfo s) => s.Uin == sendGroupId);
+					if (index >= 0)
 					{
-						MyGroupList[num].RevGroupList.Clear();
-						string[] array3 = array2;
-						foreach (string item in array3)
+						MyGroupList[index].RevGroupList.Clear();
+						foreach (string item in revGroups)
 						{
-							MyGroupList[num].RevGroupList.Add(item);
+							MyGroupList[index].RevGroupList.Add(item);
 						}
 					}
 				}
@@ -769,11 +750,10 @@ namespace EVTARIX
 			MyHttpRequest myHttpRequest = new MyHttpRequest();
 			myHttpRequest.TimeOut = 5000;
 			string url = UrlClass.GetGroupNewTimeUrl + HttpUtility.UrlEncode(uin, Encoding.UTF8);
-			string str_From_Old = myHttpRequest.HttpRequest(url, null);
-			json.GroupSendLastTime groupSendLastTime = new json.GroupSendLastTime();
-			var value = false;
-			groupSendLastTime = JsonFormat.Str_To_Class<json.GroupSendLastTime>(str_From_Old, out value);
-			if (value && groupSendLastTime != null)
+			string response = myHttpRequest.HttpRequest(url, null);
+			var success = false;
+			json.GroupSendLastTime groupSendLastTime = JsonFormat.Str_To_Class<json.GroupSendLastTime>(response, out success);
+			if (success && groupSendLastTime != null)
 			{
 				result = groupSendLastTime.Time.ToString();
 			}
@@ -784,14 +764,14 @@ namespace EVTARIX
 		/// Makes sure the cache folder exists and returns the full path of a fixed image file
 		/// inside it, not the folder.
 		/// </summary>
-		private string getImageCacheDir()
+		private string getImageCachePath()
 		{
-			string text = System.Windows.Forms.Application.StartupPath + "\\缓存数据";
-			if (!Directory.Exists(text))
+			string dir = System.Windows.Forms.Application.StartupPath + "\\缓存数据";
+			if (!Directory.Exists(dir))
 			{
-				Directory.CreateDirectory(text);
+				Directory.CreateDirectory(dir);
 			}
-			return text + "\\微分享图片.png";
+			return dir + "\\微分享图片.png";
 		}
 
 		/// <summary>
@@ -825,18 +805,18 @@ namespace EVTARIX
 		/// name it was written as. It returns string.Empty when the download yields no bytes. The
 		/// name is the path's last segment, with a new GUID in front for paths containing "uin=".
 		/// </summary>
-		public static string GetQQImage(string Path)
+		public static string GetQQImage(string url)
 		{
-			var empty = Path.Substring(Path.LastIndexOf("/") + 1);
-			if (Path.Contains("uin="))
+			var fileName = url.Substring(url.LastIndexOf("/") + 1);
+			if (url.Contains("uin="))
 			{
-				empty = Guid.NewGuid().ToString("N") + empty;
+				fileName = Guid.NewGuid().ToString("N") + fileName;
 			}
-			var imgData = new MyHttpRequest().HttpFileRequest(Path, null);
+			var imgData = new MyHttpRequest().HttpFileRequest(url, null);
 			if (imgData != null && imgData.Length > 0)
 			{
-				File.WriteAllBytes(System.Windows.Forms.Application.StartupPath + "\\qq图片\\" + empty, imgData);
-				return empty;
+				File.WriteAllBytes(System.Windows.Forms.Application.StartupPath + "\\qq图片\\" + fileName, imgData);
+				return fileName;
 			}
 			return string.Empty;
 		}
@@ -845,15 +825,13 @@ namespace EVTARIX
 		/// Downloads an image and decodes it into an Image, or returns null when no bytes come
 		/// back. The image's stream stays open, as GDI+ reads from it for the image's lifetime.
 		/// </summary>
-		public static Image GetQQImage2(string Path)
+		public static Image GetQQImage2(string url)
 		{
-			Image result = null;
-			byte[] imgData = new MyHttpRequest().HttpFileRequest(Path, null);
+			byte[] imgData = new MyHttpRequest().HttpFileRequest(url, null);
 			if (imgData != null && imgData.Length > 0)
 			{
 				MemoryStream mStream = new MemoryStream(imgData);
-				result = Image.FromStream(mStream);
-				return result;
+				return Image.FromStream(mStream);
 			}
 			return null;
 		}
