@@ -39,9 +39,8 @@ namespace EVTARIX
         string getRevGroupNameFromPid(string pid)
         {
             MyWeChatGroupFormInfo myWeChatGroupFormInfo = this.groupAdzoneList.Find((MyWeChatGroupFormInfo p) => p.AdzonePid == pid);
-            bool flag = myWeChatGroupFormInfo != null;
             string result;
-            if (flag)
+            if (myWeChatGroupFormInfo != null)
             {
                 result = myWeChatGroupFormInfo.GroupNickname;
             }
@@ -58,12 +57,9 @@ namespace EVTARIX
         /// </summary>
         private List<json.VideoDataClass.DataInfo> getVideo(string[] groupuin)
         {
-            bool flag = groupuin.Length != 0;
             List<json.VideoDataClass.DataInfo> result;
-            if (flag)
+            if (groupuin.Length != 0)
             {
-                List<json.GroupGoodsClass.DataInfo> list = new List<json.GroupGoodsClass.DataInfo>();
-                
                 string url = "https://apip.miaopai.com/jsonp/my_video.jsonp";
                 // The uids are comma-joined into one field, so {"a","b"} is sent as uid=a,b, and
                 // the current MaxIdOfVideo goes along as maxvid.
@@ -71,20 +67,18 @@ namespace EVTARIX
                 MyHttpRequest myHttpRequest = new MyHttpRequest();
                 myHttpRequest.Method = "POST";
                 myHttpRequest.PostData = Encoding.UTF8.GetBytes(data);
-                string text = myHttpRequest.HttpRequest(url, null);
-                bool flag2 = false;
-                json.VideoDataClass objClass = new json.VideoDataClass();
-                // Only a null result is checked here. The parse flag in flag2 is not looked at.
-                objClass = JsonFormat.Str_To_Class<VideoDataClass>(text, out flag2);
-                ulong num = 0uL;
-                bool flag3 = objClass != null;
-                if (flag3)
+                string response = myHttpRequest.HttpRequest(url, null);
+                bool parsed = false;
+                // Only a null result is checked here. The parse flag, parsed, is not looked at.
+                json.VideoDataClass objClass = JsonFormat.Str_To_Class<VideoDataClass>(response, out parsed);
+                ulong newMaxvid = 0uL;
+                if (objClass != null)
                 {
                     try
                     {
-                        // A maxvid that cannot be converted leaves num at 0. That never exceeds
+                        // A maxvid that cannot be converted leaves newMaxvid at 0. That never exceeds
                         // the stored cursor, so MaxIdOfVideo keeps its value.
-                        num = Convert.ToUInt64(objClass.maxvid);
+                        newMaxvid = Convert.ToUInt64(objClass.maxvid);
                     }
                     catch
                     {
@@ -92,13 +86,11 @@ namespace EVTARIX
                 }
                 // The cursor only moves forward here: with 500 stored, a response maxvid of 480
                 // leaves it at 500, and 520 replaces it.
-                bool flag4 = num > MaxIdOfVideo;
-                if (flag4)
+                if (newMaxvid > MaxIdOfVideo)
                 {
-                    MaxIdOfVideo = num;
+                    MaxIdOfVideo = newMaxvid;
                 }
-                bool flag5 = objClass != null && objClass.data.Length > 0;
-                if (flag5)
+                if (objClass != null && objClass.data.Length > 0)
                 {
                     result = new List<json.VideoDataClass.DataInfo>(objClass.data);
                     return result;
@@ -117,17 +109,14 @@ namespace EVTARIX
             MyHttpRequest myHttpRequest = new MyHttpRequest();
             myHttpRequest.Method = "GET";
             string url = "https://apip.miaopai.com/jsonp/my_group.jsonp?callback=jQuery112408763897661704612_1558952937502&uid=5013911449&jsonp=jQuery112408763897661704612_1558952937502&_=1558952937505";
-            string text = myHttpRequest.HttpRequest(url, null);
-            bool flag2 = false;
-            VideoGroupClass objClass = new VideoGroupClass();
-            objClass = JsonFormat.Str_To_Class<VideoGroupClass>(text, out flag2);
+            string response = myHttpRequest.HttpRequest(url, null);
+            bool parsed = false;
+            VideoGroupClass objClass = JsonFormat.Str_To_Class<VideoGroupClass>(response, out parsed);
             // Rows are added only when parsing succeeded, the code is 1001 and at least one group
             // came back. Otherwise nothing changes and the group sets are not loaded.
-            bool flag3 = flag2 && objClass is VideoGroupClass && objClass.code == 1001 && objClass.groups.Length > 0;
-            if (flag3)
+            if (parsed && objClass is VideoGroupClass && objClass.code == 1001 && objClass.groups.Length > 0)
             {
-                bool flag4 = SendForm.MyGroupList == null;
-                if (flag4)
+                if (SendForm.MyGroupList == null)
                 {
                     SendForm.MyGroupList = new List<GroupInfo>();
                 }
@@ -142,19 +131,18 @@ namespace EVTARIX
                 {
 
                 }
-                // num is the grid insert index and num2 the list insert index. Both start at 0, so
-                // new groups go to the top in response order: new A and B above existing X give A,
-                // B, X.
-                int num = 0;
-                int num2 = 0;
+                // rowIndex is the grid insert index and listIndex the list insert index. Both start
+                // at 0, so new groups go to the top in response order: new A and B above existing X
+                // give A, B, X.
+                int rowIndex = 0;
+                int listIndex = 0;
                 foreach (VideoGroupClass.GroupInfo groupInfo in objClass.groups)
                 {
                     // An empty uin falls back to gid. Because each added item goes straight into
                     // MyGroupList, repeats are skipped both against earlier groups and within one
                     // response.
                     string uin = string.IsNullOrEmpty(groupInfo.uin) ? groupInfo.gid : groupInfo.uin;
-                    bool flag5 = MyGroupList.FindIndex((GroupInfo p) => p.Uin == uin) < 0;
-                    if (flag5)
+                    if (MyGroupList.FindIndex((GroupInfo p) => p.Uin == uin) < 0)
                     {
                         DataGridViewRow dataGridViewRow = new DataGridViewRow();
                         // The values must follow dataGridView1's column order. The uin fills two
@@ -169,10 +157,10 @@ namespace EVTARIX
                                 false,
                                 true
                         });
-                        this.dataGridView1.Rows.Insert(num, dataGridViewRow);
+                        this.dataGridView1.Rows.Insert(rowIndex, dataGridViewRow);
                         // Gives video group rows their own text colour so they stand out from the
                         // other rows.
-                        this.dataGridView1.Rows[num].DefaultCellStyle.ForeColor = Color.FromArgb(192, 0, 192);
+                        this.dataGridView1.Rows[rowIndex].DefaultCellStyle.ForeColor = Color.FromArgb(192, 0, 192);
                         GroupInfo item = new GroupInfo
                         {
                             Uin = uin,
@@ -181,9 +169,9 @@ namespace EVTARIX
                             IsLocal = false,
                             IsVideo = true
                         };
-                        SendForm.MyGroupList.Insert(num2, item);
-                        num++;
-                        num2++;
+                        SendForm.MyGroupList.Insert(listIndex, item);
+                        rowIndex++;
+                        listIndex++;
                     }
                 }
                 this.GetGroupSetOfServer();//获取分组
