@@ -39,28 +39,28 @@ namespace EVTARIX
             // Reassigned through the out parameter of every GetConvertInfo call, so it only
             // reflects the group currently in the loop.
             bool isHaveGetInfo = false;
-            // ShowIsHide and ShowSetTimer make each waiting message log once per call instead of
+            // editLogged and timingLogged make each waiting message log once per call instead of
             // on every 100 ms poll.
-            bool ShowIsHide = false;
-            bool ShowSetTimer = false;
+            bool editLogged = false;
+            bool timingLogged = false;
             // Blocks this sending thread while a timed send or an editing task holds its settings
             // flag, polling every 100 ms. Work continues only once both flags are false.
             while (Properties.Settings.Default.ISTimingSend || Properties.Settings.Default.IsEdit)
             {
                 if (Properties.Settings.Default.ISTimingSend)
                 {
-                    if (!ShowSetTimer)
+                    if (!timingLogged)
                     {
-                        ShowSetTimer = true;
+                        timingLogged = true;
                         SetLog.Invoke("开启定时发送，详情请点击右下角的定时任务...");
                     }
                 }
 
                 if (Properties.Settings.Default.IsEdit)
                 {
-                    if (!ShowIsHide)
+                    if (!editLogged)
                     {
-                        ShowIsHide = true;
+                        editLogged = true;
                         SetLog.Invoke("收到自动转入通知，开始执行...");
                     }
                 }
@@ -74,21 +74,21 @@ namespace EVTARIX
             MySendInfo sendImageInfo = null;
             string sendContentedInfoJson = string.Empty;
 
-            SendInfoClass SendInfoClass1 = new SendInfoClass();
+            SendInfoClass sendInfo = new SendInfoClass();
             // Video-gather items use only getVideoGatherData. Other items get images, plus a
             // trailer from GetTrailer unless they are agent shopping. sendContentedInfoJson from
             // GetImages is later passed to every GetConvertInfo call.
             if (di.IsVideoGather)
             {
-                sendGoodsInfo = SendInfoClass1.getVideoGatherData(di, SetLog);
+                sendGoodsInfo = sendInfo.getVideoGatherData(di, SetLog);
             }
             else
             {
-                sendImageInfo = SendInfoClass1.GetImages(di, SetLog, Properties.Settings.Default.DefineSend,
+                sendImageInfo = sendInfo.GetImages(di, SetLog, Properties.Settings.Default.DefineSend,
                     out sendContentedInfoJson);
                 if (!di.IsAgentShopping)
                 {
-                    sendGoodsInfo = SendInfoClass1.GetTrailer(di, SetLog, Properties.Settings.Default.GLZB);
+                    sendGoodsInfo = sendInfo.GetTrailer(di, SetLog, Properties.Settings.Default.GLZB);
                 }
             }
 
@@ -118,24 +118,24 @@ namespace EVTARIX
                 string sendGroupId = di.SlGroupId;
                 List<string> revGroupList = new List<string>();
                 // An unknown SlGroupId leaves revGroupList empty, so no window is excluded.
-                int group = MyGroupList.FindIndex(g => g.Uin == sendGroupId);
-                if (group >= 0)
+                int groupIndex = MyGroupList.FindIndex(g => g.Uin == sendGroupId);
+                if (groupIndex >= 0)
                 {
-                    revGroupList = MyGroupList[group].RevGroupList;
+                    revGroupList = MyGroupList[groupIndex].RevGroupList;
                     Msg += "发送分组：" + sendGroupId + "包含群：";
 
                     // Example: a RevGroupList of A and B gives noSendGroup 'A、B' and appends
                     // 'A、B、' to Msg.
-                    foreach (string op in revGroupList)
+                    foreach (string revGroup in revGroupList)
                     {
-                        Msg += op + "、";
+                        Msg += revGroup + "、";
                         if (String.IsNullOrEmpty(noSendGroup))
                         {
-                            noSendGroup = op;
+                            noSendGroup = revGroup;
                         }
                         else
                         {
-                            noSendGroup += "、" + op;
+                            noSendGroup += "、" + revGroup;
                         }
                     }
                 }
@@ -202,15 +202,15 @@ namespace EVTARIX
                 // Promotion settings come from the groupAdzoneList entry with the same nickname
                 // and usage type getIndex, else from MainForm.DefaultAdzone. If neither exists,
                 // the fields keep whatever the cloned entry held.
-                MyWeChatGroupFormInfo groupFormListed = groupAdzoneList.Find(item =>
+                MyWeChatGroupFormInfo adzoneSetting = groupAdzoneList.Find(item =>
                     item.GroupNickname == revGroupFormList[i].GroupNickname &&
                     item.UsageType == SlRobot.usageTypeValue.getIndex);
-                if (groupFormListed != null)
+                if (adzoneSetting != null)
                 {
-                    revGroupFormList[i].GuideName = groupFormListed.GuideName;
-                    revGroupFormList[i].GuideId = groupFormListed.GuideId;
-                    revGroupFormList[i].AdzonePid = groupFormListed.AdzonePid;
-                    revGroupFormList[i].AdzoneName = groupFormListed.AdzoneName;
+                    revGroupFormList[i].GuideName = adzoneSetting.GuideName;
+                    revGroupFormList[i].GuideId = adzoneSetting.GuideId;
+                    revGroupFormList[i].AdzonePid = adzoneSetting.AdzonePid;
+                    revGroupFormList[i].AdzoneName = adzoneSetting.AdzoneName;
                 }
                 else if (MainForm.DefaultAdzone != null)
                 {
@@ -232,31 +232,31 @@ namespace EVTARIX
                     // Find returns the first entry with the same nickname and AdzonePid. If that
                     // is an earlier entry rather than this one, its finished messages are copied
                     // and no second conversion or report is made.
-                    MyWeChatGroupFormInfo groupFormInfoitem = revGroupFormList.Find(item =>
+                    MyWeChatGroupFormInfo sameEntry = revGroupFormList.Find(item =>
                         item.GroupNickname == revGroupFormList[i].GroupNickname &&
                         item.AdzonePid == revGroupFormList[i].AdzonePid);
-                    if (groupFormInfoitem != null && groupFormInfoitem != revGroupFormList[i])
+                    if (sameEntry != null && sameEntry != revGroupFormList[i])
                     {
-                        revGroupFormList[i].SendListData.AddRange(groupFormInfoitem.SendListData);
+                        revGroupFormList[i].SendListData.AddRange(sameEntry.SendListData);
                     }
                     else
                     {
                         string shorturl = string.Empty;
                         string img = string.Empty;
-                        bool ionvertShortUrlSucc = false;
+                        bool convertShortUrlSucc = false;
                         // Returns the converted text messages. Through out parameters it also
                         // gives whether data was fetched, the short link and image used for the QR
                         // code, and whether short-link conversion succeeded.
-                        MySendInfo msSendContentInfo = SendInfoClass1.GetConvertInfo(MainForm.AliCookie, di, SetLog, aliConvert
+                        MySendInfo sendContentInfo = sendInfo.GetConvertInfo(MainForm.AliCookie, di, SetLog, aliConvert
                             , revGroupFormList[i].GuideId, revGroupFormList[i].AdzonePid,
                             Properties.Settings.Default.DefineSend, sendContentedInfoJson,
-                            out isHaveGetInfo, out shorturl, out img, out ionvertShortUrlSucc,
+                            out isHaveGetInfo, out shorturl, out img, out convertShortUrlSucc,
                             goodsTitle, main_image);
 
                         // Images and the data report are added only when conversion produced at
                         // least one message. Otherwise the group can still receive the trailer
                         // below.
-                        if (isHaveGetInfo && msSendContentInfo != null && msSendContentInfo.SendListData.Count > 0)
+                        if (isHaveGetInfo && sendContentInfo != null && sendContentInfo.SendListData.Count > 0)
                         {
                             if (sendImageInfo != null && sendImageInfo.SendListData.Count > 0)
                             {
@@ -268,27 +268,27 @@ namespace EVTARIX
                                 if (Properties.Settings.Default.ImgAddQRCode)
                                 {
                                     sendImageInfo.SendListData = new List<object>(sourceImages);
-                                    string fold = revGroupFormList[i].AdzonePid.Replace("mm_", string.Empty);
+                                    string adzoneFolder = revGroupFormList[i].AdzonePid.Replace("mm_", string.Empty);
                                     for (int j = 0; j < sendImageInfo.SendListData.Count; j++)
                                     {
                                         string path = (string) sendImageInfo.SendListData[j];
-                                        string filenameTemp = Path.GetFileName((string) sendImageInfo.SendListData[j]);
+                                        string fileName = Path.GetFileName(path);
                                         // For cached chat images, both the file name and the
                                         // folder are cut with MyStaticClass helpers. Other paths
                                         // simply lose their last '\file' segment, leaving the
                                         // containing folder.
                                         if (path.Contains("\\QQ消息缓存"))
                                         {
-                                            filenameTemp = MyStaticClass.SubString_Last(filenameTemp, "_qq图片_", string.Empty);
+                                            fileName = MyStaticClass.SubString_Last(fileName, "_qq图片_", string.Empty);
                                             path = MyStaticClass.SubString(path, string.Empty, "Screenshot\\");
                                         }
                                         else
                                         {
-                                            path = path.Replace(Path.DirectorySeparatorChar + filenameTemp,
+                                            path = path.Replace(Path.DirectorySeparatorChar + fileName,
                                                 string.Empty);
                                         }
 
-                                        string newPath = path + "\\二维码图片\\" + fold + "\\" + filenameTemp;
+                                        string newPath = path + "\\二维码图片\\" + adzoneFolder + "\\" + fileName;
                                         if (!Directory.Exists(path + @"\二维码图片"))
                                         {
                                             Directory.CreateDirectory(path + @"\二维码图片");
@@ -304,8 +304,8 @@ namespace EVTARIX
                                         {
                                             sendImageInfo.SendListData[j] = newPath;
                                         }
-                                        else if (File.Exists(path + @"\二维码图片\" + filenameTemp) && new QRCode().BuildQRCode(
-                                                     path + @"\二维码图片\" + filenameTemp,
+                                        else if (File.Exists(path + @"\二维码图片\" + fileName) && new QRCode().BuildQRCode(
+                                                     path + @"\二维码图片\" + fileName,
                                                      string.IsNullOrEmpty(di.SlGoodsShortTitle)
                                                          ? di.SlGoodstitle
                                                          : di.SlGoodsShortTitle, img, shorturl, newPath))
@@ -320,12 +320,12 @@ namespace EVTARIX
                                 revGroupFormList[i].SendListData.AddRange(sendImageInfo.SendListData);
                             }
 
-                            revGroupFormList[i].SendListData.AddRange(msSendContentInfo.SendListData);
+                            revGroupFormList[i].SendListData.AddRange(sendContentInfo.SendListData);
                             // The report runs only after a successful short-link conversion. Any
                             // exception from it is swallowed, so reporting cannot stop the send.
                             try
                             {
-                                if (ionvertShortUrlSucc)
+                                if (convertShortUrlSucc)
                                 {
                                     TBK_API.UploadDataReport(revGroupFormList[i].AdzonePid, revGroupFormList[i].GuideId,
                                         revGroupFormList[i].GuideName, 4000, di.SlGoodsid, di.SlGoodsurl, shorturl,
@@ -349,7 +349,7 @@ namespace EVTARIX
 
             // Groups whose message list is still empty are dropped before posting, so PCWechat
             // only receives groups with content.
-            revGroupFormList.RemoveAll(info3 => info3.SendListData.Count == 0);
+            revGroupFormList.RemoveAll(info => info.SendListData.Count == 0);
             // Posting requires that Stop is unset and that AllowSendData agrees. The else branches
             // tell the two refusals apart, and the last one logs that too little time has passed
             // since the previous send.
@@ -591,7 +591,7 @@ namespace EVTARIX
                 // from it, so whatever remains needs new rows.
                 oldList.AddRange(SendGroupNicName.ToArray()); //要找的新的名单 
 
-                MyWeChatGroupFormInfo MyQQGroupFormInfo = new MyWeChatGroupFormInfo();
+                MyWeChatGroupFormInfo groupFormInfo = new MyWeChatGroupFormInfo();
                 for (int i = 0; i < dataGridView2.Rows.Count; i++)
                 {
                     // A row counts as found only if GroupFormList holds an entry with that
@@ -616,18 +616,18 @@ namespace EVTARIX
                              !oldList.Contains(dataGridView2.Rows[i].Cells[0].Value.ToString()))
                     {
                         //处理已经不需要的
-                        MyQQGroupFormInfo =
+                        groupFormInfo =
                             GroupFormList.Find(info => info.GroupNic == dataGridView2.Rows[i].Cells[0].Value.ToString() &&
                                                        info.UsageType == SlRobot.usageTypeValue.sendIndex);
                         // The group window gets WM_CLOSE only when a non-zero handle is known; the
                         // row is removed either way.
-                        if (MyQQGroupFormInfo != null)
+                        if (groupFormInfo != null)
                         {
-                            if (MyQQGroupFormInfo != null && MyQQGroupFormInfo.GroupFormHwnd != IntPtr.Zero)
+                            if (groupFormInfo != null && groupFormInfo.GroupFormHwnd != IntPtr.Zero)
                             {
-                                SystemApi.SendMessage(MyQQGroupFormInfo.GroupFormHwnd, SystemApi.WM_CLOSE, 0, 0);
+                                SystemApi.SendMessage(groupFormInfo.GroupFormHwnd, SystemApi.WM_CLOSE, 0, 0);
                             }
-                            GroupFormList.Remove(MyQQGroupFormInfo);
+                            GroupFormList.Remove(groupFormInfo);
                         }
 
                         dataGridView2.Rows.RemoveAt(i);
@@ -705,7 +705,7 @@ namespace EVTARIX
                 List<string> oldList = new List<string>();
                 oldList.AddRange(SendGroupNicName.ToArray()); //要找的新的名单 
 
-                MyWeChatGroupFormInfo MyQQGroupFormInfo = new MyWeChatGroupFormInfo();
+                MyWeChatGroupFormInfo groupFormInfo = new MyWeChatGroupFormInfo();
                 for (int i = 0; i < dataGridView2.Rows.Count; i++)
                 {
                     if (dataGridView2.Rows[i].Cells[0].Value != null &&
@@ -728,16 +728,16 @@ namespace EVTARIX
                              !oldList.Contains(dataGridView2.Rows[i].Cells[0].Value.ToString()))
                     {
                         //处理已经不需要的
-                        MyQQGroupFormInfo =
+                        groupFormInfo =
                             GroupFormList.Find(info => info.GroupNic == dataGridView2.Rows[i].Cells[0].Value.ToString() &&
                                                        info.UsageType == SlRobot.usageTypeValue.sendIndex);
-                        if (MyQQGroupFormInfo != null)
+                        if (groupFormInfo != null)
                         {
-                            if (MyQQGroupFormInfo != null && MyQQGroupFormInfo.GroupFormHwnd != IntPtr.Zero)
+                            if (groupFormInfo != null && groupFormInfo.GroupFormHwnd != IntPtr.Zero)
                             {
-                                SystemApi.SendMessage(MyQQGroupFormInfo.GroupFormHwnd, SystemApi.WM_CLOSE, 0, 0);
+                                SystemApi.SendMessage(groupFormInfo.GroupFormHwnd, SystemApi.WM_CLOSE, 0, 0);
                             }
-                            GroupFormList.Remove(MyQQGroupFormInfo);
+                            GroupFormList.Remove(groupFormInfo);
                         }
 
                         // Same index step-back after a removal as in SetSendGroupMsg__.
@@ -834,13 +834,13 @@ namespace EVTARIX
                     !String.IsNullOrEmpty(dataGridView1.Rows[i].Cells[2].Value.ToString()) &&
                     !String.IsNullOrEmpty(dataGridView1.Rows[i].Cells[4].Value.ToString()))
                 {
-                    GatherGroupClass gGC = new GatherGroupClass()
+                    GatherGroupClass checkedGroup = new GatherGroupClass()
                     {
                         uin = dataGridView1.Rows[i].Cells[2].Value.ToString(),
                         isLocal = (bool) dataGridView1.Rows[i].Cells[5].Value,
                         IsVideo = (bool) dataGridView1.Rows[i].Cells[6].Value
                     };
-                    CheckedGroupList.Add(gGC);
+                    CheckedGroupList.Add(checkedGroup);
                     //选中提示
                     SetLog.Invoke("准备向目标群:【" + dataGridView1.Rows[i].Cells[1].Value.ToString() + "】发送...");
                 }
