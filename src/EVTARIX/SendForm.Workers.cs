@@ -57,14 +57,13 @@ namespace EVTARIX
             int subagentNum = 3;
             // Records that the loop has been idle (sending closed), so the first pass allowed to
             // send again reloads the group list and the agent-shopping start id only once.
-            bool isHaveForm = false;
+            bool wasIdle = false;
             bool bAllowSendData = false;
 
             // Background thread with no join; it watches the same Stop flag and ends on its own
             // when this loop stops.
             Thread my_thread = new Thread(ThreadFunForZP) { IsBackground = true };
             my_thread.Start();
-            EVTARIX.MyClass.GatherGroupClass item;
             while (!Stop)
             {
                 // Evaluated once per pass for the branch choice and again for every item below, so
@@ -78,13 +77,12 @@ namespace EVTARIX
                     Thread.Sleep(200);
                     // Status cells are reset to "-" only on the first idle pass, not on every 200
                     // ms spin.
-                    if (!isHaveForm)
+                    if (!wasIdle)
                     {
-                        isHaveForm = true;
-                        List<EVTARIX.MyClass.GatherGroupClass> clone_CheckedGroupList5 = ConeClass.Clone<List<EVTARIX.MyClass.GatherGroupClass>>(CheckedGroupList);
-                        foreach (EVTARIX.MyClass.GatherGroupClass current5 in clone_CheckedGroupList5)
+                        wasIdle = true;
+                        List<EVTARIX.MyClass.GatherGroupClass> clone_CheckedGroupList = ConeClass.Clone<List<EVTARIX.MyClass.GatherGroupClass>>(CheckedGroupList);
+                        foreach (EVTARIX.MyClass.GatherGroupClass item in clone_CheckedGroupList)
                         {
-                            item = current5;
                             SetDGVMsg.Invoke(item.uin, "-", Color.FromArgb(83, 83, 83));
                         }
                     }
@@ -103,7 +101,7 @@ namespace EVTARIX
                         // Resuming after idle empties qqplus_goodsList and clears IsSendOnce,
                         // which makes the first item wait 5000 ms rather than sendsleep. It also
                         // refreshes the group list and reloads the agent-shopping max id.
-                        if (isHaveForm)
+                        if (wasIdle)
                         {
                             qqplus_goodsList.Clear();
 
@@ -113,7 +111,7 @@ namespace EVTARIX
                             getMaxIdOfAgentShopping();
                         }
                         CanGatherData = true;
-                        isHaveForm = false;
+                        wasIdle = false;
                         // Stop is polled every 500 ms. The group list is re-read on each tick, so
                         // groups checked during the countdown get their status text straight away.
                         while (remainingsleepTime > 0)
@@ -125,9 +123,8 @@ namespace EVTARIX
                                 break;
                             }
                             clone_CheckedGroupList = ConeClass.Clone<List<EVTARIX.MyClass.GatherGroupClass>>(CheckedGroupList);
-                            foreach (EVTARIX.MyClass.GatherGroupClass current in clone_CheckedGroupList)
+                            foreach (EVTARIX.MyClass.GatherGroupClass item in clone_CheckedGroupList)
                             {
-                                item = current;
                                 // Integer division floors the display: 1500 ms remaining shows
                                 // 倒计时1秒.
                                 SetDGVMsg2.Invoke(item.uin, "倒计时" + (remainingsleepTime / 1000) + "秒");
@@ -164,24 +161,23 @@ namespace EVTARIX
                         // Rebuilt on every pass, keeping only the checked groups whose uin equals
                         // a Groupid in MyGroupList.
                         CheckedPrivateGroupList.Clear();
-                        int num2 = -1;
-                        foreach (EVTARIX.MyClass.GatherGroupClass current2 in clone_CheckedGroupList)
+                        int groupIndex = -1;
+                        foreach (EVTARIX.MyClass.GatherGroupClass group in clone_CheckedGroupList)
                         {
-                            EVTARIX.MyClass.GatherGroupClass group_1 = current2;
                             try
                             {
                                 // Reset before FindIndex so that a thrown exception leaves -1 and
                                 // the group is skipped, rather than a previous group's index being
                                 // reused.
-                                num2 = -1;
-                                num2 = MyGroupList.FindIndex((EVTARIX.json.GroupListClass.GroupInfo g) => group_1.uin == g.Groupid);
+                                groupIndex = -1;
+                                groupIndex = MyGroupList.FindIndex((EVTARIX.json.GroupListClass.GroupInfo g) => group.uin == g.Groupid);
                             }
                             catch
                             {
                             }
-                            if (num2 >= 0)
+                            if (groupIndex >= 0)
                             {
-                                CheckedPrivateGroupList.Add(group_1.uin);
+                                CheckedPrivateGroupList.Add(group.uin);
                             }
                         }
                         // GetGoodsList receives both the matched uins and the checked groups that
@@ -195,14 +191,13 @@ namespace EVTARIX
                         // refetched here, and it is emptied after MergeGoods because
                         // bAllowSendData is false, so this branch sends nothing itself; agent
                         // items go out through ThreadFunForZP.
-                        foreach (EVTARIX.MyClass.GatherGroupClass current in clone_CheckedGroupList)
+                        foreach (EVTARIX.MyClass.GatherGroupClass item in clone_CheckedGroupList)
                         {
-                            item = current;
                             SetDGVMsg.Invoke(item.uin, "-", Color.FromArgb(83, 83, 83));
                         }
                         SetDGVMsg2.Invoke(DateTime.Now.ToString(), "没有领券时间");
-                        // Setting isHaveForm makes the next allowed pass run the full resume step.
-                        isHaveForm = true;
+                        // Setting wasIdle makes the next allowed pass run the full resume step.
+                        wasIdle = true;
                         CanGatherData = false;
                         while (remainingsleepTime > 0)
                         {
@@ -265,46 +260,43 @@ namespace EVTARIX
                             // total in pink on that group's row. Example: three items from group A
                             // and one from B show 共收到3条 and 共收到1条; groups with no items keep their
                             // countdown text.
-                            List<GatherStatisticsClass> privateList = new List<GatherStatisticsClass>();
-                            foreach (DataInfo item2 in goodsList)
+                            List<GatherStatisticsClass> groupCounts = new List<GatherStatisticsClass>();
+                            foreach (DataInfo goods in goodsList)
                             {
-                                if (!item2.IsAgentShopping)
+                                if (!goods.IsAgentShopping)
                                 {
-                                    DataInfo data_1 = item2;
-                                    int num3 = -1;
+                                    int countIndex = -1;
                                     try
                                     {
                                         // Reset to -1 each item so a failed lookup adds a new
                                         // entry instead of bumping another group's count.
-                                        num3 = privateList.FindIndex((GatherStatisticsClass d) => data_1.SlGroupId == d.uin);
+                                        countIndex = groupCounts.FindIndex((GatherStatisticsClass d) => goods.SlGroupId == d.uin);
 
                                     }
                                     catch
                                     {
                                     }
-                                    if (num3 < 0)
+                                    if (countIndex < 0)
                                     {
-                                        GatherStatisticsClass gatherStatisticsClass = new GatherStatisticsClass();
-                                        gatherStatisticsClass.uin = data_1.SlGroupId;
-                                        gatherStatisticsClass.count = 1;
-                                        privateList.Add(gatherStatisticsClass);
+                                        GatherStatisticsClass groupCount = new GatherStatisticsClass();
+                                        groupCount.uin = goods.SlGroupId;
+                                        groupCount.count = 1;
+                                        groupCounts.Add(groupCount);
                                     }
                                     else
                                     {
-                                        GatherStatisticsClass gatherStatisticsClass2 = privateList[num3];
-                                        gatherStatisticsClass2.count++;
+                                        groupCounts[countIndex].count++;
                                     }
                                 }
                             }
-                            foreach (EVTARIX.MyClass.GatherGroupClass current4 in clone_CheckedGroupList)
+                            foreach (EVTARIX.MyClass.GatherGroupClass group in clone_CheckedGroupList)
                             {
-                                EVTARIX.MyClass.GatherGroupClass group = current4;
                                 try
                                 {
-                                    GatherStatisticsClass gatherStatisticsClass3 = privateList.Find((GatherStatisticsClass d) => group.uin == d.uin);
-                                    if (gatherStatisticsClass3 != null)
+                                    GatherStatisticsClass groupCount = groupCounts.Find((GatherStatisticsClass d) => group.uin == d.uin);
+                                    if (groupCount != null)
                                     {
-                                        SetDGVMsg.Invoke(group.uin, "共收到" + gatherStatisticsClass3.count.ToString() + "条", Color.FromArgb(255, 128, 128));
+                                        SetDGVMsg.Invoke(group.uin, "共收到" + groupCount.count.ToString() + "条", Color.FromArgb(255, 128, 128));
                                     }
                                 }
                                 catch
@@ -347,7 +339,7 @@ namespace EVTARIX
                                 {
                                     SetLog.Invoke("【解析】\r\n" + data.SlGoodsImgUrl);
                                 }
-                                else if (data.SlType == "2")
+                                else if (data.SlType == SlRobot.slTypeValue.content)
                                 {
                                     SetLog.Invoke("【解析】\r\n" + data.SlContent);
                                 }
@@ -398,32 +390,32 @@ namespace EVTARIX
                                 // Fallback path, taken when apiFailnum is negative or the high API
                                 // is off or not logged in. It converts again from a URL built from
                                 // the goods id, retrying while the result is 未登录. Example with
-                                // num_1 = 2: attempt, wait 3–9 s, login, 1; attempt, wait, login,
+                                // retries = 2: attempt, wait 3–9 s, login, 1; attempt, wait, login,
                                 // 0; the third attempt breaks whatever the result, so there are at
                                 // most three attempts and two logins.
                                 if ((apiFailnum < 0) || (!Properties.Settings.Default.usingHighAPI || !Properties.Settings.Default.HighAPIIsLogin))
                                 {
-                                    int num_1 = 2;
+                                    int retries = 2;
                                     while (true)
                                     {
                                         SetLog.Invoke("无凭证获取淘口令");
 
                                         aliconvert.ConvertUrl("http://weixin.i.itaoquan.com/pdl.php?id=" + data.SlGoodsid, string.IsNullOrEmpty(data.SlGoodsid) ? string.Empty : data.SlGoodsid, ref commission, ref biz30day, SetLog, AllBlackShopList);
                                         //0,1可以不登录
-                                        if (aliconvert.resCode != Ali_New_Convert.ResCode.未登录 || num_1 <= 0)
+                                        if (aliconvert.resCode != Ali_New_Convert.ResCode.未登录 || retries <= 0)
                                         {
                                             break;
                                         }
-                                        Random random2 = new Random();
+                                        Random random = new Random();
                                         //数据随机等待时间
-                                        int waittime24 = random2.Next(3, 10) * 1000;
-                                        while (waittime24 > 0)
+                                        int retryWait = random.Next(3, 10) * 1000;
+                                        while (retryWait > 0)
                                         {
                                             Thread.Sleep(100);
-                                            SetDGVMsg2.Invoke("登录后重试获取淘口令", string.Format("{0}秒后登录并重试", (waittime24 / 1000)));
-                                            waittime24 -= 100;
+                                            SetDGVMsg2.Invoke("登录后重试获取淘口令", string.Format("{0}秒后登录并重试", (retryWait / 1000)));
+                                            retryWait -= 100;
                                         }
-                                        num_1--;
+                                        retries--;
                                         MainForm.Login.Invoke();
                                     }
                                     if (aliconvert.resCode == Ali_New_Convert.ResCode.商家被拉黑 || aliconvert.resCode == Ali_New_Convert.ResCode.优惠券失效)
@@ -440,32 +432,32 @@ namespace EVTARIX
                                 }
                             }
 
-                            // true means the item is not sent. It is set only on the fallback path
-                            // when AllowSend rejects the price: non-agent items are always skipped
-                            // then, and agent items only when the conversion ended 未登录.
-                            bool result_updateItemId = false;
+                            // skipItem true means the item is not sent. It is set only on the fallback
+                            // path when AllowSend rejects the price: non-agent items are always
+                            // skipped then, and agent items only when the conversion ended 未登录.
+                            bool skipItem = false;
                             if (!hasgoodsData && data.SlType != "4")
                             {
                                 if ((apiFailnum < 0 || !Properties.Settings.Default.usingHighAPI || !Properties.Settings.Default.HighAPIIsLogin) && !AllowSend(data.SlGoodsprice))
                                 {
-                                    result_updateItemId = (!data.IsAgentShopping || aliconvert.resCode == Ali_New_Convert.ResCode.未登录);
+                                    skipItem = (!data.IsAgentShopping || aliconvert.resCode == Ali_New_Convert.ResCode.未登录);
                                 }
                             }
-                            if (!result_updateItemId)
+                            if (!skipItem)
                             {
                                 // IsSendOnce is cleared on resume, so the first item after a
                                 // resume waits 5000 ms. Later non-SlType-0 items wait sendsleep
                                 // once IsSendOnce is true; SlType 0 items always wait 5000 ms.
-                                int num5 = ((!hasgoodsData) && IsSendOnce) ? Properties.Settings.Default.sendsleep : 5000;
+                                int sendWait = ((!hasgoodsData) && IsSendOnce) ? Properties.Settings.Default.sendsleep : 5000;
 
                                 SetDGVMsg2.Invoke("发送前等待", "准备发送");
-                                while (num5 > 0)
+                                while (sendWait > 0)
                                 {
-                                    SetDGVMsg2.Invoke("", string.Format("倒计时{0}秒", (num5 / 1000).ToString()));
+                                    SetDGVMsg2.Invoke("", string.Format("倒计时{0}秒", (sendWait / 1000).ToString()));
                                     Thread.Sleep(100);
                                     // Counts down in 100 ms steps with the seconds floored, so
                                     // 5000 shows 5, then 4 from 4900 down.
-                                    num5 -= 100;
+                                    sendWait -= 100;
                                     if (Stop)
                                     {
                                         break;
@@ -530,7 +522,6 @@ namespace EVTARIX
             MyHttpRequest http = new MyHttpRequest();
             string fileName = string.Empty;
             string data = ContentStr;
-            string myurl = string.Empty;
             string src = string.Empty;
             yyhq = false;
             // Matches img tags whose src ends in jpg, bmp, gif or png, case-insensitively; each
@@ -547,20 +538,20 @@ namespace EVTARIX
                         http.SetDefault();
                         fileName = Convert.ToString(Guid.NewGuid()) + ".png";
                         http.AllowAutoRedirect = true;
-                        Image agfn = http.HttpRequestImg(oldUrl, null);
-                        if (agfn != null)
+                        Image image = http.HttpRequestImg(oldUrl, null);
+                        if (image != null)
                         {
 
-                            if (agfn.Width > 100)
+                            if (image.Width > 100)
                             {
-                                agfn.Save(Application.StartupPath + @"/tempimg/" + fileName, ImageFormat.Png);
+                                image.Save(Application.StartupPath + @"/tempimg/" + fileName, ImageFormat.Png);
                                 data = data.Replace(oldUrl, "file://" + Application.StartupPath + @"\tempimg\" + fileName);
-                                agfn.Dispose();
+                                image.Dispose();
                             }
                             else
                             {
                                 data = data.Replace(imgMatch.Value, string.Empty);
-                                agfn.Dispose();
+                                image.Dispose();
                             }
 
                         }
@@ -569,8 +560,8 @@ namespace EVTARIX
                     {
                         if (System.IO.File.Exists(oldUrl.Replace("file:///", string.Empty)))
                         {
-                            Image agfn = Image.FromFile(oldUrl.Replace("file:///", string.Empty));
-                            if (agfn != null && agfn.Width < 100)
+                            Image image = Image.FromFile(oldUrl.Replace("file:///", string.Empty));
+                            if (image != null && image.Width < 100)
                             {
                                 data = data.Replace(imgMatch.Value, string.Empty);
                             }
@@ -586,10 +577,10 @@ namespace EVTARIX
 
                             if (qqImg != string.Empty)
                             {
-                                Image agfn = GetQQImage2(oldUrl);
-                                if (agfn != null)
+                                Image image = GetQQImage2(oldUrl);
+                                if (image != null)
                                 {
-                                    if (agfn.Width < 100)
+                                    if (image.Width < 100)
                                     {
                                         data = data.Replace(imgMatch.Value, string.Empty);
                                     }
@@ -597,7 +588,7 @@ namespace EVTARIX
                                     {
                                         data = data.Replace(oldUrl, "file://" + Application.StartupPath + "/QQImages/" + qqImg);
                                     }
-                                    agfn.Dispose();
+                                    image.Dispose();
                                 }
                                 else
                                 {
@@ -614,24 +605,24 @@ namespace EVTARIX
             }
 
             //去掉标签
-            string item = @"<img .*?>";
-            string item2 = @"<iframe .*?>.*?</iframe>";
-            string item3 = @"\#.*?\#";
+            string imgTagPattern = @"<img .*?>";
+            string iframePattern = @"<iframe .*?>.*?</iframe>";
+            string hashPattern = @"\#.*?\#";
 
-            string pints = @"(简装版|手机壳)";
+            string phrasePattern = @"(简装版|手机壳)";
 
             // Each match is one word character at which none of the four alternatives (img tag,
             // iframe block, #…# span, the two listed phrases) begins.
-            string pattern = @"(?!((" + item + @")|(" + item2 + @")|(" + item3 + @")|(" + pints + @")))\w";
+            string pattern = @"(?!((" + imgTagPattern + @")|(" + iframePattern + @")|(" + hashPattern + @")|(" + phrasePattern + @")))\w";
 
             // The matches are taken from data as it stood here, so the replacements inside the
             // loop do not change which matches are visited.
-            foreach (Match info in Regex.Matches(data, pattern))
+            foreach (Match charMatch in Regex.Matches(data, pattern))
             {
                 if (Stop) { break; }
-                if (info.Success)
+                if (charMatch.Success)
                 {
-                    src = info.Groups[0].Value;
+                    src = charMatch.Groups[0].Value;
                     // Replace removes every occurrence of the matched character from data; the
                     // Contains check skips characters already removed by an earlier match.
                     if (data.Contains(src))
@@ -655,51 +646,50 @@ namespace EVTARIX
             string result = http2.HttpRequest(adminurl, cookie);
             // The named cookie from the first response fills the admin-ut-cid slot in adminurl4
             // and becomes the start of the signed string.
-            string tkci = cookie.GetCookieValue("PEH802b73090b64d481aa9cf28c697f0a8d50e96c1f");
+            string cookieValue = cookie.GetCookieValue("PEH802b73090b64d481aa9cf28c697f0a8d50e96c1f");
             adminurl4 = adminurl4.Replace("admin-activity-id", adminactivityid);
             adminurl4 = adminurl4.Replace("admin-goods-id", admingoodsid);
             adminurl4 = adminurl4.Replace("admin-qq", adminqq ? "sss" : "");
             adminurl4 = adminurl4.Replace("admin-pid", adminpid);
-            adminurl4 = adminurl4.Replace("admin-ut-cid", tkci);
+            adminurl4 = adminurl4.Replace("admin-ut-cid", cookieValue);
             result = http2.HttpRequest(adminurl4, cookie);
-            var b1 = false;
-            string ticket1 = string.Empty;
-            EVTARIX.json.AliCoupon.Coupon coupon = new EVTARIX.json.AliCoupon.Coupon();
-            // b1 reports whether the JSON parsed; ticket1 stays empty unless the parse succeeded
-            // and Success is true.
-            coupon = JsonFormat.Str_To_Class<EVTARIX.json.AliCoupon.Coupon>(result, out b1);
-            if (b1==true)
+            var parsed = false;
+            string couponTitle = string.Empty;
+            // parsed reports whether the JSON parsed; couponTitle stays empty unless the parse
+            // succeeded and Success is true.
+            EVTARIX.json.AliCoupon.Coupon coupon = JsonFormat.Str_To_Class<EVTARIX.json.AliCoupon.Coupon>(result, out parsed);
+            if (parsed==true)
             {
                 if (coupon.Success==true)
                 {
-                    ticket1 = coupon.Result.Item.Title;
+                    couponTitle = coupon.Result.Item.Title;
                 }
             }
 
             string alijsondata = string.Empty;
-            string alipromotespm = string.Empty;
-            string biChongZhen = tkci;
+            string sign = string.Empty;
+            string signPrefix = cookieValue;
             // Cuts the value at its first ';' when it contains "t=a".
-            if (biChongZhen.Contains("t=a"))
+            if (signPrefix.Contains("t=a"))
             {
-                biChongZhen = biChongZhen.Substring(0, biChongZhen.IndexOf(";"));
+                signPrefix = signPrefix.Substring(0, signPrefix.IndexOf(";"));
             }
-            // Seconds since 1970 from the DateTime overload; the same tt goes into the URL and
-            // into the signed string.
-            var tt = UNIX_TIMESTAMP(DateTime.Now).ToString();
+            // Seconds since 1970 from the DateTime overload; the same timestamp goes into the URL
+            // and into the signed string.
+            var timestamp = UNIX_TIMESTAMP(DateTime.Now).ToString();
             // The admindata setting with the URL and title filled in is URL-encoded into adminurl2
             // and also joined, unencoded, into the signed string.
-            alijsondata = Properties.Settings.Default.admindata.Replace("admin-ali-url", adminurl).Replace("admin-ali-title", ticket1);
-            adminurl2 = adminurl2.Replace("admin-time", tt);
+            alijsondata = Properties.Settings.Default.admindata.Replace("admin-ali-url", adminurl).Replace("admin-ali-title", couponTitle);
+            adminurl2 = adminurl2.Replace("admin-time", timestamp);
             adminurl2 = adminurl2.Replace("admin-alijsondata", HttpUtility.UrlEncode(alijsondata,Encoding.UTF8));
 
-            // Signed input is cookie part + fixed query text + tt + alijsondata, hashed by md5
-            // with 32 as the second argument. It is built from the same tt and alijsondata that
-            // were placed in the URL, so the signature matches the query.
-            alipromotespm = biChongZhen + "\"}title=开通淘宝·天猫女里传服饰秒杀且车&widget_js_filename=widget.js&widget_js_version=0.0.2&m=md5" + tt + "" + alijsondata;
+            // Signed input is cookie part + fixed query text + timestamp + alijsondata, hashed by
+            // md5 with 32 as the second argument. It is built from the same timestamp and
+            // alijsondata that were placed in the URL, so the signature matches the query.
+            sign = signPrefix + "\"}title=开通淘宝·天猫女里传服饰秒杀且车&widget_js_filename=widget.js&widget_js_version=0.0.2&m=md5" + timestamp + "" + alijsondata;
 
-            alipromotespm = API_New.md5(alipromotespm, 32);
-            adminurl2 = adminurl2.Replace("admin-md5", alipromotespm);
+            sign = API_New.md5(sign, 32);
+            adminurl2 = adminurl2.Replace("admin-md5", sign);
             http2.SetDefault();
             result = http2.HttpRequest(adminurl2, cookie);
 
@@ -707,25 +697,25 @@ namespace EVTARIX
             // cookie2 value from the shared container, with a fresh timestamp.
             if (result.Contains("您尚未登录"))
             {
-                biChongZhen = cookie.GetCookieValue("cookie2");
+                signPrefix = cookie.GetCookieValue("cookie2");
                 // An empty cookie2 is logged but the request is still made.
-                if (biChongZhen==String.Empty)
+                if (signPrefix==String.Empty)
                 {
                     SetLog.Invoke("阿里妈妈登陆失败");
                 }
-                if (biChongZhen.Contains("t=a"))
+                if (signPrefix.Contains("t=a"))
                 {
-                    biChongZhen = biChongZhen.Substring(0, biChongZhen.IndexOf(";"));
+                    signPrefix = signPrefix.Substring(0, signPrefix.IndexOf(";"));
                 }
-                tt = UNIX_TIMESTAMP(DateTime.Now).ToString();
-                alijsondata = Properties.Settings.Default.admindata.Replace("admin-ali-url", adminurl).Replace("admin-ali-title", ticket1);
-                adminurl3 = adminurl3.Replace("admin-time", tt);
+                timestamp = UNIX_TIMESTAMP(DateTime.Now).ToString();
+                alijsondata = Properties.Settings.Default.admindata.Replace("admin-ali-url", adminurl).Replace("admin-ali-title", couponTitle);
+                adminurl3 = adminurl3.Replace("admin-time", timestamp);
                 adminurl3 = adminurl3.Replace("admin-alijsondata", HttpUtility.UrlEncode(alijsondata, Encoding.UTF8));
 
-                alipromotespm = biChongZhen + "\"}title=开通淘宝·天猫女里传服饰秒杀且车&widget_js_filename=widget.js&widget_js_version=0.0.2&m=md5" + tt + "" + alijsondata;
+                sign = signPrefix + "\"}title=开通淘宝·天猫女里传服饰秒杀且车&widget_js_filename=widget.js&widget_js_version=0.0.2&m=md5" + timestamp + "" + alijsondata;
 
-                alipromotespm = API_New.md5(alipromotespm, 32);
-                adminurl3 = adminurl3.Replace("admin-md5", alipromotespm);
+                sign = API_New.md5(sign, 32);
+                adminurl3 = adminurl3.Replace("admin-md5", sign);
                 http2.SetDefault();
                 result = http2.HttpRequest(adminurl3, cookie);
             }
@@ -751,8 +741,8 @@ namespace EVTARIX
         {
             // Each cycle sleeps 500 ms and then counts down 10000 ms in 500 ms steps, about 10.5 s
             // between fetches, checking Stop on every step.
-            int reaminsleeptime = 0;
-            EVTARIX.json.GroupGoodsClass.Returngoods dataIfos = new EVTARIX.json.GroupGoodsClass.Returngoods();
+            int remainingSleepTime = 0;
+            EVTARIX.json.GroupGoodsClass.Returngoods returngoods = new EVTARIX.json.GroupGoodsClass.Returngoods();
             while (!Stop)
             {
                 Thread.Sleep(500);
@@ -760,11 +750,11 @@ namespace EVTARIX
                 {
                     return;
                 }
-                reaminsleeptime = 10000;
-                while (reaminsleeptime > 0)
+                remainingSleepTime = 10000;
+                while (remainingSleepTime > 0)
                 {
                     Thread.Sleep(500);
-                    reaminsleeptime -= 500;
+                    remainingSleepTime -= 500;
 
                     if (Stop)
                     {
@@ -788,13 +778,12 @@ namespace EVTARIX
                 }
                 // A fresh Returngoods is built every cycle and filled by ref through MergeGoods2,
                 // so nothing carries over between cycles except what MergeGoods2 itself keeps.
-                dataIfos = null;
-                dataIfos = new EVTARIX.json.GroupGoodsClass.Returngoods();
-                MergeGoods2(ref dataIfos, goodsList);
-                if (dataIfos != null && dataIfos.Data != null && dataIfos.Data.Length >= 1)
+                returngoods = new EVTARIX.json.GroupGoodsClass.Returngoods();
+                MergeGoods2(ref returngoods, goodsList);
+                if (returngoods != null && returngoods.Data != null && returngoods.Data.Length >= 1)
                 {
-                    SetLog.Invoke("一共收集到" + dataIfos.Data.Length + "条转发数据");
-                    foreach (EVTARIX.json.GroupGoodsClass.DataInfo data in dataIfos.Data)
+                    SetLog.Invoke("一共收集到" + returngoods.Data.Length + "条转发数据");
+                    foreach (EVTARIX.json.GroupGoodsClass.DataInfo data in returngoods.Data)
                     {
                         if (Stop)
                         {
@@ -819,24 +808,24 @@ namespace EVTARIX
                         // Unlike the main loop there is no high-API shortcut: the goods-id
                         // fallback always runs, with up to two waits and re-logins while the
                         // result is 未登录.
-                        int num = 2;
+                        int retries = 2;
                         while (true)
                         {
                             SetLog.Invoke("无凭证获取转发口令");
                             aliconvert.ConvertUrl("http://weixin.i.itaoquan.com/pdl.php?id=" + data.SlGoodsid, string.IsNullOrEmpty(data.SlGoodsid) ? string.Empty : data.SlGoodsid, ref commission, ref biz30day, SetLog, AllBlackShopList);
-                            if (aliconvert.resCode != Ali_New_Convert.ResCode.未登录 || num <= 0)
+                            if (aliconvert.resCode != Ali_New_Convert.ResCode.未登录 || retries <= 0)
                             {
                                 break;
                             }
-                            Random random2 = new Random();
-                            int waittime24 = random2.Next(3, 10) * 1000;
-                            while (waittime24 > 0)
+                            Random random = new Random();
+                            int retryWait = random.Next(3, 10) * 1000;
+                            while (retryWait > 0)
                             {
                                 Thread.Sleep(100);
-                                SetDGVMsg2.Invoke("登录后重试获取转发口令", string.Format("{0}秒后登录并重试", (waittime24 / 1000)));
-                                waittime24 -= 100;
+                                SetDGVMsg2.Invoke("登录后重试获取转发口令", string.Format("{0}秒后登录并重试", (retryWait / 1000)));
+                                retryWait -= 100;
                             }
-                            num--;
+                            retries--;
                             MainForm.Login.Invoke();
                         }
                         if (aliconvert.resCode == Ali_New_Convert.ResCode.商家被拉黑 || aliconvert.resCode == Ali_New_Convert.ResCode.优惠券失效)
@@ -874,50 +863,50 @@ namespace EVTARIX
         }
         private void ThreadOpenFun()
         {
-            // list is set to SendGroupNicName inside Monitor.Enter so that Monitor.Exit releases
-            // the same object that was locked.
-            List<string> list = new List<string>();
+            // lockedList is set to SendGroupNicName inside Monitor.Enter so that Monitor.Exit
+            // releases the same object that was locked.
+            List<string> lockedList = new List<string>();
             StringBuilder stringBuilder = new StringBuilder(500);
-            bool flag5 = false;
+            bool wanted = false;
             // Cleared at the start; setting Stop2 from another thread ends either pass early.
             Stop2 = false;
             // First pass closes every tracked window whose current title differs from its GroupNic
             // or whose nickname is no longer in SendGroupNicName.
-            for (int num = 0; num < GroupFormList.Count; num++)
+            for (int index = 0; index < GroupFormList.Count; index++)
             {
                 if (Stop2)
                 {
                     break;
                 }
-                flag5 = false;
-                bool flag6 = false;
+                wanted = false;
+                bool lockTaken = false;
                 try
                 {
-                    Monitor.Enter(list = SendGroupNicName, ref flag6);
+                    Monitor.Enter(lockedList = SendGroupNicName, ref lockTaken);
                     // Membership is read under the lock; the title check that follows runs outside
                     // it.
-                    flag5 = SendGroupNicName.Contains(GroupFormList[num].GroupNic);
+                    wanted = SendGroupNicName.Contains(GroupFormList[index].GroupNic);
                 }
                 finally
                 {
-                    if (flag6)
+                    if (lockTaken)
                     {
-                        Monitor.Exit(list);
+                        Monitor.Exit(lockedList);
                     }
                 }
                 // Fills the reused 500-character buffer with the window's current title, which is
                 // compared against GroupNic.
-                SystemApi.GetWindowText(GroupFormList[num].GroupFormHwnd, stringBuilder, stringBuilder.Capacity);
-                if (stringBuilder == null || !(GroupFormList[num].GroupNic == stringBuilder.ToString()) || !flag5)
+                SystemApi.GetWindowText(GroupFormList[index].GroupFormHwnd, stringBuilder, stringBuilder.Capacity);
+                if (stringBuilder == null || !(GroupFormList[index].GroupNic == stringBuilder.ToString()) || !wanted)
                 {
-                    SystemApi.SendMessage(GroupFormList[num].GroupFormHwnd, SystemApi.WM_CLOSE, 0, 0);
-                    GroupFormList.RemoveAt(num--);
+                    SystemApi.SendMessage(GroupFormList[index].GroupFormHwnd, SystemApi.WM_CLOSE, 0, 0);
+                    GroupFormList.RemoveAt(index--);
                 }
             }
             // EnumWindowsProc is run over the top-level windows, with the handle FindWindow
             // returns passed as its lParam.
             SystemApi.EnumWindows(EnumWindowsProc, SystemApi.FindWindow("TXGuiFoundation", "会话"));
-            string s = string.Empty;
+            string groupNic = string.Empty;
             // Count is read outside the lock, so the index is checked again under the lock before
             // the nickname is read.
             for (int i = 0; i < SendGroupNicName.Count; i++)
@@ -926,34 +915,33 @@ namespace EVTARIX
                 {
                     break;
                 }
-                s = string.Empty;
-                bool flag7 = false;
+                groupNic = string.Empty;
+                bool lockTaken = false;
                 try
                 {
-                    Monitor.Enter(list = SendGroupNicName, ref flag7);
+                    Monitor.Enter(lockedList = SendGroupNicName, ref lockTaken);
                     if (i < SendGroupNicName.Count)
                     {
-                        s = SendGroupNicName[i];
+                        groupNic = SendGroupNicName[i];
                     }
                 }
                 finally
                 {
-                    if (flag7)
+                    if (lockTaken)
                     {
-                        Monitor.Exit(list);
+                        Monitor.Exit(lockedList);
                     }
                 }
-                if (!string.IsNullOrEmpty(s))
+                if (!string.IsNullOrEmpty(groupNic))
                 {
-                    flag5 = false;
                     // A nickname with no entry in GroupFormList has its window opened through
                     // PCWechat.CheckedGroupAndOut, and the send-group display is refreshed after
                     // each one.
-                    int num = GroupFormList.FindIndex((MyWeChatGroupFormInfo g) => g.GroupNic == s);
-                    if (num < 0)
+                    int index = GroupFormList.FindIndex((MyWeChatGroupFormInfo g) => g.GroupNic == groupNic);
+                    if (index < 0)
                     {
-                        SetLog.Invoke("微信群“" + s + "”没有打开，正在打开");
-                        PCWechat.CheckedGroupAndOut(s);
+                        SetLog.Invoke("微信群“" + groupNic + "”没有打开，正在打开");
+                        PCWechat.CheckedGroupAndOut(groupNic);
                         SetSendGroupMsg2.Invoke();
                     }
                 }
@@ -1024,8 +1012,7 @@ namespace EVTARIX
         internal static long UNIX_TIMESTAMP(DateTime dateTime)
         {
             DateTime d = DateTime.Parse("1970-01-01 00:00:00");
-            var startResult = (dateTime.ToUniversalTime().Ticks - d.Ticks) / 10000000;
-            return startResult;
+            return (dateTime.ToUniversalTime().Ticks - d.Ticks) / TimeSpan.TicksPerSecond;
         }
         /// <summary>
         /// Inverse of the seconds overload: it starts from the 1970 epoch converted to local
@@ -1034,7 +1021,7 @@ namespace EVTARIX
         private static DateTime UNIX_TIMESTAMP(long dateTime)
         {
             var d = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-            d = d.AddTicks(dateTime * 10000000);
+            d = d.AddTicks(dateTime * TimeSpan.TicksPerSecond);
             return d;
         }
         /// <summary>
@@ -1044,8 +1031,7 @@ namespace EVTARIX
         private static long UNIX_TIMESTAMP_l(DateTime dateTime)
         {
             DateTime d = DateTime.Parse("1970-01-01 00:00:00");
-            var startResult = (dateTime.ToUniversalTime().Ticks - d.Ticks) / 10000;
-            return startResult;
+            return (dateTime.ToUniversalTime().Ticks - d.Ticks) / TimeSpan.TicksPerMillisecond;
         }
         /// <summary>
         /// Reads the whole file into memory as one byte array, at most int-sized, and writes it to
