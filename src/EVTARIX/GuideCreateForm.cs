@@ -50,7 +50,7 @@ namespace EVTARIX
             if (this.WindowState == FormWindowState.Normal)
             {
                 WinAPI.ReleaseCapture();
-                WinAPI.SendMessage(this.Handle, 0x112, 0xF012, 0);
+                WinAPI.SendMessage(this.Handle, WinAPI.WM_SYSCOMMAND, WinAPI.SC_MOVE + WinAPI.HTCAPTION, 0);
             }
         }
 

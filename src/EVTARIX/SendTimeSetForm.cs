@@ -742,7 +742,7 @@ namespace EVTARIX
             if (base.WindowState == System.Windows.Forms.FormWindowState.Normal)
             {
                 WinAPI.ReleaseCapture();
-                WinAPI.SendMessage(base.Handle, 274, 61458, 0);
+                WinAPI.SendMessage(base.Handle, WinAPI.WM_SYSCOMMAND, WinAPI.SC_MOVE + WinAPI.HTCAPTION, 0);
             }
         }
 
