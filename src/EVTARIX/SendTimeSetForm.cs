@@ -1,7 +1,6 @@
 using EVTARIX.MyClass;
 using Gdu.WinFormUI;
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -58,18 +57,18 @@ namespace EVTARIX
 
         private void Add()
         {
-            int num;
+            int index;
             string fromTimeString = this.dateTimePicker1.Value.ToString(Qimen.Api.QimenResponse.StringDecrypter("SEg6bW0="));
             string toTimeString = this.dateTimePicker2.Value.ToString(Qimen.Api.QimenResponse.StringDecrypter("SEg6bW0="));
-            int num2 = this.AddTimeRange(fromTimeString, toTimeString, out num);
-            if (num2 >= 0)
+            int result = this.AddTimeRange(fromTimeString, toTimeString, out index);
+            if (result >= 0)
             {
                 this.SetDataGridViewDataSource();
-                if (num2 == 0)
+                if (result == 0)
                 {
-                    this.ggView.Rows[num].Selected = true;
-                    this.ggView.CurrentCell = this.ggView.Rows[num].Cells[0];
-                    this.ggView.FirstDisplayedScrollingRowIndex = num;
+                    this.ggView.Rows[index].Selected = true;
+                    this.ggView.CurrentCell = this.ggView.Rows[index].Cells[0];
+                    this.ggView.FirstDisplayedScrollingRowIndex = index;
                     MessageBox.Show(Qimen.Api.QimenResponse.StringDecrypter(""), Qimen.Api.QimenResponse.StringDecrypter(""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
@@ -81,120 +80,113 @@ namespace EVTARIX
 
         private int AddTimeRange(string fromTimeString, string toTimeString, out int index)
         {
-            int num;
-            Predicate<SendTimeRangeClass> predicate1 = null;
-            num = 1;
-            int minuteFromString = this.getMinuteFromString(fromTimeString);
-            int endNinute = this.getMinuteFromString(toTimeString);
+            int result = 1;
+            int startMinute = this.getMinuteFromString(fromTimeString);
+            int endMinute = this.getMinuteFromString(toTimeString);
             index = -1;
             if (MainForm.SendTimeRange.FindIndex((SendTimeRangeClass s) => {
-                if (s.StartMinute > minuteFromString)
+                if (s.StartMinute > startMinute)
                 {
                     return false;
                 }
-                return s.EndMinute >= endNinute;
+                return s.EndMinute >= endMinute;
             }) >= 0)
             {
-                num = -1;
+                result = -1;
             }
             else
             {
-                List<SendTimeRangeClass> sendTimeRange = MainForm.SendTimeRange;
-                if (predicate1 == null)
+                if ((index = MainForm.SendTimeRange.FindIndex((SendTimeRangeClass s) => {
+                    if (startMinute > s.StartMinute)
+                    {
+                        return false;
+                    }
+                    return endMinute >= s.EndMinute;
+                })) >= 0)
                 {
-                    predicate1 = (SendTimeRangeClass s) => {
-                        if (minuteFromString > s.StartMinute)
-                        {
-                            return false;
-                        }
-                        return endNinute >= s.EndMinute;
-                    };
-                }
-                if ((index = sendTimeRange.FindIndex(predicate1)) >= 0)
-                {
-                    num = 0;
+                    result = 0;
                 }
                 else
                 {
-                    num = 1;
+                    result = 1;
                 }
             }
-            if (num == 1)
+            if (result == 1)
             {
-                int count = MainForm.SendTimeRange.Count + 1;
+                int id = MainForm.SendTimeRange.Count + 1;
                 SendTimeRangeClass item = new SendTimeRangeClass()
                 {
-                    Id = count,
-                    StartMinute = minuteFromString,
-                    EndMinute = endNinute,
+                    Id = id,
+                    StartMinute = startMinute,
+                    EndMinute = endMinute,
                     StartTime = fromTimeString,
                     EndTime = toTimeString
                 };
                 MainForm.SendTimeRange.Add(item);
-                return num;
+                return result;
             }
-            if (num == 0)
+            if (result == 0)
             {
-                MainForm.SendTimeRange[index].StartMinute = minuteFromString;
-                MainForm.SendTimeRange[index].EndMinute = endNinute;
+                MainForm.SendTimeRange[index].StartMinute = startMinute;
+                MainForm.SendTimeRange[index].EndMinute = endMinute;
                 MainForm.SendTimeRange[index].StartTime = fromTimeString;
                 MainForm.SendTimeRange[index].EndTime = toTimeString;
             }
-            return num;
+            return result;
         }
 
         private void DisPlayCloseBtn(Label close)
         {
-            bool flag = false;
-            double X = 0;
+            bool mousein = false;
+            double alpha = 0;
             Timer t = new Timer()
             {
                 Interval = 20
             };
-            t.Tick += (object param0, EventArgs param1) =>
+            t.Tick += (object sender, EventArgs e) =>
             {
-                if (!flag)
+                if (!mousein)
                 {
-                    if (X > 0)
+                    if (alpha > 0)
                     {
-                        X = X - 0.2;
+                        alpha = alpha - 0.2;
                     }
-                    if (X <= 0)
+                    if (alpha <= 0)
                     {
                         t.Stop();
                     }
-                    if (X >= 0 && X <= 1)
+                    if (alpha >= 0 && alpha <= 1)
                     {
-                        close.BackColor = Color.FromArgb(Convert.ToInt32((double)(255 * X)), 212, 65, 39);
+                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * alpha), 212, 65, 39);
                     }
                 }
                 else
                 {
-                    if (X < 1)
+                    if (alpha < 1)
                     {
-                        X = X + 0.2;
+                        alpha = alpha + 0.2;
                     }
-                    if (X >= 1)
+                    if (alpha >= 1)
                     {
                         t.Stop();
                     }
-                    if (X >= 0 && X <= 1)
+                    if (alpha >= 0 && alpha <= 1)
                     {
-                        close.BackColor = Color.FromArgb(Convert.ToInt32((double)(255 * X)), 212, 65, 39);
+                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * alpha), 212, 65, 39);
                     }
                 }
             };
-            close.MouseEnter += (object param0, EventArgs param1) =>
+            close.MouseEnter += (object sender, EventArgs e) =>
             {
-                flag = true;
+                mousein = true;
                 if (!t.Enabled)
                 {
                     t.Start();
                 }
             };
-            close.MouseLeave += (object param0, EventArgs param1) =>
+            close.MouseLeave += (object sender, EventArgs e) =>
             {
-                flag = false;
+                mousein = false;
                 if (!t.Enabled)
                 {
                     t.Start();
@@ -229,68 +221,50 @@ namespace EVTARIX
 
         private bool EditTimeRange(string fromTimeString, string toTimeString)
         {
-            Predicate<SendTimeRangeClass> predicate = null;
-            Predicate<SendTimeRangeClass> predicate1 = null;
-            Predicate<SendTimeRangeClass> predicate2 = null;
             if (this.EditId >= 1)
             {
-                int minuteFromString = this.getMinuteFromString(fromTimeString);
-                int endNinute = this.getMinuteFromString(toTimeString);
-                List<SendTimeRangeClass> sendTimeRange = MainForm.SendTimeRange;
-                if (predicate == null)
+                int startMinute = this.getMinuteFromString(fromTimeString);
+                int endMinute = this.getMinuteFromString(toTimeString);
+                if (MainForm.SendTimeRange.FindAll((SendTimeRangeClass s) => {
+                    if (s.StartMinute > startMinute)
+                    {
+                        return false;
+                    }
+                    if (s.EndMinute < endMinute)
+                    {
+                        return false;
+                    }
+                    return s.Id != this.EditId;
+                }).Count <= 0)
                 {
-                    predicate = (SendTimeRangeClass s) => {
-                        if (s.StartMinute > minuteFromString)
+                    if (MainForm.SendTimeRange.FindAll((SendTimeRangeClass s) => {
+                        if (startMinute > s.StartMinute)
                         {
                             return false;
                         }
-                        if (s.EndMinute < endNinute)
+                        if (endMinute < s.EndMinute)
                         {
                             return false;
                         }
                         return s.Id != this.EditId;
-                    };
-                }
-                if (sendTimeRange.FindAll(predicate).Count <= 0)
-                {
-                    List<SendTimeRangeClass> sendTimeRange1 = MainForm.SendTimeRange;
-                    if (predicate1 == null)
+                    }).Count <= 0)
                     {
-                        predicate1 = (SendTimeRangeClass s) => {
-                            if (minuteFromString > s.StartMinute)
-                            {
-                                return false;
-                            }
-                            if (endNinute < s.EndMinute)
-                            {
-                                return false;
-                            }
-                            return s.Id != this.EditId;
-                        };
-                    }
-                    if (sendTimeRange1.FindAll(predicate1).Count <= 0)
-                    {
-                        List<SendTimeRangeClass> sendTimeRange2 = MainForm.SendTimeRange;
-                        if (predicate2 == null)
-                        {
-                            predicate2 = (SendTimeRangeClass s) => s.Id == this.EditId;
-                        }
-                        int num = sendTimeRange2.FindIndex(predicate2);
-                        if (num >= 0)
+                        int index = MainForm.SendTimeRange.FindIndex((SendTimeRangeClass s) => s.Id == this.EditId);
+                        if (index >= 0)
                         {
                             SendTimeRangeClass item = new SendTimeRangeClass()
                             {
                                 Id = this.EditId,
-                                StartMinute = minuteFromString,
-                                EndMinute = endNinute,
+                                StartMinute = startMinute,
+                                EndMinute = endMinute,
                                 StartTime = fromTimeString,
                                 EndTime = toTimeString
                             };
-                            MainForm.SendTimeRange[num] = item;
+                            MainForm.SendTimeRange[index] = item;
                             this.SetDataGridViewDataSource();
-                            this.ggView.Rows[num].Selected = true;
-                            this.ggView.CurrentCell = this.ggView.Rows[num].Cells[0];
-                            this.ggView.FirstDisplayedScrollingRowIndex = num;
+                            this.ggView.Rows[index].Selected = true;
+                            this.ggView.CurrentCell = this.ggView.Rows[index].Cells[0];
+                            this.ggView.FirstDisplayedScrollingRowIndex = index;
                             return true;
                         }
                     }
@@ -302,8 +276,8 @@ namespace EVTARIX
 
         private int getMinuteFromString(string timeString)
         {
-            string[] strArrays = timeString.Split(new char[] { ':' });
-            return ((Convert.ToInt32(strArrays[0]) * 60) + Convert.ToInt32(strArrays[1])) * 60;
+            string[] parts = timeString.Split(new char[] { ':' });
+            return ((Convert.ToInt32(parts[0]) * 60) + Convert.ToInt32(parts[1])) * 60;
         }
 
         private void ggView_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -681,8 +655,6 @@ namespace EVTARIX
 
         private void InitTitlePanel(Panel p)
         {
-            EventHandler obj = null;
-            EventHandler eventHandler = null;
             p.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
             foreach (Control control in p.Controls)
             {
@@ -692,15 +664,7 @@ namespace EVTARIX
                 }
                 else
                 {
-                    if (obj == null)
-                    {
-                        if (eventHandler == null)
-                        {
-                            eventHandler = (object param0, EventArgs param1) => this.Close();
-                        }
-                        obj = eventHandler;
-                    }
-                    control.Click += obj;
+                    control.Click += (object sender, EventArgs e) => this.Close();
                 }
             }
         }
@@ -752,16 +716,16 @@ namespace EVTARIX
             {
                 MainForm.SendTimeRange.Clear();
                 StreamReader streamReader = new StreamReader(this.configFilePath);
-                string str = string.Empty;
-                int num = -1;
-                while ((str = streamReader.ReadLine()) != null)
+                string line = string.Empty;
+                int index = -1;
+                while ((line = streamReader.ReadLine()) != null)
                 {
-                    string[] strArrays = str.Split(new string[] { Qimen.Api.QimenResponse.StringDecrypter("") }, StringSplitOptions.RemoveEmptyEntries);
-                    if (strArrays.Length > 1)
+                    string[] times = line.Split(new string[] { Qimen.Api.QimenResponse.StringDecrypter("") }, StringSplitOptions.RemoveEmptyEntries);
+                    if (times.Length > 1)
                     {
                         try
                         {
-                            this.AddTimeRange(strArrays[0], strArrays[1], out num);
+                            this.AddTimeRange(times[0], times[1], out index);
                         }
                         catch
                         {
@@ -772,20 +736,20 @@ namespace EVTARIX
                 if (setViewDataSource)
                 {
                     this.SetDataGridViewDataSource();
-                    string str1 = DateTime.Now.ToString(Qimen.Api.QimenResponse.StringDecrypter("SEg6bW0="));
-                    int minuteFromString = this.getMinuteFromString(str1);
-                    num = MainForm.SendTimeRange.FindIndex((SendTimeRangeClass s) => {
-                        if (s.StartMinute > minuteFromString)
+                    string now = DateTime.Now.ToString(Qimen.Api.QimenResponse.StringDecrypter("SEg6bW0="));
+                    int nowMinute = this.getMinuteFromString(now);
+                    index = MainForm.SendTimeRange.FindIndex((SendTimeRangeClass s) => {
+                        if (s.StartMinute > nowMinute)
                         {
                             return false;
                         }
-                        return s.EndMinute > minuteFromString;
+                        return s.EndMinute > nowMinute;
                     });
-                    if (num >= 0 && this.ggView.Rows.Count > 0 && num < this.ggView.Rows.Count)
+                    if (index >= 0 && this.ggView.Rows.Count > 0 && index < this.ggView.Rows.Count)
                     {
-                        this.ggView.Rows[num].Selected = true;
-                        this.ggView.CurrentCell = this.ggView.Rows[num].Cells[0];
-                        this.ggView.FirstDisplayedScrollingRowIndex = num;
+                        this.ggView.Rows[index].Selected = true;
+                        this.ggView.CurrentCell = this.ggView.Rows[index].Cells[0];
+                        this.ggView.FirstDisplayedScrollingRowIndex = index;
                     }
                     else if (this.ggView.Rows.Count > 0)
                     {
@@ -809,10 +773,10 @@ namespace EVTARIX
             }
             if (this.ggView.Rows.Count > 0)
             {
-                int count = this.ggView.Rows.Count - 1;
-                this.ggView.Rows[count].Selected = true;
-                this.ggView.CurrentCell = this.ggView.Rows[count].Cells[0];
-                this.ggView.FirstDisplayedScrollingRowIndex = count;
+                int lastIndex = this.ggView.Rows.Count - 1;
+                this.ggView.Rows[lastIndex].Selected = true;
+                this.ggView.CurrentCell = this.ggView.Rows[lastIndex].Cells[0];
+                this.ggView.FirstDisplayedScrollingRowIndex = lastIndex;
             }
             this.SetScroll(this.gmvScrollBar1, this.ggView, this.panel1);
             this.WriteConfigFile();
@@ -821,16 +785,16 @@ namespace EVTARIX
         private void SetScroll(GMVScrollBar scrollBar, DataGridView gView, Panel parent)
         {
             int rowCount = gView.RowCount;
-            int num = gView.DisplayedRowCount(false);
-            float height = (float)((gView.Height - gView.ColumnHeadersHeight) / gView.RowTemplate.Height);
-            scrollBar.Maximum = (rowCount - num + 2) * gView.RowTemplate.Height;
+            int displayedRowCount = gView.DisplayedRowCount(false);
+            float visibleRowCount = (gView.Height - gView.ColumnHeadersHeight) / gView.RowTemplate.Height;
+            scrollBar.Maximum = (rowCount - displayedRowCount + 2) * gView.RowTemplate.Height;
             scrollBar.Minimum = 0;
-            scrollBar.MiddleButtonLengthPercentage = (int)((100f * height) / (float)((gView.RowCount == 0 ? 1 : gView.RowCount)));
+            scrollBar.MiddleButtonLengthPercentage = (int)((100f * visibleRowCount) / (gView.RowCount == 0 ? 1 : gView.RowCount));
             scrollBar.SmallChange = gView.RowTemplate.Height;
             scrollBar.LargeChange = gView.RowTemplate.Height * 2;
-            bool rowCount1 = (float)gView.RowCount > height;
-            parent.Visible = rowCount1;
-            if (!rowCount1)
+            bool showScroll = gView.RowCount > visibleRowCount;
+            parent.Visible = showScroll;
+            if (!showScroll)
             {
                 gView.ScrollBars = ScrollBars.None;
             }
@@ -846,10 +810,10 @@ namespace EVTARIX
             {
                 FileStream fileStream = new FileStream(this.configFilePath, FileMode.Create);
                 StreamWriter streamWriter = new StreamWriter(fileStream);
-                foreach (DataGridViewRow row in (IEnumerable)this.ggView.Rows)
+                foreach (DataGridViewRow row in this.ggView.Rows)
                 {
-                    string str = string.Concat((string)row.Cells[1].Value, Qimen.Api.QimenResponse.StringDecrypter(""), (string)row.Cells[2].Value);
-                    streamWriter.WriteLine(str);
+                    string line = string.Concat((string)row.Cells[1].Value, Qimen.Api.QimenResponse.StringDecrypter(""), (string)row.Cells[2].Value);
+                    streamWriter.WriteLine(line);
                 }
                 streamWriter.Close();
                 fileStream.Close();
