@@ -71,9 +71,8 @@ namespace EVTARIX
                 if (MainForm.AliCookie.CookieStr != string.Empty)
                 {
                     string result = new MyHttpRequest().HttpRequest("https://pub.alimama.com/common/getUnionPubContextInfo.json?t=&_tb_token_=&_input_charset=utf-8", MainForm.AliCookie);
-                    AliPubContext.GetUnionPubContextInfo info = new AliPubContext.GetUnionPubContextInfo();
                     bool isSuccess = false;
-                    info = JsonFormat.Str_To_Class<AliPubContext.GetUnionPubContextInfo>(result, out isSuccess);
+                    AliPubContext.GetUnionPubContextInfo info = JsonFormat.Str_To_Class<AliPubContext.GetUnionPubContextInfo>(result, out isSuccess);
                     if (isSuccess && !string.IsNullOrEmpty(info.Data.MmNick))
                     {
                         lblLoginInfo.Text = info.Data.MmNick;
@@ -224,7 +223,6 @@ namespace EVTARIX
                         SetViewDataSource(SendForm.groupAdzoneFormList());
                         WriteGroupsAdzoneList(ggView);
 
-                        int viewRowCount = ggView.Rows.Count;
                         if (rowIndex < ggView.Rows.Count)
                         {
                             ggView.Rows[rowIndex].Selected = true;
@@ -411,13 +409,13 @@ namespace EVTARIX
         /// </summary>
         public void ReadLocalAdzoneList(ComboBox box)
         {
-            if (File.Exists(guildeListPath))
+            if (File.Exists(guideListPath))
             {
                 batchReplaceAdzone = false;
                 adzoneList.Clear();
                 box.Items.Clear();
                 int selectIndex = 0;
-                StreamReader sr = new StreamReader(guildeListPath);
+                StreamReader sr = new StreamReader(guideListPath);
                 string str = string.Empty;
                 int index = -1;
                 while ((str = sr.ReadLine()) != null)
@@ -480,13 +478,13 @@ namespace EVTARIX
         DataTable AliAdzone_DataTable = null;
         List<MyClass.Ali_Guide.GuidePage> adzoneList = new List<MyClass.Ali_Guide.GuidePage>();
         List<MyClass.Ali_Guide.GuidePage> guideList = new List<MyClass.Ali_Guide.GuidePage>();
-        string guildeListPath = Application.StartupPath + "\\GuideList.ini";
+        string guideListPath = Application.StartupPath + "\\GuideList.ini";
 
         private void WriteAdzoneList(ComboBox box)
         {
             int selectIndex = box.SelectedIndex;
 
-            FileStream fs = new FileStream(guildeListPath, FileMode.Create);
+            FileStream fs = new FileStream(guideListPath, FileMode.Create);
             StreamWriter sw = new StreamWriter(fs);
 
             //保存时并保存横幅选中状态 1选中  0未选中
@@ -516,15 +514,15 @@ namespace EVTARIX
 
         private void SetScroll(Gdu.WinFormUI.GMVScrollBar scrollBar, DataGridView gView, Panel parent)
         {
-            int GViewrCount = gView.RowCount;
-            int GViewDisplayedrCount = gView.DisplayedRowCount(false);
-            float viewviewrCount = (gView.Height - gView.ColumnHeadersHeight) / gView.RowTemplate.Height;
-            scrollBar.Maximum = (GViewrCount - GViewDisplayedrCount + 2) * gView.RowTemplate.Height;
+            int rowCount = gView.RowCount;
+            int displayedRowCount = gView.DisplayedRowCount(false);
+            float visibleRowCount = (gView.Height - gView.ColumnHeadersHeight) / gView.RowTemplate.Height;
+            scrollBar.Maximum = (rowCount - displayedRowCount + 2) * gView.RowTemplate.Height;
             scrollBar.Minimum = 0;
-            scrollBar.MiddleButtonLengthPercentage = (int)(100 * viewviewrCount / (gView.RowCount == 0 ? 1 : gView.RowCount));
+            scrollBar.MiddleButtonLengthPercentage = (int)(100 * visibleRowCount / (gView.RowCount == 0 ? 1 : gView.RowCount));
             scrollBar.SmallChange = gView.RowTemplate.Height;
             scrollBar.LargeChange = gView.RowTemplate.Height * 2;
-            bool isEnableShowScroll = gView.RowCount > viewviewrCount;
+            bool isEnableShowScroll = gView.RowCount > visibleRowCount;
             parent.Visible = isEnableShowScroll;
             if (!isEnableShowScroll)
             {
@@ -579,9 +577,7 @@ namespace EVTARIX
             if (File.Exists(unionAccountPath))
             {
                 StreamReader sr = new StreamReader(unionAccountPath);
-                string unionAccount = string.Empty;
-
-                unionAccount = sr.ReadLine();
+                string unionAccount = sr.ReadLine();
                 if (unionAccount != null)
                 {
                     string[] array = unionAccount.Split(new string[] { "<and>" }, StringSplitOptions.RemoveEmptyEntries);
