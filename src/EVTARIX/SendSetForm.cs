@@ -904,10 +904,10 @@ namespace EVTARIX
             this.radioLogin1 = new System.Windows.Forms.RadioButton();
             this.ggView = new System.Windows.Forms.DataGridView();
             this.GroupNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.GuideNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AdzoneNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PidColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.GuideIdColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.GuideNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.cmbAdzone = new System.Windows.Forms.ComboBox();
             this.txtPwd = new System.Windows.Forms.TextBox();
             this.txtAccount = new System.Windows.Forms.TextBox();
@@ -1369,10 +1369,10 @@ namespace EVTARIX
             this.ggView.ColumnHeadersHeight = 35;
             this.ggView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.GroupNameColumn,
-            this.GuideNameColumn,
+            this.AdzoneNameColumn,
             this.PidColumn,
             this.GuideIdColumn,
-            this.Column1});
+            this.GuideNameColumn});
             this.ggView.EnableHeadersVisualStyles = false;
             this.ggView.GridColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.ggView.Location = new System.Drawing.Point(6, 300);
@@ -1408,10 +1408,10 @@ namespace EVTARIX
             this.GroupNameColumn.ReadOnly = true;
             this.GroupNameColumn.Width = 120;
             // 
-            // GuideNameColumn
+            // AdzoneNameColumn
             // 
-            this.GuideNameColumn.Name = "GuideNameColumn";
-            this.GuideNameColumn.ReadOnly = true;
+            this.AdzoneNameColumn.Name = "AdzoneNameColumn";
+            this.AdzoneNameColumn.ReadOnly = true;
             // 
             // PidColumn
             // 
@@ -1427,11 +1427,11 @@ namespace EVTARIX
             this.GuideIdColumn.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.GuideIdColumn.Visible = false;
             // 
-            // Column1
+            // GuideNameColumn
             // 
-            this.Column1.Name = "Column1";
-            this.Column1.ReadOnly = true;
-            this.Column1.Visible = false;
+            this.GuideNameColumn.Name = "GuideNameColumn";
+            this.GuideNameColumn.ReadOnly = true;
+            this.GuideNameColumn.Visible = false;
             // 
             // cmbAdzone
             // 
@@ -1864,7 +1864,7 @@ namespace EVTARIX
         private System.Windows.Forms.CheckBox checkWhole;
         private System.Windows.Forms.CheckBox checkZB;
         private System.Windows.Forms.ComboBox cmbAdzone;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn GuideNameColumn;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
         private System.Windows.Forms.TextBox dateBox1;
         private System.Windows.Forms.TextBox dateBox2;
@@ -1876,7 +1876,7 @@ namespace EVTARIX
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.DataGridViewTextBoxColumn GroupNameColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn GuideIdColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn GuideNameColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AdzoneNameColumn;
         private EVTARIX.MyClass.LabelSimple label1;
         private EVTARIX.MyClass.LabelSimple label10;
         private EVTARIX.MyClass.LabelSimple label11;
