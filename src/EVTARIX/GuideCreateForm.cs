@@ -82,8 +82,8 @@ namespace EVTARIX
             }
 
             string msg = string.Empty;
-            Ali_Guide a = new Ali_Guide();
-            bool success = a.CreateGuide(name, weixin, MainForm.AliCookie, out msg);
+            Ali_Guide guide = new Ali_Guide();
+            bool success = guide.CreateGuide(name, weixin, MainForm.AliCookie, out msg);
             this.lblInfo.Text = msg;
             if (success)
             {
@@ -100,23 +100,23 @@ namespace EVTARIX
         private void DisPlayCloseBtn(Label close)
         {
             bool mousein = false;
-            double dj = 0;
+            double alpha = 0;
             Timer t = new Timer();
             t.Interval = 20;
             t.Tick += delegate
             {
                 if (mousein)
                 {
-                    if (dj < 1) dj += 0.2;
-                    if (dj >= 1) t.Stop();
-                    if (dj >= 0 && dj <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
+                    if (alpha < 1) alpha += 0.2;
+                    if (alpha >= 1) t.Stop();
+                    if (alpha >= 0 && alpha <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * alpha), 212, 65, 39);
 
                 }
                 else
                 {
-                    if (dj > 0) dj -= 0.2;
-                    if (dj <= 0) t.Stop();
-                    if (dj >= 0 && dj <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
+                    if (alpha > 0) alpha -= 0.2;
+                    if (alpha <= 0) t.Stop();
+                    if (alpha >= 0 && alpha <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * alpha), 212, 65, 39);
                 }
             };
 

@@ -417,10 +417,8 @@ namespace EVTARIX
                 int selectIndex = 0;
                 StreamReader sr = new StreamReader(guideListPath);
                 string str = string.Empty;
-                int index = -1;
                 while ((str = sr.ReadLine()) != null)
                 {
-                    index += 1;
                     string[] temp = str.Split(new string[] { "!," }, StringSplitOptions.RemoveEmptyEntries);
                     try
                     {
