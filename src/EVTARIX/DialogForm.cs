@@ -13,7 +13,7 @@ namespace EVTARIX
     {
         protected void InitTitle(Panel p, Label close)
         {
-            p.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
+            p.MouseDown += new MouseEventHandler(this.TitlePanel_MouseDown);
             foreach (Control c in p.Controls)
             {
                 if (c == close)
@@ -22,37 +22,37 @@ namespace EVTARIX
                 }
                 else
                 {
-                    c.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
+                    c.MouseDown += new MouseEventHandler(this.TitlePanel_MouseDown);
                 }
             }
             bool mousein = false;
-            double dj = 0;
+            double fade = 0;
             Timer t = new Timer();
             t.Interval = 20;
             t.Tick += delegate
             {
                 if (mousein)
                 {
-                    if (dj < 1) dj += 0.2;
-                    if (dj >= 1) t.Stop();
+                    if (fade < 1) fade += 0.2;
+                    if (fade >= 1) t.Stop();
                 }
                 else
                 {
-                    if (dj > 0) dj -= 0.2;
-                    if (dj <= 0) t.Stop();
+                    if (fade > 0) fade -= 0.2;
+                    if (fade <= 0) t.Stop();
                 }
-                if (dj >= 0 && dj <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
+                if (fade >= 0 && fade <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * fade), 212, 65, 39);
             };
             close.MouseEnter += delegate { mousein = true; if (!t.Enabled) t.Start(); };
             close.MouseLeave += delegate { mousein = false; if (!t.Enabled) t.Start(); };
         }
 
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void TitlePanel_MouseDown(object sender, MouseEventArgs e)
         {
             if (this.WindowState == FormWindowState.Normal)
             {
                 WinAPI.ReleaseCapture();
-                WinAPI.SendMessage(this.Handle, 0x112, 0xF012, 0);
+                WinAPI.SendMessage(this.Handle, WinAPI.WM_SYSCOMMAND, WinAPI.SC_MOVE + WinAPI.HTCAPTION, 0);
             }
         }
     }

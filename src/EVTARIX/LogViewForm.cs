@@ -68,37 +68,37 @@ namespace EVTARIX
 				Interval = 20
 			};
 			bool mousein = false;
-			double dj = 0.0;
+			double fade = 0.0;
 			t.Tick += delegate
 			{
 				if (mousein)
 				{
-					if (dj < 1.0)
+					if (fade < 1.0)
 					{
-						dj += 0.2;
+						fade += 0.2;
 					}
-					if (dj >= 1.0)
+					if (fade >= 1.0)
 					{
 						t.Stop();
 					}
-					if (dj >= 0.0 && dj <= 1.0)
+					if (fade >= 0.0 && fade <= 1.0)
 					{
-						close.BackColor = Color.FromArgb(Convert.ToInt32((double)byte.MaxValue * dj), 212, 65, 39);
+						close.BackColor = Color.FromArgb(Convert.ToInt32(byte.MaxValue * fade), 212, 65, 39);
 					}
 				}
 				else
 				{
-					if (dj > 0.0)
+					if (fade > 0.0)
 					{
-						dj -= 0.2;
+						fade -= 0.2;
 					}
-					if (dj <= 0.0)
+					if (fade <= 0.0)
 					{
 						t.Stop();
 					}
-					if (dj >= 0.0 && dj <= 1.0)
+					if (fade >= 0.0 && fade <= 1.0)
 					{
-						close.BackColor = Color.FromArgb(Convert.ToInt32((double)byte.MaxValue * dj), 212, 65, 39);
+						close.BackColor = Color.FromArgb(Convert.ToInt32(byte.MaxValue * fade), 212, 65, 39);
 					}
 				}
 			};
@@ -345,7 +345,7 @@ namespace EVTARIX
 
 		private void InitTitlePanel(Panel p)
 		{
-			p.MouseDown += MainForm_MouseDown;
+			p.MouseDown += TitlePanel_MouseDown;
 			foreach (Control item in p.Controls)
 			{
 				if (item == lblMinimized)
@@ -364,7 +364,7 @@ namespace EVTARIX
 				}
 				else
 				{
-					item.MouseDown += MainForm_MouseDown;
+					item.MouseDown += TitlePanel_MouseDown;
 				}
 			}
 		}
@@ -391,12 +391,12 @@ namespace EVTARIX
 		{
 		}
 
-		private void MainForm_MouseDown(object sender, MouseEventArgs e)
+		private void TitlePanel_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (WindowState == FormWindowState.Normal)
 			{
 				WinAPI.ReleaseCapture();
-				WinAPI.SendMessage(Handle, 274, 61458, 0);
+				WinAPI.SendMessage(Handle, WinAPI.WM_SYSCOMMAND, WinAPI.SC_MOVE + WinAPI.HTCAPTION, 0);
 			}
 		}
 

@@ -485,7 +485,7 @@ namespace EVTARIX
         private void DisPlayCloseBtn(Form f, Label close)
         {
             bool mousein = false;
-            double dj = 0;
+            double fade = 0;
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer()
             {
                 Interval = 20
@@ -495,26 +495,26 @@ namespace EVTARIX
 
                 if (mousein)
                 {
-                    if (dj < 1)
+                    if (fade < 1)
                     {
-                        dj = dj + 0.2;
+                        fade = fade + 0.2;
                     }
-                    if (dj >= 1) t.Stop();
-                    if (dj >= 0 && dj <= 1)
+                    if (fade >= 1) t.Stop();
+                    if (fade >= 0 && fade <= 1)
                     {
-                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
+                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * fade), 212, 65, 39);
                     }
                 }
                 else
                 {
-                    if (dj > 0)
+                    if (fade > 0)
                     {
-                        dj = dj - 0.2;
+                        fade = fade - 0.2;
                     }
-                    if (dj <= 0) t.Stop();
-                    if (dj >= 0 && dj <= 1)
+                    if (fade <= 0) t.Stop();
+                    if (fade >= 0 && fade <= 1)
                     {
-                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
+                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * fade), 212, 65, 39);
                     }
                 }
 
@@ -542,7 +542,7 @@ namespace EVTARIX
         private void DisPlayMinBtn(Form f, Label min)
         {
             bool mousein = false;
-            double dj = 0;
+            double fade = 0;
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
             t.Interval = 20;
             t.Tick += delegate (object o, EventArgs te)
@@ -550,28 +550,28 @@ namespace EVTARIX
 
                 if (mousein)
                 {
-                    if (dj < 1)
+                    if (fade < 1)
                     {
-                        dj = dj + 0.2;
+                        fade = fade + 0.2;
                     }
-                    if (dj >= 1) t.Stop();
-                    if (dj >= 0 && dj <= 1)
+                    if (fade >= 1) t.Stop();
+                    if (fade >= 0 && fade <= 1)
                     {
-                        min.BackColor = Color.FromArgb(Convert.ToInt32(100 * dj), 200, 200, 200);
+                        min.BackColor = Color.FromArgb(Convert.ToInt32(100 * fade), 200, 200, 200);
 
 
                     }
                 }
                 else
                 {
-                    if (dj > 0)
+                    if (fade > 0)
                     {
-                        dj = dj - 0.2;
+                        fade = fade - 0.2;
                     }
-                    if (dj <= 0) t.Stop();
-                    if (dj >= 0 && dj <= 1)
+                    if (fade <= 0) t.Stop();
+                    if (fade >= 0 && fade <= 1)
                     {
-                        min.BackColor = Color.FromArgb(Convert.ToInt32(100 * dj), 200, 200, 200);
+                        min.BackColor = Color.FromArgb(Convert.ToInt32(100 * fade), 200, 200, 200);
 
 
                     }

@@ -33,24 +33,24 @@ namespace EVTARIX
         {
             bool mousein = false;
             //记录渐变时长
-            double dj = 0;
+            double fade = 0;
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer() { Interval = 20 };
             t.Tick += (s, e) =>
             {
                 //显示
                 if (mousein)
                 {
-                    if (dj < 1) dj += 0.2;
-                    if (dj >= 1) t.Stop();
-                    if (dj >= 0 && dj <= 1)
-                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
+                    if (fade < 1) fade += 0.2;
+                    if (fade >= 1) t.Stop();
+                    if (fade >= 0 && fade <= 1)
+                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * fade), 212, 65, 39);
                 }
                 else
                 {
-                    if (dj > 0) dj -= 0.2;
-                    if (dj <= 0) t.Stop();
-                    if (dj >= 0 && dj <= 1)
-                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * dj), 212, 65, 39);
+                    if (fade > 0) fade -= 0.2;
+                    if (fade <= 0) t.Stop();
+                    if (fade >= 0 && fade <= 1)
+                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * fade), 212, 65, 39);
                 }
             };
             close.MouseEnter += (s, e) =>
@@ -230,7 +230,7 @@ namespace EVTARIX
 
         private void InitTitlePanel(Panel p)
         {
-            p.MouseDown += this.MainForm_MouseDown;
+            p.MouseDown += this.TitlePanel_MouseDown;
             foreach (Control control in p.Controls)
             {
                 if(control.Name.Equals(MinimizeButtonName()))
@@ -243,7 +243,7 @@ namespace EVTARIX
                 }
                 else
                 {
-                    control.MouseDown += this.MainForm_MouseDown;
+                    control.MouseDown += this.TitlePanel_MouseDown;
                 }
             }
         }
@@ -260,12 +260,12 @@ namespace EVTARIX
             Close();
         }
 
-        private void MainForm_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void TitlePanel_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (WindowState == FormWindowState.Normal)
             {
                 WinAPI.ReleaseCapture();
-                WinAPI.SendMessage(this.Handle, 0x112, 0xf012, 0);
+                WinAPI.SendMessage(this.Handle, WinAPI.WM_SYSCOMMAND, WinAPI.SC_MOVE + WinAPI.HTCAPTION, 0);
             }
         }
 
