@@ -46,7 +46,7 @@ namespace EVTARIX
 
 		private LabelSimple lblLogInfo;
 
-		private CheckBox checkBox1;
+		private CheckBox chkAutoScroll;
 
 		private DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
 
@@ -56,9 +56,9 @@ namespace EVTARIX
 			InitTitlePanel(titlePanel);
 			DisPlayCloseBtn(lblClose);
 			InitScroll();
-			RowsAdded = groupDataGridView_RowsAdded;
-			CellValueChanged = groupDataGridView_CellValueChanged;
-			RowRemove = groupDataGridView_RowRemove;
+			RowsAdded = AddRow;
+			CellValueChanged = SetCellValue;
+			RowRemove = RemoveRow;
 		}
 
 		private void DisPlayCloseBtn(Label close)
@@ -140,18 +140,18 @@ namespace EVTARIX
 			}
 		}
 
-		private void groupDataGridView_CellValueChanged(int rowIndex, int columnIndex, string value)
+		private void SetCellValue(int rowIndex, int columnIndex, string value)
 		{
 			LogView.Rows[rowIndex].Cells[columnIndex].Value = value;
 		}
 
-		private void groupDataGridView_RowRemove(int rowIndex)
+		private void RemoveRow(int rowIndex)
 		{
 			LogView.Rows.RemoveAt(rowIndex);
 			SetScroll(gmvScrollBar1, LogView, panel1);
 		}
 
-		private void groupDataGridView_RowsAdded(string value)
+		private void AddRow(string value)
 		{
 			LogView.Rows.Add(new object[1] { value });
 			SetScroll(gmvScrollBar1, LogView, panel1);
@@ -171,7 +171,7 @@ namespace EVTARIX
 			lblLogInfo = new LabelSimple();
 			gmvScrollBar1 = new GMVScrollBar();
 			panel1 = new Panel();
-			checkBox1 = new CheckBox();
+			chkAutoScroll = new CheckBox();
 			titlePanel.SuspendLayout();
 			((ISupportInitialize)LogView).BeginInit();
 			panel1.SuspendLayout();
@@ -298,22 +298,22 @@ namespace EVTARIX
 			panel1.Name = "panel1";
 			panel1.Size = new Size(98, 508);
 			panel1.TabIndex = 53;
-			checkBox1.AutoSize = true;
-			checkBox1.Checked = true;
-			checkBox1.CheckState = CheckState.Checked;
-			checkBox1.FlatStyle = FlatStyle.Flat;
-			checkBox1.Font = new Font("Microsoft YaHei UI", 11f);
-			checkBox1.Location = new Point(21, 120);
-			checkBox1.Name = "checkBox1";
-			checkBox1.Size = new Size(85, 24);
-			checkBox1.TabIndex = 54;
-			checkBox1.Text = "自动翻页";
-			checkBox1.UseVisualStyleBackColor = true;
+			chkAutoScroll.AutoSize = true;
+			chkAutoScroll.Checked = true;
+			chkAutoScroll.CheckState = CheckState.Checked;
+			chkAutoScroll.FlatStyle = FlatStyle.Flat;
+			chkAutoScroll.Font = new Font("Microsoft YaHei UI", 11f);
+			chkAutoScroll.Location = new Point(21, 120);
+			chkAutoScroll.Name = "checkBox1";
+			chkAutoScroll.Size = new Size(85, 24);
+			chkAutoScroll.TabIndex = 54;
+			chkAutoScroll.Text = "自动翻页";
+			chkAutoScroll.UseVisualStyleBackColor = true;
 			AutoScaleDimensions = new SizeF(8f, 20f);
 			AutoScaleMode = AutoScaleMode.Font;
 			BackColor = Color.White;
 			ClientSize = new Size(762, 614);
-			Controls.Add(checkBox1);
+			Controls.Add(chkAutoScroll);
 			Controls.Add(panel1);
 			Controls.Add(lblLogInfo);
 			Controls.Add(lblLog);
@@ -414,7 +414,7 @@ namespace EVTARIX
 			{
 				LogView.Rows[LogView.Rows.Count - 1].DefaultCellStyle.ForeColor = Color.Green;
 			}
-			if (LogView.Rows.Count > 0 && checkBox1.Checked)
+			if (LogView.Rows.Count > 0 && chkAutoScroll.Checked)
 			{
 				LogView.FirstDisplayedScrollingRowIndex = LogView.Rows.Count - 1;
 				LogView.CurrentCell = LogView.Rows[LogView.Rows.Count - 1].Cells[0];
@@ -429,16 +429,16 @@ namespace EVTARIX
 		private void SetScroll(GMVScrollBar scrollBar, DataGridView gView, Panel parent)
 		{
 			int rowCount = gView.RowCount;
-			int num = gView.DisplayedRowCount(false);
-			float num2 = (gView.Height - gView.ColumnHeadersHeight) / gView.RowTemplate.Height;
-			scrollBar.Maximum = (rowCount - num + 2) * gView.RowTemplate.Height;
+			int showCount = gView.DisplayedRowCount(false);
+			float dcount = (gView.Height - gView.ColumnHeadersHeight) / gView.RowTemplate.Height;
+			scrollBar.Maximum = (rowCount - showCount + 2) * gView.RowTemplate.Height;
 			scrollBar.Minimum = 0;
-			scrollBar.MiddleButtonLengthPercentage = (int)(100f * num2 / (float)((gView.RowCount == 0) ? 1 : gView.RowCount));
+			scrollBar.MiddleButtonLengthPercentage = (int)(100f * dcount / ((gView.RowCount == 0) ? 1 : gView.RowCount));
 			scrollBar.SmallChange = gView.RowTemplate.Height;
 			scrollBar.LargeChange = gView.RowTemplate.Height * 2;
-			bool flag = gView.RowCount > num2;
-			parent.Visible = flag;
-			if (!flag)
+			bool visible = gView.RowCount > dcount;
+			parent.Visible = visible;
+			if (!visible)
 			{
 				gView.ScrollBars = ScrollBars.None;
 			}

@@ -117,7 +117,7 @@ namespace EVTARIX.Tests
                 var full = Priv.Get<DataGridView>(frm, "LogView");
                 for (int i = 0; i < 40; i++) MainForm.SetLog("row " + i);
                 int followed = full.FirstDisplayedScrollingRowIndex;
-                Priv.Get<CheckBox>(frm, "checkBox1").Checked = false;
+                Priv.Get<CheckBox>(frm, "chkAutoScroll").Checked = false;
                 for (int i = 0; i < 40; i++) MainForm.SetLog("row " + i);
                 string seen = frm.Visible + ":" + frm.Location + ":" + (followed > 20) + ":" + (full.FirstDisplayedScrollingRowIndex < 40);
                 Priv.Call(Priv.Get<Label>(frm, "lblClose"), "OnClick", EventArgs.Empty);
