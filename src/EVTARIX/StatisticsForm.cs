@@ -24,7 +24,7 @@ namespace EVTARIX
         private LabelSimple lblLastMonth;
         private LabelSimple lblYesterday;
         private LabelSimple lblDrawEnable;
-        private DataGridView ggView;
+        private DataGridView orderView;
         private LabelEx lblPrev;
         private LabelEx lblNext;
         private LabelSimple lblPage;
@@ -77,8 +77,8 @@ namespace EVTARIX
         {
             AliEstimates.Estimates estimates = null;
             AliOrderList.OrderList orders = null;
-            bool ok1 = false;
-            bool ok2 = false;
+            bool estimatesOk = false;
+            bool ordersOk = false;
             try
             {
                 string token = MainForm.AliCookie.GetCookieValue("_tb_token_");
@@ -86,10 +86,10 @@ namespace EVTARIX
                 string param = "&t=" + t + "&_tb_token_=" + token + "&_input_charset=utf-8";
                 MyHttpRequest http = new MyHttpRequest();
                 http.SetDefault();
-                estimates = JsonFormat.Str_To_Class<AliEstimates.Estimates>(http.HttpRequest(estimatesUrl + "?" + param.Substring(1), MainForm.AliCookie), out ok1);
+                estimates = JsonFormat.Str_To_Class<AliEstimates.Estimates>(http.HttpRequest(estimatesUrl + "?" + param.Substring(1), MainForm.AliCookie), out estimatesOk);
                 http.SetDefault();
                 string url = ordersUrl + "?queryType=1&payStatus=&startTime=" + DateTime.Now.AddDays(-30).ToString("yyyy-MM-dd") + "&endTime=" + DateTime.Now.ToString("yyyy-MM-dd") + "&toPage=" + page + "&perPageSize=" + pageSize + param;
-                orders = JsonFormat.Str_To_Class<AliOrderList.OrderList>(http.HttpRequest(url, MainForm.AliCookie), out ok2);
+                orders = JsonFormat.Str_To_Class<AliOrderList.OrderList>(http.HttpRequest(url, MainForm.AliCookie), out ordersOk);
             }
             catch (Exception ex)
             {
@@ -97,17 +97,17 @@ namespace EVTARIX
             }
             try
             {
-                this.Invoke(new MethodInvoker(() => DisplayData(page, estimates, ok1, orders, ok2)));
+                this.Invoke(new MethodInvoker(() => DisplayData(page, estimates, estimatesOk, orders, ordersOk)));
             }
             catch
             {
             }
         }
 
-        private void DisplayData(int page, AliEstimates.Estimates estimates, bool ok1, AliOrderList.OrderList orders, bool ok2)
+        private void DisplayData(int page, AliEstimates.Estimates estimates, bool estimatesOk, AliOrderList.OrderList orders, bool ordersOk)
         {
             loading = false;
-            if (ok1 && estimates != null && estimates.Ok && estimates.Data != null)
+            if (estimatesOk && estimates != null && estimates.Ok && estimates.Data != null)
             {
                 lblCurMonth.Text = estimates.Data.CurMonthTotal.ToString("F2");
                 lblLastMonth.Text = estimates.Data.LastMonthTotal.ToString("F2");
@@ -119,14 +119,14 @@ namespace EVTARIX
                 MainForm.SetLog.Invoke("读取收入概况失败，请检查阿里妈妈登录状态");
             }
 
-            ggView.Rows.Clear();
-            if (ok2 && orders != null && orders.Ok && orders.Data != null)
+            orderView.Rows.Clear();
+            if (ordersOk && orders != null && orders.Ok && orders.Data != null)
             {
                 if (orders.Data.PaymentList != null)
                 {
                     foreach (AliOrderList.PaymentList p in orders.Data.PaymentList)
                     {
-                        ggView.Rows.Add(p.CreateTime, p.AuctionTitle, p.AuctionNum, p.TotalAlipayFeeString, p.FeeString, GetPayStatus(p.PayStatus));
+                        orderView.Rows.Add(p.CreateTime, p.AuctionTitle, p.AuctionNum, p.TotalAlipayFeeString, p.FeeString, GetPayStatus(p.PayStatus));
                     }
                 }
                 pageNo = page;
@@ -183,11 +183,11 @@ namespace EVTARIX
             this.lblLastMonth = new LabelSimple();
             this.lblYesterday = new LabelSimple();
             this.lblDrawEnable = new LabelSimple();
-            this.ggView = new DataGridView();
+            this.orderView = new DataGridView();
             this.lblPrev = new LabelEx();
             this.lblNext = new LabelEx();
             this.lblPage = new LabelSimple();
-            ((System.ComponentModel.ISupportInitialize)(this.ggView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.orderView)).BeginInit();
             this.SuspendLayout();
             LabelSimple[] captions = new LabelSimple[] { this.label1, this.label2, this.label3, this.label4 };
             LabelSimple[] values = new LabelSimple[] { this.lblCurMonth, this.lblLastMonth, this.lblYesterday, this.lblDrawEnable };
@@ -208,57 +208,57 @@ namespace EVTARIX
                 values[i].TextAlign = ContentAlignment.MiddleCenter;
             }
             // 
-            // ggView
+            // orderView
             // 
-            this.ggView.AllowUserToAddRows = false;
-            this.ggView.AllowUserToDeleteRows = false;
-            this.ggView.AllowUserToResizeRows = false;
+            this.orderView.AllowUserToAddRows = false;
+            this.orderView.AllowUserToDeleteRows = false;
+            this.orderView.AllowUserToResizeRows = false;
             dataGridViewCellStyle1.BackColor = Color.FromArgb(252, 252, 252);
-            this.ggView.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
-            this.ggView.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
-            this.ggView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.ggView.BackgroundColor = Color.White;
-            this.ggView.BorderStyle = BorderStyle.None;
-            this.ggView.CellBorderStyle = DataGridViewCellBorderStyle.SingleHorizontal;
-            this.ggView.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
+            this.orderView.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.orderView.Anchor = ((AnchorStyles)((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right)));
+            this.orderView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            this.orderView.BackgroundColor = Color.White;
+            this.orderView.BorderStyle = BorderStyle.None;
+            this.orderView.CellBorderStyle = DataGridViewCellBorderStyle.SingleHorizontal;
+            this.orderView.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
             dataGridViewCellStyle2.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = Color.White;
             dataGridViewCellStyle2.Font = new Font("微软雅黑", 12F);
             dataGridViewCellStyle2.ForeColor = Color.FromArgb(83, 83, 83);
             dataGridViewCellStyle2.SelectionBackColor = Color.White;
             dataGridViewCellStyle2.SelectionForeColor = Color.FromArgb(83, 83, 83);
-            this.ggView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
-            this.ggView.ColumnHeadersHeight = 35;
-            this.ggView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.ggView.ColumnCount = 6;
-            this.ggView.Columns[0].HeaderText = "创建时间";
-            this.ggView.Columns[0].FillWeight = 90;
-            this.ggView.Columns[1].HeaderText = "商品";
-            this.ggView.Columns[1].FillWeight = 200;
-            this.ggView.Columns[2].HeaderText = "数量";
-            this.ggView.Columns[2].FillWeight = 40;
-            this.ggView.Columns[3].HeaderText = "付款金额";
-            this.ggView.Columns[3].FillWeight = 60;
-            this.ggView.Columns[4].HeaderText = "效果预估";
-            this.ggView.Columns[4].FillWeight = 60;
-            this.ggView.Columns[5].HeaderText = "订单状态";
-            this.ggView.Columns[5].FillWeight = 60;
-            this.ggView.EnableHeadersVisualStyles = false;
-            this.ggView.GridColor = Color.FromArgb(224, 224, 224);
-            this.ggView.Location = new Point(20, 100);
-            this.ggView.MultiSelect = false;
-            this.ggView.Name = "ggView";
-            this.ggView.ReadOnly = true;
-            this.ggView.RowHeadersVisible = false;
+            this.orderView.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.orderView.ColumnHeadersHeight = 35;
+            this.orderView.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.orderView.ColumnCount = 6;
+            this.orderView.Columns[0].HeaderText = "创建时间";
+            this.orderView.Columns[0].FillWeight = 90;
+            this.orderView.Columns[1].HeaderText = "商品";
+            this.orderView.Columns[1].FillWeight = 200;
+            this.orderView.Columns[2].HeaderText = "数量";
+            this.orderView.Columns[2].FillWeight = 40;
+            this.orderView.Columns[3].HeaderText = "付款金额";
+            this.orderView.Columns[3].FillWeight = 60;
+            this.orderView.Columns[4].HeaderText = "效果预估";
+            this.orderView.Columns[4].FillWeight = 60;
+            this.orderView.Columns[5].HeaderText = "订单状态";
+            this.orderView.Columns[5].FillWeight = 60;
+            this.orderView.EnableHeadersVisualStyles = false;
+            this.orderView.GridColor = Color.FromArgb(224, 224, 224);
+            this.orderView.Location = new Point(20, 100);
+            this.orderView.MultiSelect = false;
+            this.orderView.Name = "ggView";
+            this.orderView.ReadOnly = true;
+            this.orderView.RowHeadersVisible = false;
             dataGridViewCellStyle3.Font = new Font("微软雅黑", 10.5F);
             dataGridViewCellStyle3.ForeColor = Color.FromArgb(83, 83, 83);
             dataGridViewCellStyle3.SelectionBackColor = Color.FromArgb(235, 242, 249);
             dataGridViewCellStyle3.SelectionForeColor = Color.FromArgb(83, 83, 83);
-            this.ggView.RowsDefaultCellStyle = dataGridViewCellStyle3;
-            this.ggView.RowTemplate.Height = 30;
-            this.ggView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.ggView.Size = new Size(764, 450);
-            this.ggView.TabIndex = 0;
+            this.orderView.RowsDefaultCellStyle = dataGridViewCellStyle3;
+            this.orderView.RowTemplate.Height = 30;
+            this.orderView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.orderView.Size = new Size(764, 450);
+            this.orderView.TabIndex = 0;
             // 
             // lblPrev
             // 
@@ -308,14 +308,14 @@ namespace EVTARIX
             this.Controls.Add(this.lblPage);
             this.Controls.Add(this.lblNext);
             this.Controls.Add(this.lblPrev);
-            this.Controls.Add(this.ggView);
+            this.Controls.Add(this.orderView);
             this.Controls.AddRange(values);
             this.Controls.AddRange(captions);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "StatisticsForm";
             this.ShowInTaskbar = false;
             this.Text = "收入统计";
-            ((System.ComponentModel.ISupportInitialize)(this.ggView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.orderView)).EndInit();
             this.ResumeLayout(false);
         }
     }

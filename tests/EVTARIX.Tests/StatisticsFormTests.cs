@@ -48,7 +48,7 @@ namespace EVTARIX.Tests
             MainForm.AliIsLogin = true;
             Load();
             Assert.Equal(new[] { "123.45", "678.90", "12.30", "456.78" }, new[] { "lblCurMonth", "lblLastMonth", "lblYesterday", "lblDrawEnable" }.Select(Text));
-            DataGridView grid = Priv.Get<DataGridView>(page, "ggView");
+            DataGridView grid = Priv.Get<DataGridView>(page, "orderView");
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal(new object[] { "2025-12-01 10:00:00", "保温杯", 2L, "79.80", "16.36", "订单付款" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal("第1/1页 共2笔", Text("lblPage"));
@@ -71,7 +71,7 @@ namespace EVTARIX.Tests
             Load();
             Assert.Equal(new[] { "读取收入概况失败，请检查阿里妈妈登录状态", "读取订单明细失败，请检查阿里妈妈登录状态" }, log);
             Assert.Equal("0.00", Text("lblCurMonth"));
-            Assert.Equal(0, Priv.Get<DataGridView>(page, "ggView").Rows.Count);
+            Assert.Equal(0, Priv.Get<DataGridView>(page, "orderView").Rows.Count);
         }
     }
 }
