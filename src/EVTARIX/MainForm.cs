@@ -86,7 +86,7 @@ namespace EVTARIX
             }
             catch { }
             #region  关闭  缩小按钮
-            this.Init(this, lblClose, lblMinimized, label3);
+            this.Init(this, lblClose, lblMinimized, lblTitle);
             flowLayoutPanel1 = new FlowLayoutPanel()
             {
                 Size = new Size(100, 25),
@@ -98,57 +98,53 @@ namespace EVTARIX
                 FlowDirection = FlowDirection.LeftToRight
             };
             this.Controls.Add(flowLayoutPanel1);
-            string Last = Properties.Settings.Default.SoftName + Qimen.Api.QimenResponse.StringDecrypter("Xw==") + Properties.Settings.Default.ver + Qimen.Api.QimenResponse.StringDecrypter("XQ==");
+            string title = Properties.Settings.Default.SoftName + Qimen.Api.QimenResponse.StringDecrypter("Xw==") + Properties.Settings.Default.ver + Qimen.Api.QimenResponse.StringDecrypter("XQ==");
             #endregion 
             #region   页面加载
             MainForm.FormInfo[] FormsArray = new MainForm.FormInfo[4];
 
-            MainForm.FormInfo forminfo_1 = new MainForm.FormInfo()
+            FormsArray[0] = new MainForm.FormInfo()
             {
                 InfoName = Qimen.Api.QimenResponse.StringDecrypter("yPv+9uDuy9aVg9KahcfK"),
                 InfoForm = new SendForm(),
                 lblButton = lblAutoSend
             };
-            FormsArray[0] = forminfo_1;
 
-            MainForm.FormInfo forminfo_2 = new MainForm.FormInfo()
+            FormsArray[1] = new MainForm.FormInfo()
             {
                 InfoName = Qimen.Api.QimenResponse.StringDecrypter("yPv+9uDuy9aJuMKEicjW"),
                 InfoForm = new TimingSendForm(),
                 lblButton = lblTiming
             };
-            FormsArray[1] = forminfo_2;
 
-            MainForm.FormInfo forminfo_3 = new MainForm.FormInfo()
+            FormsArray[2] = new MainForm.FormInfo()
             {
                 InfoName = Qimen.Api.QimenResponse.StringDecrypter("zcrt5PnFyKnWjMmd"),
                 InfoForm = new StatisticsForm(),
                 lblButton = lblSum
             };
-            FormsArray[2] = forminfo_3;
 
-            MainForm.FormInfo forminfo_4 = new MainForm.FormInfo()
+            FormsArray[3] = new MainForm.FormInfo()
             {
                 InfoName = Qimen.Api.QimenResponse.StringDecrypter("y9eq9fXWjMmd"),
                 InfoForm = new SendSetForm(),
                 lblButton = lblSet
             };
-            FormsArray[3] = forminfo_4;
             DisInfoForm(plMain, FormsArray);
             #endregion
             #region 自动加载一些东西
-            this.Text = Last;
-            label3.Text = Last;
-            Properties.Settings.Default.AppTitleName = Last;
+            this.Text = title;
+            lblTitle.Text = title;
+            Properties.Settings.Default.AppTitleName = title;
             #endregion
             SetlblButtonClick(lblAutoSend);
             MainForm.ShowMessage = new ShowMessage_(this.ShowMessage__);
-            System.Windows.Forms.Timer timer_1 = new System.Windows.Forms.Timer()
+            System.Windows.Forms.Timer refreshTimer = new System.Windows.Forms.Timer()
             {
                 Interval = 500
             };
-            timer_1.Tick += new EventHandler((o, e) => { WebRefresh(); });
-            timer_1.Start();
+            refreshTimer.Tick += new EventHandler((o, e) => { WebRefresh(); });
+            refreshTimer.Start();
             #endregion
             #region 获取公告
 
@@ -274,10 +270,10 @@ namespace EVTARIX
             }));
 
         }
-        int djs = 60;
+        int refreshCountdown = 60;
         int updatecount = 1200;
         bool updatePrompt = false;
-        bool f = false;
+        bool pageToggle = false;
         
         private void UpdatePrompt()
         {
@@ -315,18 +311,18 @@ namespace EVTARIX
                     }
                     if (AliIsLogin)
                     {
-                        if (djs > 0)
+                        if (refreshCountdown > 0)
                         {
-                            djs--;
+                            refreshCountdown--;
                         }
                         else
                         {
-                            djs = 60;
+                            refreshCountdown = 60;
                             if (MyWebBrowser != null)
                             {
                                 try
                                 {
-                                    if (f)
+                                    if (pageToggle)
                                     {
                                         MyWebBrowser.Navigate(Qimen.Api.QimenResponse.StringDecrypter("B1sunv8WK5fmLpiiMjMgLWMgPwZQFR8FHT4mMiEzHhpT"));
 
@@ -336,7 +332,7 @@ namespace EVTARIX
                                         MyWebBrowser.Navigate(Qimen.Api.QimenResponse.StringDecrypter("B1sunv8WK5fmLpiiMjMRInYnLk8wEykoSBsxPTglMg=="));
 
                                     }
-                                    f = !f;
+                                    pageToggle = !pageToggle;
 
                                     this.UpdateCookie();
                                 }
@@ -458,7 +454,7 @@ namespace EVTARIX
                 };
                 titlePanel.Controls.Add(l);
             }
-            titlePanel.Location = new Point(Convert.ToInt32((form.Width - titlePanel.Width) / 2), titlePanel.Location.Y);
+            titlePanel.Location = new Point((form.Width - titlePanel.Width) / 2, titlePanel.Location.Y);
             DisTab = new EVTARIX.MainForm.DisTab_(this.DisTab__);
         }
         private void DisTab__(int index)
@@ -473,8 +469,8 @@ namespace EVTARIX
             }
             if (index < this.flowLayoutPanel1.Controls.Count && index >= 0)
             {
-                MainForm.SendMessage(((Label)this.flowLayoutPanel1.Controls[index]).Handle, 513, 0, 0);
-                MainForm.SendMessage(((Label)this.flowLayoutPanel1.Controls[index]).Handle, 514, 0, 0);
+                MainForm.SendMessage(this.flowLayoutPanel1.Controls[index].Handle, 513, 0, 0);
+                MainForm.SendMessage(this.flowLayoutPanel1.Controls[index].Handle, 514, 0, 0);
             }
         }
         /// <summary>
@@ -608,7 +604,7 @@ namespace EVTARIX
             f.Paint += delegate (object sender, PaintEventArgs e)
             {
 
-                Type(f);
+                SetRoundedRegion(f);
                 Point[] p =
                 {
                     new Point(0,1),
@@ -625,7 +621,7 @@ namespace EVTARIX
             DisPlayCloseBtn(f, close);
             DisPlayMinBtn(f, min);
         }
-        private void Type(Control sender)
+        private void SetRoundedRegion(Control sender)
         {
             GraphicsPath path = new GraphicsPath();
             Point[] points =
@@ -692,7 +688,7 @@ namespace EVTARIX
         /// </summary>
         private void InitScroll()
         {
-            this.gmvScrollBar1.XTheme = new Gdu.WinFormUI.ThemeScrollbarNoSideButtons() as Gdu.WinFormUI.GMScrollBarThemeBase;//初始化滚动条外观
+            this.gmvScrollBar1.XTheme = new Gdu.WinFormUI.ThemeScrollbarNoSideButtons();//初始化滚动条外观
             this.gmvScrollBar1.XTheme = this.gmvScrollBar1.XTheme;//初始化滚动条外观
             this.gmvScrollBar1.Width = 5;
             this.gmvScrollBar1.ValueChanged += new EventHandler(this.gmvScrollBar1_ValueChanged);//初始值滚动事件
@@ -954,7 +950,7 @@ namespace EVTARIX
         #endregion
         #region  其他函数(不可移动位置)
             
-        private void label3_DoubleClick(object sender, EventArgs e)
+        private void lblTitle_DoubleClick(object sender, EventArgs e)
         {
 
 
@@ -1011,7 +1007,7 @@ namespace EVTARIX
             this.lblUpdatePrompt = new EVTARIX.MyClass.LabelSimple();
             this.lblLogo = new EVTARIX.MyClass.LabelEx();
             this.lblMinimized = new EVTARIX.MyClass.LabelEx();
-            this.label3 = new EVTARIX.MyClass.LabelSimple();
+            this.lblTitle = new EVTARIX.MyClass.LabelSimple();
             this.lblClose = new EVTARIX.MyClass.LabelEx();
             this.plMain.SuspendLayout();
             this.plGuide.SuspendLayout();
@@ -1084,7 +1080,7 @@ namespace EVTARIX
             this.titlePanel.Controls.Add(this.linkHelp);
             this.titlePanel.Controls.Add(this.lblLogo);
             this.titlePanel.Controls.Add(this.lblMinimized);
-            this.titlePanel.Controls.Add(this.label3);
+            this.titlePanel.Controls.Add(this.lblTitle);
             this.titlePanel.Controls.Add(this.lblClose);
             this.titlePanel.Dock = System.Windows.Forms.DockStyle.Top;
             this.titlePanel.Location = new System.Drawing.Point(0, 0);
@@ -1361,20 +1357,20 @@ namespace EVTARIX
             this.lblMinimized.TabIndex = 2;
             this.lblMinimized.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // label3
+            // lblTitle
             // 
-            this.label3.AutoSize = true;
-            this.label3.BackColor = System.Drawing.Color.Transparent;
-            this.label3.Font = new System.Drawing.Font(Qimen.Api.QimenResponse.StringDecrypter("X+6KqOeak+aKqOSMlOeakybpmLXnk5g6cH1/YN2Y2bWM16u70Z3Xho/ZtEjnkqLnn5/opo/YtJjpl55vbw=="), 12.5F);
-            this.label3.ForeColor = System.Drawing.Color.Transparent;
-            this.label3.Location = new System.Drawing.Point(44, 15);
-            this.label3.Name = Qimen.Api.QimenResponse.StringDecrypter("j9aNhVNXUFHXuKqmm5syFA==");
-            this.label3.Size = new System.Drawing.Size(329, 23);
-            this.label3.TabIndex = 3;
-            this.label3.Text = Qimen.Api.QimenResponse.StringDecrypter("44CQZeaOqOOAkeW+ruS/oee+pOWPkeWNleWKqeaJiyB3d3cuZXR1aXJ1YW5qaWFuLmNvbQ==");
-            this.label3.Click += new System.EventHandler(this.label3_Click);
-            this.label3.DoubleClick += new System.EventHandler(this.label3_DoubleClick);
-            this.label3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.label3_MouseDown);
+            this.lblTitle.AutoSize = true;
+            this.lblTitle.BackColor = System.Drawing.Color.Transparent;
+            this.lblTitle.Font = new System.Drawing.Font(Qimen.Api.QimenResponse.StringDecrypter("X+6KqOeak+aKqOSMlOeakybpmLXnk5g6cH1/YN2Y2bWM16u70Z3Xho/ZtEjnkqLnn5/opo/YtJjpl55vbw=="), 12.5F);
+            this.lblTitle.ForeColor = System.Drawing.Color.Transparent;
+            this.lblTitle.Location = new System.Drawing.Point(44, 15);
+            this.lblTitle.Name = Qimen.Api.QimenResponse.StringDecrypter("j9aNhVNXUFHXuKqmm5syFA==");
+            this.lblTitle.Size = new System.Drawing.Size(329, 23);
+            this.lblTitle.TabIndex = 3;
+            this.lblTitle.Text = Qimen.Api.QimenResponse.StringDecrypter("44CQZeaOqOOAkeW+ruS/oee+pOWPkeWNleWKqeaJiyB3d3cuZXR1aXJ1YW5qaWFuLmNvbQ==");
+            this.lblTitle.Click += new System.EventHandler(this.lblTitle_Click);
+            this.lblTitle.DoubleClick += new System.EventHandler(this.lblTitle_DoubleClick);
+            this.lblTitle.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lblTitle_MouseDown);
             // 
             // lblClose
             // 
@@ -1513,7 +1509,7 @@ namespace EVTARIX
             }
         }
 
-        private void label3_Click(object sender, EventArgs e)
+        private void lblTitle_Click(object sender, EventArgs e)
         {
         }
 
@@ -1526,7 +1522,7 @@ namespace EVTARIX
             }
         }
 
-        private void label3_MouseDown(object sender, MouseEventArgs e)
+        private void lblTitle_MouseDown(object sender, MouseEventArgs e)
         {
         }
 
@@ -1594,7 +1590,7 @@ namespace EVTARIX
         private Gdu.WinFormUI.GMVScrollBar gmvScrollBar1;
         private Color headColor = Color.Black;
         private System.Windows.Forms.Label label1;
-        private EVTARIX.MyClass.LabelSimple label3;
+        private EVTARIX.MyClass.LabelSimple lblTitle;
         private EVTARIX.MyClass.LabelSimple labelSimple1;
         private EVTARIX.MyClass.LabelEEx lblAutoSend;
         private EVTARIX.MyClass.LabelEx lblClose;
