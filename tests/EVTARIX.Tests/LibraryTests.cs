@@ -165,7 +165,7 @@ namespace EVTARIX.Tests
                 {
                     g.Clear(Color.Red);
                 }
-                using (Bitmap round = MyDrawClass.WaySOne(src))
+                using (Bitmap round = MyDrawClass.CropToEllipse(src))
                 {
                     Assert.Equal(new Size(20, 10), round.Size);
                     Assert.Equal(0, round.GetPixel(0, 0).A);

@@ -7,7 +7,7 @@ namespace EVTARIX.MyClass
 {
     public class LabelEx : Label
     {
-        Color DefaultForeColor = Color.White;
+        Color normalForeColor = Color.White;
         bool forbidded = false;
 
         Image forbidImage;
@@ -67,7 +67,7 @@ namespace EVTARIX.MyClass
                     if (this.ForbidImage != null)
                     {
                         if (!this.forbidded)
-                            this.DefaultForeColor = this.ForeColor;
+                            this.normalForeColor = this.ForeColor;
                         this.Image = this.ForbidImage;
                         this.ForeColor = Color.Silver;
                     }
@@ -77,7 +77,7 @@ namespace EVTARIX.MyClass
                     if (this.MouseLeaveImage != null)
                         this.Image = this.MouseLeaveImage;
                     if (this.forbidded && this.ForbidImage != null)
-                        this.ForeColor = this.DefaultForeColor;
+                        this.ForeColor = this.normalForeColor;
                 }
                 this.forbidded = value;
             }

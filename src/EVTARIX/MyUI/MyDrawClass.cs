@@ -9,9 +9,9 @@ namespace EVTARIX.MyUI
 {
     public class MyDrawClass
     {
-        public static Bitmap WaySOne(Image i)
+        public static Bitmap CropToEllipse(Image image)
         {
-            Bitmap bmp = new Bitmap(i.Width, i.Height);
+            Bitmap bmp = new Bitmap(image.Width, image.Height);
             using (Graphics gh = Graphics.FromImage(bmp))
             {
                 gh.SmoothingMode = SmoothingMode.HighQuality;
@@ -19,8 +19,8 @@ namespace EVTARIX.MyUI
                 {
                     // Uses the full width and height, so only square images become circles; for
                     // example, 200×100 gives an ellipse 200 wide and 100 tall.
-                    gp.AddEllipse(0, 0, i.Width, i.Height);
-                    using (TextureBrush brush = new TextureBrush(i))
+                    gp.AddEllipse(0, 0, image.Width, image.Height);
+                    using (TextureBrush brush = new TextureBrush(image))
                     {
                         gh.FillPath(brush, gp);
                     }
