@@ -31,7 +31,7 @@ namespace EVTARIX
 
         private void InitTitlePanel(Panel p)
         {
-            p.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
+            p.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseDown);
             foreach (Control c in p.Controls)
             {
                 if (c == this.lblClose)
@@ -40,12 +40,12 @@ namespace EVTARIX
                 }
                 else
                 {
-                    c.MouseDown += new System.Windows.Forms.MouseEventHandler(this.MainForm_MouseDown);
+                    c.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TitlePanel_MouseDown);
                 }
             }
         }
 
-        private void MainForm_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void TitlePanel_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             if (this.WindowState == FormWindowState.Normal)
             {
@@ -100,23 +100,23 @@ namespace EVTARIX
         private void DisPlayCloseBtn(Label close)
         {
             bool mousein = false;
-            double alpha = 0;
+            double fade = 0;
             Timer t = new Timer();
             t.Interval = 20;
             t.Tick += delegate
             {
                 if (mousein)
                 {
-                    if (alpha < 1) alpha += 0.2;
-                    if (alpha >= 1) t.Stop();
-                    if (alpha >= 0 && alpha <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * alpha), 212, 65, 39);
+                    if (fade < 1) fade += 0.2;
+                    if (fade >= 1) t.Stop();
+                    if (fade >= 0 && fade <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * fade), 212, 65, 39);
 
                 }
                 else
                 {
-                    if (alpha > 0) alpha -= 0.2;
-                    if (alpha <= 0) t.Stop();
-                    if (alpha >= 0 && alpha <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * alpha), 212, 65, 39);
+                    if (fade > 0) fade -= 0.2;
+                    if (fade <= 0) t.Stop();
+                    if (fade >= 0 && fade <= 1) close.BackColor = Color.FromArgb(Convert.ToInt32(255 * fade), 212, 65, 39);
                 }
             };
 

@@ -138,7 +138,7 @@ namespace EVTARIX
         private void DisPlayCloseBtn(Label close)
         {
             bool mousein = false;
-            double alpha = 0;
+            double fade = 0;
             Timer t = new Timer()
             {
                 Interval = 20
@@ -147,32 +147,32 @@ namespace EVTARIX
             {
                 if (!mousein)
                 {
-                    if (alpha > 0)
+                    if (fade > 0)
                     {
-                        alpha = alpha - 0.2;
+                        fade = fade - 0.2;
                     }
-                    if (alpha <= 0)
+                    if (fade <= 0)
                     {
                         t.Stop();
                     }
-                    if (alpha >= 0 && alpha <= 1)
+                    if (fade >= 0 && fade <= 1)
                     {
-                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * alpha), 212, 65, 39);
+                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * fade), 212, 65, 39);
                     }
                 }
                 else
                 {
-                    if (alpha < 1)
+                    if (fade < 1)
                     {
-                        alpha = alpha + 0.2;
+                        fade = fade + 0.2;
                     }
-                    if (alpha >= 1)
+                    if (fade >= 1)
                     {
                         t.Stop();
                     }
-                    if (alpha >= 0 && alpha <= 1)
+                    if (fade >= 0 && fade <= 1)
                     {
-                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * alpha), 212, 65, 39);
+                        close.BackColor = Color.FromArgb(Convert.ToInt32(255 * fade), 212, 65, 39);
                     }
                 }
             };
@@ -655,12 +655,12 @@ namespace EVTARIX
 
         private void InitTitlePanel(Panel p)
         {
-            p.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
+            p.MouseDown += new MouseEventHandler(this.TitlePanel_MouseDown);
             foreach (Control control in p.Controls)
             {
                 if (control != this.lblClose)
                 {
-                    control.MouseDown += new MouseEventHandler(this.MainForm_MouseDown);
+                    control.MouseDown += new MouseEventHandler(this.TitlePanel_MouseDown);
                 }
                 else
                 {
@@ -701,7 +701,7 @@ namespace EVTARIX
             }
         }
 
-        private void MainForm_MouseDown(object sender, MouseEventArgs e)
+        private void TitlePanel_MouseDown(object sender, MouseEventArgs e)
         {
             if (base.WindowState == System.Windows.Forms.FormWindowState.Normal)
             {
