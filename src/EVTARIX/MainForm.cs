@@ -246,11 +246,10 @@ namespace EVTARIX
                 if (AliIsLogin)
                 {
                     string result = new MyHttpRequest().HttpRequest(Qimen.Api.QimenResponse.StringDecrypter(""), AliCookie);
-                    GetUnionPubContextInfo getUnionPubContextInfo = new GetUnionPubContextInfo();
-                    bool flag = false;
-                    getUnionPubContextInfo = JsonFormat.Str_To_Class<GetUnionPubContextInfo>(result, out flag);
+                    bool parsed = false;
+                    GetUnionPubContextInfo getUnionPubContextInfo = JsonFormat.Str_To_Class<GetUnionPubContextInfo>(result, out parsed);
 
-                    if (flag && !string.IsNullOrEmpty(getUnionPubContextInfo.Data.MmNick))
+                    if (parsed && !string.IsNullOrEmpty(getUnionPubContextInfo.Data.MmNick))
                     {
                         SendSetForm.SetMessage.Invoke(Qimen.Api.QimenResponse.StringDecrypter("4bCA1oKf8bOKyYm32rKF3qqLyL62aXM=") + getUnionPubContextInfo.Data.MmNick);
                         AliNic = getUnionPubContextInfo.Data.MmNick;

@@ -842,15 +842,15 @@ namespace EVTARIX
 		/// </summary>
 		private int getQQPlusExistsGroupCount()
 		{
-			int num = 0;
+			int count = 0;
 			foreach (DataGridViewRow row in dataGridView1.Rows)
 			{
 				if ((bool)row.Cells[5].Value)
 				{
-					num++;
+					count++;
 				}
 			}
-			return num;
+			return count;
 		}
 
 		/// <summary>
