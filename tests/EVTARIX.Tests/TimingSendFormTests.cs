@@ -20,7 +20,7 @@ namespace EVTARIX.Tests
         private readonly List<string> log = new List<string>();
         private readonly SendForm send = new SendForm();
         private readonly TimingSendForm page;
-        private readonly string chatDir = Path.Combine(Path.GetTempPath(), "h12-chat-" + Guid.NewGuid().ToString("N"));
+        private readonly string chatDir = Path.Combine(Path.GetTempPath(), "evtarix-chat-" + Guid.NewGuid().ToString("N"));
 
         public TimingSendFormTests()
         {
